@@ -1,0 +1,9 @@
+namespace CV.Interface.Services.Models
+{
+    public class PacientesPorDatePart
+    {
+        public string Day { get; set; }
+
+        public int Count { get; set; }
+    }
+}

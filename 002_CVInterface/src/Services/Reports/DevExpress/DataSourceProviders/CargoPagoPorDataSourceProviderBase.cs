@@ -1,0 +1,66 @@
+using CV.Interface.Services.Models;
+using CV.Interface.Services.Reports.DevExpress.DataSourceProviders;
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace CV.Interface.Services.Reports.DevExpress.DataSourceProviders
+{
+    public abstract class CargoPagoPorDataSourceProviderBase : DataSourceProviderBase
+    {
+        protected abstract string GetSql();
+
+        public IEnumerable<CantidadPorDia> GetReportSource(int medicoId, DateTime startDate, DateTime endDate)
+        {
+
+            //run the query
+            var sql = GetSql();
+            var parameters = GetParameters(medicoId, startDate, endDate);
+            DataSet dataSet = this.ExecuteQuery(sql, parameters);
+
+            // projection and mapping
+            List<CantidadPorDia> results = new List<CantidadPorDia>();
+            foreach (DataRow row in dataSet.Tables["TABLE"].Rows)
+            {
+                var item = new CantidadPorDia
+                {
+                    Day = _dateTimeFormatter.ToCurrentCulture(row["DAY"].ToString()),
+                    Amount = Convert.ToDecimal(row["AMOUNT"])
+                };
+                results.Add(item);
+            }
+
+            return results;
+
+        }
+
+        private static FirebirdSql.Data.FirebirdClient.FbParameter[] GetParameters(int medicoId, DateTime startDate, DateTime endDate)
+        {
+            var dtStartDate = new FirebirdSql.Data.FirebirdClient.FbParameter
+            {
+                ParameterName = "STARTDATE",
+                FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Date,
+                Direction = System.Data.ParameterDirection.Input,
+                Value = startDate
+            };
+
+            var dtEndDate = new FirebirdSql.Data.FirebirdClient.FbParameter
+            {
+                ParameterName = "ENDDATE",
+                FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Date,
+                Direction = System.Data.ParameterDirection.Input,
+                Value = endDate
+            };
+
+            var dtMedicoId = new FirebirdSql.Data.FirebirdClient.FbParameter
+            {
+                ParameterName = "MEDICOID",
+                FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer,
+                Direction = System.Data.ParameterDirection.Input,
+                Value = medicoId
+            };
+
+            return new FirebirdSql.Data.FirebirdClient.FbParameter[] { dtStartDate, dtEndDate, dtMedicoId };
+        }
+    }
+}

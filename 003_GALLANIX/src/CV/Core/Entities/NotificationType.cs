@@ -1,0 +1,7 @@
+namespace CV.Core.Entities
+{
+    public enum NotificationType
+    {     
+        UserNotification=1   
+    }   
+}

@@ -1,0 +1,21 @@
+namespace CV.Core.Enums
+{
+    /// <summary>
+    /// Listado
+    /// 
+    /// Que clase de listado
+    /// </summary>
+    public enum Listado
+    {
+        CargoTipo = 1,
+        CargoConcepto = 2,
+        Parametro = 3,
+        FormaDePago = 4,
+        Ciudad = 5,
+        Estado = 6,
+        EnfermedadesHeredoFamiliar = 7,
+        EnfermedadesFamiliar = 8,
+        Empresa = 9,
+        TipoConsulta = 10
+    }
+}

@@ -1,0 +1,16 @@
+namespace CV.Core.Enums
+{
+    /// <summary>
+    /// User types
+    /// - Administrador (no se requiere informacion medica, apenas un acceso)
+    /// - Medico 
+    /// - Recepcionista
+    /// </summary>
+    public enum UsuarioTipo
+    {
+        All = 0,
+        Administrador = 1,
+        Medico = 2,
+        Recepcionista = 3
+    }
+}

@@ -1,0 +1,5 @@
+namespace GALLANIX.Core.Entities {
+    public class CargoCategoria : BaseEntity {
+        public string Descripcion { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace GALLANIX.Core.Entities {
+    public class ConfigCv : BaseEntity {
+        public string Valor { get; set; }
+    }
+}

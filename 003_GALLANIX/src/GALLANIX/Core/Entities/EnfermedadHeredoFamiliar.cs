@@ -1,0 +1,6 @@
+namespace GALLANIX.Core.Entities {
+    public class EnfermedadHeredoFamiliar  {
+        public string Enfermedad { get; set; }
+        public string Familiar { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace GALLANIX.Core.Entities {
+    public class FormaDePago : BaseEntity {
+        public string Descripcion { get; set; }
+    }
+}

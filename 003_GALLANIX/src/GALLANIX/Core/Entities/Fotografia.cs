@@ -1,0 +1,12 @@
+namespace GALLANIX.Core.Entities {
+    public class Fotografia:BaseEntity {
+        public int PacienteId { get; set; }
+        public int ConsultaId { get; set; }
+        public string Nombre { get; set; }
+        public string Archivo { get; set; }
+        public string Extension { get; set; }
+        public string NombreOriginal { get; set; }
+        public string Notas { get; set; }
+
+        }
+}

@@ -1,0 +1,8 @@
+namespace GALLANIX.Core.Enums
+{
+    public class Genero
+    {
+       public const string Masculino = "M";
+        public const string Femenino = "F";
+    }
+}

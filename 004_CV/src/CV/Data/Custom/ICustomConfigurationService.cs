@@ -1,0 +1,7 @@
+namespace CV.Data.Custom
+{
+    public interface ICustomConfigurationService
+    {
+        string Get(string key, string defaultValue);
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace CV.Data.Exceptions
+{
+    class CvGeneralException : Exception
+    {
+        public CvGeneralException(string message)
+        {
+            throw new ApplicationException(message);
+        }
+    } 
+}

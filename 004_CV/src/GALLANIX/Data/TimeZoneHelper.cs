@@ -1,0 +1,14 @@
+/*
+ * Windows time-zone id for central Mexico time.
+ */
+namespace GALLANIX.Data
+{
+    public static class TimeZoneHelper
+    {
+        #region Props
+
+        public static string CentralStandardTimeMexico = "Central Standard Time (Mexico)";
+
+        #endregion
+    }
+}

@@ -1,0 +1,13 @@
+/*
+ * Declares ConsultorioService on IConsultorioService without adding members of its own.
+ */
+using CV.Core.Entities;
+using CV.Services.Interfaces;
+using CV.Data.DataProvider;
+
+namespace CV.Services
+{
+    public class ConsultorioService : IConsultorioService
+    {
+    }
+}

@@ -1,0 +1,13 @@
+/*
+ * Declares FotografiaService on IFotografiaService without adding members of its own.
+ */
+using CV.Core.Entities;
+using CV.Services.Interfaces;
+using CV.Data.DataProvider;
+
+namespace CV.Services
+{
+    public class FotografiaService : IFotografiaService
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace GALLANIX.Services.Reports
+{
+    public class AfterOutputEventArgs : EventArgs
+    {
+        public string OutputFile { get; set; }
+        public string OutputPath { get; set; }
+    }
+}

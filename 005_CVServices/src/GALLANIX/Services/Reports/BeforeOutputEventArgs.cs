@@ -1,0 +1,11 @@
+using System;
+
+namespace GALLANIX.Services.Reports
+{
+    public class BeforeOutputEventArgs : EventArgs
+    {
+        public string OutputPath { get; set; }
+        public string FileName { get; set; }
+        public string InitialDirectory { get; set; }
+    }
+}

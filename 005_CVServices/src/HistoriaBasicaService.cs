@@ -1,0 +1,8 @@
+using CV.Services.Interfaces;
+
+namespace CV.Services
+{
+    public class HistoriaBasicaService : IHistoriaBasicaService
+    {
+    }
+}

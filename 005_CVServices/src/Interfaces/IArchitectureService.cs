@@ -1,0 +1,7 @@
+namespace CV.Services.Interfaces
+{
+    public interface IArchitectureService
+    {
+        bool IsOs64Bit();
+    }
+}

@@ -1,0 +1,9 @@
+using CV.Core.Entities;
+using CV.Data.DataProvider;
+
+namespace CV.Services.Interfaces
+{
+    public abstract class IReporteCategoriaService : ServiceBase<ReporteCategoria, ReporteCategoriaDataProvider>
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace CV.Services.Interfaces
+{
+    public interface ISplashForm
+    {
+        void SetStatusInfo(string newStatusInfo);
+    }
+}

@@ -1,0 +1,14 @@
+/*
+ * Declares MedicamentoCatalogoService on IMedicamentoCatalogoService without adding members of its
+ * own.
+ */
+using CV.Core.Entities;
+using CV.Services.Interfaces;
+using CV.Data.DataProvider;
+
+namespace CV.Services
+{
+    public class MedicamentoCatalogoService : IMedicamentoCatalogoService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace CV.Services
+{
+    public class MedicamentoService : Interfaces.IMedicamentoService
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace CV.Services.Models
+{
+    public struct Share
+    {
+        public string ShareName { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using CV.Core.Entities;
+using CV.Core.Entities.Searchs;
+using CV.Data.DataProvider;
+using CV.Services.Interfaces;
+
+namespace CV.Services
+{
+    public class ModuloAccesoService : IModuloAccesoService
+    {
+        public void RemoveAll(int usuarioId, int medicoId)
+        {
+            GenericSingleton<ModuloAccesoDataProvider>.GetInstance().RemoveAll(usuarioId, medicoId);
+        }
+    }
+
+}

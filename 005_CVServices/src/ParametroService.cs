@@ -1,0 +1,13 @@
+/*
+ * Declares ParametroService on IParametroService without adding members of its own.
+ */
+using CV.Core.Entities;
+using CV.Services.Interfaces;
+using CV.Data.DataProvider;
+
+namespace CV.Services
+{
+    public class ParametroService : IParametroService
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace CV.Services.Receta.Models
+{
+    public class AntecedentesModel
+    {
+        public AntecedentesPerinatalesModel Perinatales { get; set; }
+    }
+}

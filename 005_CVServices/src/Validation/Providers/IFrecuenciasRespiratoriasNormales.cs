@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace CV.Services.Validation.Providers
+{
+    public interface IFrecuenciasRespiratoriasNormales
+    {
+        FrecuenciaRespiratoriaNormal GetFrecuenciaRespiratoriaNormal(int ageInYears);
+        IList<FrecuenciaRespiratoriaNormal> GetFrecuenciaRespiratoriaNormales();
+    }
+}

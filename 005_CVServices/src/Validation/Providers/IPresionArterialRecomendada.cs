@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace CV.Services.Validation.Providers
+{
+    public interface IPresionArterialRecomendada
+    {
+        PresionArterial Get(string tipo);
+        IList<PresionArterial> GetValoresRecomendados();
+    }
+}

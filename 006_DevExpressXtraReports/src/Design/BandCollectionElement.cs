@@ -1,0 +1,5 @@
+using DevExpress.Utils;
+using DevExpress.XtraReports.UI;
+
+namespace DevExpress.XtraReports.Design {
+}

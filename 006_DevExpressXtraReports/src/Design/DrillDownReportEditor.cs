@@ -1,0 +1,21 @@
+using DevExpress.XtraReports.UI;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Drawing.Design;
+namespace DevExpress.XtraReports.Design
+{
+    class DrillDownReportEditor : DrillDownControlEditorBase
+    {
+        public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
+        {
+            if (context == null || context.Instance == null) return base.GetEditStyle(context);
+            return UITypeEditorEditStyle.DropDown;
+        }
+        #region Overrides
+        protected override XRControl GetRootControl(XRControl control)
+        {
+            return control.Report.Bands[BandKind.Detail];
+        }
+        #endregion
+    }
+}

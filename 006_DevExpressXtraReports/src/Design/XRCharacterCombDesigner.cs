@@ -1,0 +1,11 @@
+using System.ComponentModel.Design;
+using DevExpress.XtraPrinting.Design;
+using DevExpress.XtraReports.UI;
+
+
+namespace DevExpress.XtraReports.Design
+{
+    public class XRCharacterCombDesigner : XRLabelDesigner
+    {
+    }
+}

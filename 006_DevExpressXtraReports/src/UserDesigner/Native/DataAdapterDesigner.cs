@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Data;
+using DevExpress.XtraReports.Serialization;
+
+namespace DevExpress.XtraReports.UserDesigner.Native {
+	public class DataAdapterDesigner : ComponentDesigner {
+		public DataAdapterDesigner() { }
+		protected override void PreFilterProperties(IDictionary properties) {
+			base.PreFilterProperties(properties);
+			if(!(Component.Site is XRDesignSite) && Component is IDataAdapter) {
+				Attribute[] attributes = new Attribute[] { BrowsableAttribute.No };
+				DataSetDesigner.AddAttributes(properties, "SelectCommand", attributes);
+				DataSetDesigner.AddAttributes(properties, "DeleteCommand", attributes);
+				DataSetDesigner.AddAttributes(properties, "UpdateCommand", attributes);
+				DataSetDesigner.AddAttributes(properties, "InsertCommand", attributes);
+				DataSetDesigner.AddAttributes(properties, "TableMappings", attributes);
+			}
+		}
+	}
+}
