@@ -8,7 +8,6 @@ using CV.Core.Entities;
 using CV.Core.Models;
 using CV.Services.Interfaces;
 using CV.Data.DataProvider;
-using CV.Core.Exceptions;
 using CV.Data.DataSets;
 
 namespace CV.Services

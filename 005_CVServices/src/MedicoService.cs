@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using CV.Core.Entities;
-using CV.Core.Entities.Searchs;
 using CV.Data.DataProvider;
 using CV.Services.Interfaces;
 

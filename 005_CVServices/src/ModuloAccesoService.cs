@@ -1,5 +1,4 @@
 using CV.Core.Entities;
-using CV.Core.Entities.Searchs;
 using CV.Data.DataProvider;
 using CV.Services.Interfaces;
 

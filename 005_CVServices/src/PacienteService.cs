@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using CV.Core.Entities;
-using CV.Core.Entities.Searchs;
 using CV.Data;
 using CV.Data.DataProvider;
 using CV.Data.DataSets;

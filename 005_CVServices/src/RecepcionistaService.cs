@@ -1,6 +1,5 @@
 using System.Data;
 using CV.Core.Entities;
-using CV.Core.Entities.Searchs;
 using CV.Data.DataProvider;
 using CV.Services.Interfaces;
 

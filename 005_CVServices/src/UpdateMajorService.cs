@@ -8,7 +8,7 @@
  */
 using CV.Core.Models;
 using CV.Data;
-using CV.Data.CvSecurity;
+using static CV.Data.CvSecurity;
 using CV.Data.Extensions;
 using CV.Data.Interfaces;
 using CV.Services.Interfaces;

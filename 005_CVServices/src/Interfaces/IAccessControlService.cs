@@ -1,4 +1,4 @@
-using CV.Core.Enums.AccessControlModule;
+using static CV.Core.Enums.AccessControlModule;
 
 namespace CV.Services.Interfaces
 {

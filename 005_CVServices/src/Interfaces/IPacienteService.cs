@@ -1,7 +1,6 @@
 using System.Data;
 using System.Drawing;
 using CV.Core.Entities;
-using CV.Core.Exceptions;
 using CV.Data.DataProvider;
 using CV.Data.DataSets;
 

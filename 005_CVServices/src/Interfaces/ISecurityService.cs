@@ -1,4 +1,4 @@
-using CV.Data.CvSecurity;
+using static CV.Data.CvSecurity;
 
 namespace CV.Services.Interfaces
 {

@@ -35,6 +35,33 @@ namespace CV.Core
         /// <summary>
         /// CV7 upgrade terms of sevice configuration. 1 = Upgraded. 0 = not yet upgraded
         /// </summary>
-        UpgradedFromTo7
+        UpgradedFromTo7,
+
+        // Llaves que el codigo lee con otros nombres; se guardan con el nombre en mayusculas,
+        // asi que THEME y Theme son la misma llave
+        THEME = Theme,
+        SERVERNAME = ServerName,
+        LICENSEKEY = LicenseKey,
+        ACTIVATIONKEY = ActivationKey,
+        CULTURE = Culture,
+        CULTUREUI,
+        FOTOENABLED,
+        ALLOWSHOWOTHERUSERSAGENDA,
+        AGENDACALENDARMODE,
+        CONNECTIONMODE,
+        MIINSTALLPATH,
+        LastActivationKey,
+        CurrentCulture,
+        PrimaryCulture,
+        LoadWithSplash,
+        Key,
+        ShowUpgradeWizard,
+        UpgradedSuccessfully,
+        FinishUpgradeWizard,
+        MergeDataSuccesfull,
+        ComputerSerialNumber,
+        DataSourceToConnect_ForLocalProd,
+        SaPasswordForLocalProd,
+        NotificationThresholdMinutes
     }
 }

@@ -9,12 +9,12 @@
 using System;
 using System.Configuration;
 using System.Globalization;
-using GALLANIX.Core;
-using GALLANIX.Core.Services.Branding;
-using GALLANIX.Data.Exceptions;
-using GALLANIX.Data.Interfaces;
+using CV.Core;
+using CV.Core.Services.Branding;
+using CV.Data.Exceptions;
+using CV.Data.Interfaces;
 
-namespace GALLANIX.Data
+namespace CV.Data
 {
     public class CvConfigurationManager : ICvConfigurationManager
     {

@@ -15,21 +15,21 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using FirebirdSql.Data.FirebirdClient;
 using FirebirdSql.Data.Services;
-using GALLANIX.Data.Interfaces;
+using CV.Data.Interfaces;
 using DevExpress.XtraSpellChecker;
 using System.Globalization;
-using GALLANIX.Core;
-using GALLANIX.Data.DataProvider;
-using GALLANIX.Core.Entities;
-using GALLANIX.Data.Exceptions;
-using GALLANIX.Data.Security;
-namespace GALLANIX.Data
+using CV.Core;
+using CV.Data.DataProvider;
+using CV.Core.Entities;
+using CV.Data.Exceptions;
+using CV.Data.Security;
+namespace CV.Data
 {
     public class CvSecurity
     {
         #region props and const
-        public enum Database {  MiConsultorio = 0, Master }
-        public enum WorkMode { Local = 0, Network }
+        public enum Database {  MiConsultorio = 0, Master, Main = MiConsultorio, Services = MiConsultorio }
+        public enum WorkMode { Local = 0, Network, LocalMode = Local, Production = Local, CreateServerCopy = Local, Normal = Network }
         /// <summary>
         /// Connect currently assigns the same credentials to both members.
         /// </summary>
@@ -125,7 +125,7 @@ namespace GALLANIX.Data
                     {
                         case WorkMode.Local:
                             source = "localhost";
-                            database = Path.Combine(GetApplicationPath(WorkMode.Local), "Data\\MiConsultorio.fdb");
+                            database = Path.Combine(GetApplicationPath(WorkMode.Local), "Data", "MiConsultorio.fdb");
                             fbConnection.DataSource = source;
                             fbConnection.Database = database;
                             break;
@@ -286,9 +286,9 @@ namespace GALLANIX.Data
             if (workMode == WorkMode.Local)
             {
                 result = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
-                if (result != null && (result != "" && result[result.Length - 1] != '\\'))
+                if (result != null && (result != "" && result[result.Length - 1] != Path.DirectorySeparatorChar))
                 {
-                    result = result + "\\";
+                    result = result + Path.DirectorySeparatorChar;
                 }
             }
             else

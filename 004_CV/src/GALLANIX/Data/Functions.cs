@@ -9,10 +9,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using GALLANIX.Core.Models;
-using GALLANIX.Data.Extensions;
+using CV.Core.Models;
+using CV.Data.Extensions;
 
-namespace GALLANIX.Data
+namespace CV.Data
 {
     public class Functions
     {

@@ -8,7 +8,7 @@ using Microsoft.Win32;
 using System;
 using System.Data.OleDb;
 
-namespace GALLANIX.Data
+namespace CV.Data
 {
     public class Importer
     {

@@ -1,7 +1,7 @@
 /*
  * Id and description pair for drop-down lists; the description-only constructor leaves Id at 0.
  */
-namespace GALLANIX.Data
+namespace CV.Data
 {
     public class ListadoDropDown
     {

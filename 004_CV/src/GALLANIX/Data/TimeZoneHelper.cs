@@ -1,7 +1,7 @@
 /*
  * Windows time-zone id for central Mexico time.
  */
-namespace GALLANIX.Data
+namespace CV.Data
 {
     public static class TimeZoneHelper
     {

@@ -11,15 +11,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using GALLANIX.Core.Entities;
-using GALLANIX.Data.Adapters;
-using GALLANIX.Manager.Classes.Import;
-using GALLANIX.Services;
+using CV.Core.Entities;
+using CV.Data.Adapters;
+using CV.Manager.Classes.Import;
+using CV.Services;
 using DevExpress.XtraEditors;
 using FileHelpers;
 using FileHelpers.RunTime;
 
-namespace GALLANIX.Manager.Controls
+namespace CV.Manager.Controls
 {
     /// <summary>
     /// Keeps the chosen file name, the two services and the blood-type catalog loaded at

@@ -9,7 +9,12 @@ namespace CV.Core.Entities
         AgendaCutOffDateInDays = 5,
         DefaultEstado = 6,
         DefaultCiudad = 7,
-        CalcularImc = 8
+        CalcularImc = 8,
+
+        // Nombres con que las pantallas piden las mismas categorias
+        EstadoDefault = DefaultEstado,
+        CiudadDefault = DefaultCiudad,
+        CitasNumeroDiasPreagendado = AgendaCutOffDateInDays
     }
 
 }

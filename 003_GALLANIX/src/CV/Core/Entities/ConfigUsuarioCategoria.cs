@@ -6,7 +6,15 @@ namespace CV.Core.Entities
         AutogenerateExpedienteNo = 2,
         AgendaViewAppointmentsAllMedicos = 3,
         DynamicReportDefaultSavePath = 4,
-        RecetaType = 5
+        RecetaType = 5,
+        Programas = 6,
+
+        // Nombres con que las pantallas piden las mismas categorias
+        Receta = RecetaCustomPath,
+        AutomaticExpediente = AutogenerateExpedienteNo,
+        AgendaAbierto = AgendaViewAppointmentsAllMedicos,
+        ReportsOutputPath = DynamicReportDefaultSavePath,
+        DesignerReceta = RecetaType
     }
 
 }

@@ -16,6 +16,18 @@ namespace CV.Core.Enums
         EnfermedadesHeredoFamiliar = 7,
         EnfermedadesFamiliar = 8,
         Empresa = 9,
-        TipoConsulta = 10
+        TipoConsulta = 10,
+        LugarRemision = 11,
+        ViaAdministracion = 12,
+
+        // Nombres con que el codigo pide los mismos listados
+        ListadoCargoTipo = CargoTipo,
+        FormaPago = FormaDePago,
+        Citiudades = Ciudad,
+        Estados = Estado,
+        Companias = Empresa,
+        ListadoFamiliarHeredo = EnfermedadesHeredoFamiliar,
+        ListadoFamiliarAntecedente = EnfermedadesFamiliar,
+        TiposConsultas = TipoConsulta
     }
 }

@@ -11,6 +11,11 @@ namespace CV.Core.Enums
         All = 0,
         Administrador = 1,
         Medico = 2,
-        Recepcionista = 3
+        Recepcionista = 3,
+
+        // Nombres con que las pantallas piden los mismos tipos
+        Normal = Medico,
+        Asistente = Recepcionista,
+        Invitado = Recepcionista
     }
 }

@@ -1,8 +1,8 @@
 using System;
-using GALLANIX.Core.Enums;
+using CV.Core.Enums;
 using InteractiveStudios.QlmLicenseLib;
 
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class Activacion : IDisposable {
         public ELicenseStatus Status { get; set; }
         

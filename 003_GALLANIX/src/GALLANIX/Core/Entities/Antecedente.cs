@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class Antecedente : BaseEntity {
         public Antecedente() {
             Perinatales = new AntecedentePerinatal();

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class AntecedenteGinecologico {
         public AntecedenteGinecologico() {
             ETS = new List<string>();

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class AntecedenteHeroFamiliar  {
 
         public AntecedenteHeroFamiliar() {

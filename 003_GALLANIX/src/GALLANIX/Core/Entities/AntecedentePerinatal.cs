@@ -1,6 +1,6 @@
 using System;
 
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class AntecedentePerinatal  {
 
         public string Nacimiento { get; set; }

@@ -1,6 +1,6 @@
 using System;
 
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public abstract class BaseEntity {
         public int Id { get; set; }
         public DateTime FechaDeCreacion { get; set; }

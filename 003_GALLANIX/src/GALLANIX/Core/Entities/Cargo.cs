@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using GALLANIX.Core.Entities;
+using CV.Core.Entities;
 
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class Cargo : BaseEntity {
         public int PacienteId { get; set; }
         public int ConsultaId { get; set; }

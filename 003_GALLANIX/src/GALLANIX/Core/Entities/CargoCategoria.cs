@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class CargoCategoria : BaseEntity {
         public string Descripcion { get; set; }
     }

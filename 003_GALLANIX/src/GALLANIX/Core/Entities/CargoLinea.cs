@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class CargoLinea : BaseEntity {
         public int CargoId { get; set; }
         public int NoLinea { get; set; }

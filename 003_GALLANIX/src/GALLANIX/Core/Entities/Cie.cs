@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class Cie:BaseEntity {
         public string CieId { get; set; }
         public string Descripcion { get; set; }

@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class CieCategoria : BaseEntity {
         public string CategoriaId { get; set; }
         public string Categoria { get; set; }

@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class ConfigCv : BaseEntity {
         public string Valor { get; set; }
     }

@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class ConfigUsuario : BaseEntity {
         public int UsuarioId { get; set; }
         public ConfigUsuarioCategoria CategoriaId { get; set; }

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using GALLANIX.Core.Models;
+using CV.Core.Models;
 
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class Consulta : BaseEntity {
         public int PacienteId { get; set; }
         public int MedicoId { get; set; }

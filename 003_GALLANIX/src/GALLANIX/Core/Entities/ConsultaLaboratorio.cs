@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     /// <summary>
     /// Laboratorio Aplicado a la consulta
     /// </summary>

@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     /// <summary>
     /// Medicamento usado durante la consulta
     /// </summary>

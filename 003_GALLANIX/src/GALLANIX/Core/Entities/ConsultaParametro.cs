@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class ConsultaParametro : BaseEntity {
         public int ConsultaId { get; set; }
         public Parametro OParametro { get; set; }

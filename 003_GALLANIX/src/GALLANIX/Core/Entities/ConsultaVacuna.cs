@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     /// <summary>
     /// Vacunas usadas en la consulta
     /// </summary>

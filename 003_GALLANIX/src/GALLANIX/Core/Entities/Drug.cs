@@ -1,6 +1,6 @@
 using System;
 
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class Drug : BaseEntity {
         public int PacienteId { get; set; }
         public string Name { get; set; }

@@ -1,7 +1,7 @@
 using System;
 
 
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     /// <summary>
     /// Problemas de Salud
     /// </summary>

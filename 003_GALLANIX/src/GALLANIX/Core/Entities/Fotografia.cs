@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class Fotografia:BaseEntity {
         public int PacienteId { get; set; }
         public int ConsultaId { get; set; }

@@ -1,6 +1,6 @@
 using System;
 
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class LicenseCheck : BaseEntity {
         public DateTime CheckDate { get; set; }
         public Boolean SuccessfulCheck { get; set; }

@@ -1,6 +1,6 @@
 using System;
 
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public abstract class Notification:BaseEntity {
         public int FromUserId { get; set; }
         public int ToUserId { get; set; }

@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class PesoIdeal:BaseEntity {
         public decimal Altura { get; set; }
         public string Genero { get; set; }

@@ -1,6 +1,6 @@
 using System;
 
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class Report:BaseEntity {
         public int ReporteId { get; set; }
         public string EntityType { get; set; }

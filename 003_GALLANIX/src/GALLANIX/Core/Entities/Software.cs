@@ -1,6 +1,6 @@
 using System;
 
-namespace GALLANIX.Core.Entities {
+namespace CV.Core.Entities {
     public class Software : BaseEntity {
         public string Email { get; set; }
         public string FullName { get; set; }

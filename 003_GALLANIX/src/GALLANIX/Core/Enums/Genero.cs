@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Enums
+namespace CV.Core.Enums
 {
     public class Genero
     {

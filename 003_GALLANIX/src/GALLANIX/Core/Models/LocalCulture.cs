@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Models
+namespace CV.Core.Models
 {
     public class LocalCulture
     {

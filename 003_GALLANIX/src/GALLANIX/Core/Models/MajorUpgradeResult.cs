@@ -1,6 +1,6 @@
 using System.Text;
 
-namespace GALLANIX.Core.Models
+namespace CV.Core.Models
 {
     public class MajorUpgradeResult
     {

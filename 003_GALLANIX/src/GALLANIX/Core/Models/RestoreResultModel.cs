@@ -1,4 +1,4 @@
-namespace GALLANIX.Core.Models
+namespace CV.Core.Models
 {
     /// <summary>
     /// The Results of the restore

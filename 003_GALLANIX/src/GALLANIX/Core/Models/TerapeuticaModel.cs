@@ -1,6 +1,6 @@
 using System;
 
-namespace GALLANIX.Core.Models
+namespace CV.Core.Models
 {
     /// <summary>
     /// Terapeutica Model

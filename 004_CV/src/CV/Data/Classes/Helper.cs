@@ -6,7 +6,7 @@ namespace CV.Data.Classes
 {
     public static class Helper
     {
-        public static DataTable ConvertXmlToDataTable(string xmlData)
+        public static DataTable ConvertXmlToDataTable(this string xmlData)
         {
             var stream = new StringReader(xmlData);
             var settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null };

@@ -135,6 +135,11 @@ namespace CV.Data.DataProvider
             return cieCategoria;
         }
 
+        public override CieCategoria Get(int id)
+        {
+            return Get(id.ToString());
+        }
+
         public CieCategoria Get(string id)
         {
             id = Functions.RemoveSpecialCharacters(id);

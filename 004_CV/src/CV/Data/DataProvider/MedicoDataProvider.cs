@@ -348,7 +348,7 @@ namespace CV.Data.DataProvider
         {
             var query = "DELETE FROM	TBL_PACIENTE_ACCESO ";            
             query += " WHERE TBL_PACIENTE_ACCESO.MEDICOID = "+ medicoId + " ";
-            query += " AND TBL_PACIENTE_ACCESO.USUARIOID  in (select usuarioId from tbl_usuario where usuariotipoId = "+ (int)Usuario.UsuarioTypes.Usuario + ");";
+            query += " AND TBL_PACIENTE_ACCESO.USUARIOID  in (select usuarioId from tbl_usuario where usuariotipoId = "+ (int)CV.Core.Enums.UsuarioTipo.Recepcionista + ");";
             var cvSecurity = new CvSecurity();
             cvSecurity.Connect(CvSecurity.Database.MiConsultorio);
             var fbTransaction = cvSecurity.Connection.BeginTransaction();

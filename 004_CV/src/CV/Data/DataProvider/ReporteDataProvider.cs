@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using CV.Core.Entities;
-using CV.Data.DataProviders;
 using CV.Data.DataSets;
 using FirebirdSql.Data.FirebirdClient;
 using ds_hoja_diaria = CV.Data.DataSets.ds_hoja_diaria;

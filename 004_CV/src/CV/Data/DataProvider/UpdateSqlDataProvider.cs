@@ -123,16 +123,12 @@ namespace CV.Data.DataProvider
             {
                 FileEncryption fileEncryption = new FileEncryption();
                 newTempFile = fileEncryption.DecryptFile(sqlFile);
-                FbScript script = new FbScript(newTempFile.FullName);
+                FbScript script = FbScript.LoadFromFile(newTempFile.FullName);
                 script.Parse();
 
                 _cvSecurity.Connect(CvSecurity.Database.MiConsultorio);
                 var fbe = new FbBatchExecution(_cvSecurity.Connection);
-                foreach (string s in script.Results)
-                {
-                    string x = s.Replace("\r\n", " ").Replace("\r", "").Replace("\n", " ");
-                    fbe.SqlStatements.Add(x);
-                }
+                fbe.AppendSqlStatements(script);
 
                 fbe.Execute(true); //Add parameter for mess DDL
                 _cvSecurity.Disconnect();
@@ -217,8 +213,8 @@ namespace CV.Data.DataProvider
             if (version == 4005 && File.Exists(file))
             {
                 var newfile = fileEncryption.DecryptFile(file);
-                MedicamentoCatalogo catId = MedicamentoCatalogoDataProvider.GetInstance().Get("Nombre Comercial");
-                MedicamentoCategoria medCatId = MedicamentoCategoriaDataProvider.GetInstance().Get("Sin Categoria");
+                MedicamentoCatalogo catId = GenericSingleton<MedicamentoCatalogoDataProvider>.GetInstance().Get("Nombre Comercial");
+                MedicamentoCategoria medCatId = GenericSingleton<MedicamentoCategoriaDataProvider>.GetInstance().Get("Sin Categoria");
 
                 ImportVademecum(newfile.Name, catId.Id, medCatId.Id);
                 newfile.Delete();
@@ -230,8 +226,8 @@ namespace CV.Data.DataProvider
             if (version == 4005 && File.Exists(UpdatePath + fileName))
             {
                 var newfile = fileEncryption.DecryptFile(file);
-                MedicamentoCatalogo catId = MedicamentoCatalogoDataProvider.GetInstance().Get("Medicamentos Combinados");
-                MedicamentoCategoria medCatId = MedicamentoCategoriaDataProvider.GetInstance().Get("Sin Categoria");
+                MedicamentoCatalogo catId = GenericSingleton<MedicamentoCatalogoDataProvider>.GetInstance().Get("Medicamentos Combinados");
+                MedicamentoCategoria medCatId = GenericSingleton<MedicamentoCategoriaDataProvider>.GetInstance().Get("Sin Categoria");
                 ImportVademecum(newfile.Name, catId.Id, medCatId.Id);
                 newfile.Delete();
                 MoveProcessedFile(file);
@@ -493,13 +489,13 @@ namespace CV.Data.DataProvider
                                 IsDeleted = 0
                             };
                             medecamento.DosisRecomendada = string.Empty;
-                            medecamento = MedicamentoDataProvider.GetInstance().Add(medecamento);
+                            medecamento = GenericSingleton<MedicamentoDataProvider>.GetInstance().Add(medecamento);
                             var medicamentoLista = new MedicamentoLista();
                             medicamentoLista.Catalogo.Id = catalogoId;
                             medicamentoLista.Categoria.Id = medicamentoCatId;
                             medicamentoLista.Medicamento.Id = medecamento.Id;
                             MedicamentoLista medLista = medicamentoLista;
-                            MedicamentoListaDataProvider.GetInstance().Add(medLista);
+                            GenericSingleton<MedicamentoListaDataProvider>.GetInstance().Add(medLista);
 
                             linea = sr.ReadLine();
                         }
@@ -534,7 +530,7 @@ namespace CV.Data.DataProvider
         {
             var subDirectory = new DirectoryInfo(path + UpdateProcessedLocation);
             var parentDirectory = new DirectoryInfo(path + UpdateLocation);
-            CvSecurity.CopyAll(subDirectory, parentDirectory, true);
+            CvSecurity.CopyAll(subDirectory, parentDirectory, true, null, true);
         }
 
         public void ProcessUpdateNoInterface()
@@ -686,9 +682,9 @@ namespace CV.Data.DataProvider
                     };
                     if (ledger.Id == 0)
                     {
-                        ledger = LedgerDataProvider.GetInstance().Add(ledger);
+                        ledger = GenericSingleton<LedgerDataProvider>.GetInstance().Add(ledger);
                     }
-                    LedgerDataProvider.GetInstance().Save(ledger);
+                    GenericSingleton<LedgerDataProvider>.GetInstance().Save(ledger);
                     if (cargo.Pagado == 1)
                     {
                         Ledger ledgerCobro = new Ledger()
@@ -705,9 +701,9 @@ namespace CV.Data.DataProvider
                         };
                         if (ledgerCobro.Id == 0)
                         {
-                            ledgerCobro = LedgerDataProvider.GetInstance().Add(ledgerCobro);
+                            ledgerCobro = GenericSingleton<LedgerDataProvider>.GetInstance().Add(ledgerCobro);
                         }
-                        LedgerDataProvider.GetInstance().Save(ledgerCobro);
+                        GenericSingleton<LedgerDataProvider>.GetInstance().Save(ledgerCobro);
                     }
                     cargo.IsMoved = 1;
                     foreach (var item in cargo.CargoLineas)
@@ -716,7 +712,7 @@ namespace CV.Data.DataProvider
                         ledger.CargoLineas.Add(item);
                     }
 
-                    LedgerDataProvider.GetInstance().Save(ledger);
+                    GenericSingleton<LedgerDataProvider>.GetInstance().Save(ledger);
 
                     cargo_data_provider.Instance.Save_Cargo(cargo);
                 }
@@ -801,7 +797,7 @@ namespace CV.Data.DataProvider
                             ledger.CargoLineas.Add(item);
                         }
                         ledger.OldCargoId = cargo.Id;
-                        LedgerDataProvider.GetInstance().Save(ledger);
+                        GenericSingleton<LedgerDataProvider>.GetInstance().Save(ledger);
                     }
 
                     var ledgerCobro = ledgerDataProvider.Get(cargo.ConsultaId,
@@ -809,7 +805,7 @@ namespace CV.Data.DataProvider
                     if (ledgerCobro.Id > 0)
                     {
                         ledgerCobro.OldCargoId = cargo.Id;
-                        LedgerDataProvider.GetInstance().Save(ledgerCobro);
+                        GenericSingleton<LedgerDataProvider>.GetInstance().Save(ledgerCobro);
                     }
                 }
                 catch

@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using CV.Core.Entities;
-using CV.Core.Providers;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace CV.Data.DataProvider

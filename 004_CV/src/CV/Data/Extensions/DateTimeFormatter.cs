@@ -1,4 +1,3 @@
-using CV.Core.Interface;
 using System;
 using System.Globalization;
 

@@ -1,4 +1,4 @@
-using QlmLicenseLib;
+using InteractiveStudios.QlmLicenseLib;
 
 namespace CV.Data.Model
 {

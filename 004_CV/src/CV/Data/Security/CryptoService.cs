@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using CV.Core.Interface;
-using CV.Data.Criptography;
 using System.IO;
 
 namespace CV.Data.Security

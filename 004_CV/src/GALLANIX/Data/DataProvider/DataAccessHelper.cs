@@ -4,7 +4,7 @@ using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 
 
-namespace GALLANIX.Data.DataProvider
+namespace CV.Data.DataProvider
 {
     public class DataAccessHelper
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using GALLANIX.Core.Entities;
-using GALLANIX.Data.DataSets;
+using CV.Core.Entities;
+using CV.Data.DataSets;
 using FirebirdSql.Data.FirebirdClient;
 
-namespace GALLANIX.Data.DataProvider {
+namespace CV.Data.DataProvider {
     public class EnfermedadDataProvider : BaseDataProvider<Enfermedad> {
         public override Enfermedad Get(DataRow row) {
             var enfermedad = new Enfermedad {

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using GALLANIX.Core.Entities;
+using CV.Core.Entities;
 using FirebirdSql.Data.FirebirdClient;
 
-namespace GALLANIX.Data.DataProvider {
+namespace CV.Data.DataProvider {
     public class FotografiaDataProvider : BaseDataProvider<Fotografia> {
         public override Fotografia Get(DataRow row) {
             var foto =  new Fotografia {

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using GALLANIX.Core.Entities;
+using CV.Core.Entities;
 using FirebirdSql.Data.FirebirdClient;
 
-namespace GALLANIX.Data.DataProvider
+namespace CV.Data.DataProvider
 {
     /// <summary>
     ///     Data provider of Modulo

@@ -5,16 +5,16 @@
  * CryptoService and saves each user through the inherited Save. Users already hashed are skipped,
  * so running the step again changes nothing.
  */
-using GALLANIX.Data.DataProvider;
-using GALLANIX.Data.Security;
+using CV.Data.DataProvider;
+using CV.Data.Security;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using GALLANIX.Core.Entities;
+using CV.Core.Entities;
 using static System.String;
 
-namespace GALLANIX.Data.Updates
+namespace CV.Data.Updates
 {
     public class Update6004 : UsuarioDataProvider
     {

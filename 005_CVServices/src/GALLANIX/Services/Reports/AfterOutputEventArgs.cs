@@ -1,6 +1,6 @@
 using System;
 
-namespace GALLANIX.Services.Reports
+namespace CV.Services.Reports
 {
     public class AfterOutputEventArgs : EventArgs
     {

@@ -1,10 +1,10 @@
-using GALLANIX.Data.Extensions;
-using GALLANIX.Services.Models.Reports.Dynamic;
+using CV.Data.Extensions;
+using CV.Services.Models.Reports.Dynamic;
 using System;
 using System.Data;
 using System.Text;
 
-namespace GALLANIX.Services.Reports
+namespace CV.Services.Reports
 {
     public class DataTableToCsvHelper
     {

@@ -1,9 +1,9 @@
-using GALLANIX.Core.Entities;
-using GALLANIX.Data;
-using GALLANIX.Data.Custom;
-using GALLANIX.Data.DataProvider;
-using GALLANIX.Services.Interfaces;
-using GALLANIX.Services.Models.Reports;
+using CV.Core.Entities;
+using CV.Data;
+using CV.Data.Custom;
+using CV.Data.DataProvider;
+using CV.Services.Interfaces;
+using CV.Services.Models.Reports;
 using FirebirdSql.Data.FirebirdClient;
 using System;
 using System.Collections.Generic;
@@ -12,9 +12,9 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
-using DynamicReportModel = GALLANIX.Services.Models.Reports.Dynamic.ReportModel;
+using DynamicReportModel = CV.Services.Models.Reports.Dynamic.ReportModel;
 
-namespace GALLANIX.Services.Reports
+namespace CV.Services.Reports
 {
     public class DynamicReportService : IReportService
     {
@@ -179,7 +179,7 @@ namespace GALLANIX.Services.Reports
             return savePath;
         }
 
-        private static ReportModel ConvertToReportModel(GALLANIX.Services.Models.Reports.Dynamic.ReportModel report)
+        private static ReportModel ConvertToReportModel(CV.Services.Models.Reports.Dynamic.ReportModel report)
         {
             return new ReportModel
             {

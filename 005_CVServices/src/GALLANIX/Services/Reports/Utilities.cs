@@ -1,7 +1,7 @@
 using System.IO;
 using System.Text;
 
-namespace GALLANIX.Services.Reports
+namespace CV.Services.Reports
 {
     public static class Utilities
     {

@@ -1,7 +1,7 @@
 using System.Diagnostics;
 using System.Reflection;
 
-namespace GALLANIX.Core.Services.Branding
+namespace CV.Core.Services.Branding
 {
     /// <summary>
     /// Stealth Branding Service

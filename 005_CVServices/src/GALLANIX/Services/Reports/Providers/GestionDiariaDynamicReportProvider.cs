@@ -1,7 +1,7 @@
-using GALLANIX.Services.Models.Reports.Dynamic;
+using CV.Services.Models.Reports.Dynamic;
 using System;
 
-namespace GALLANIX.Services.Reports.Providers
+namespace CV.Services.Reports.Providers
 {
     public class GestionDiariaDynamicReportProvider : IDynamicReportProvider
     {
@@ -32,7 +32,7 @@ namespace GALLANIX.Services.Reports.Providers
                 FormatType.Money,
                 FormatType.String
             };
-            model.Type = GALLANIX.Services.Models.Reports.ReportType.Dynamic;
+            model.Type = CV.Services.Models.Reports.ReportType.Dynamic;
             return model;
         }
 

@@ -1,7 +1,7 @@
-using GALLANIX.Services.Models;
+using CV.Services.Models;
 using System.Collections.Generic;
 
-namespace GALLANIX.Services.Validation.Providers
+namespace CV.Services.Validation.Providers
 {
     public class FrecuenciasRespiratoriasNormales : IFrecuenciasRespiratoriasNormales
     {

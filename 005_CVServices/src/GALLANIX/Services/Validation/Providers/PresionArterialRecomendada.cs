@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace GALLANIX.Services.Validation.Providers
+namespace CV.Services.Validation.Providers
 {
     public class PresionArterialRecomendada : IPresionArterialRecomendada
     {

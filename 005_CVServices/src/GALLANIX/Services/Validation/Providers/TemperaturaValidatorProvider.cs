@@ -1,8 +1,8 @@
-using GALLANIX.Core.Models.Validation;
-using GALLANIX.Services.Validation.Interfaces;
-using GALLANIX.Services.Validation.Validators;
+using CV.Core.Models.Validation;
+using CV.Services.Validation.Interfaces;
+using CV.Services.Validation.Validators;
 
-namespace GALLANIX.Services.Validation.Providers
+namespace CV.Services.Validation.Providers
 {
     public class TemperaturaValidatorProvider : IValidationProvider
     {

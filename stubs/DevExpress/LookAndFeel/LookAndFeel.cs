@@ -1,0 +1,26 @@
+// Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from this repo's callers only.
+// DevExpress.LookAndFeel and DevExpress.Skins: skin settings are kept and not drawn.
+namespace DevExpress.LookAndFeel
+{
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+
+    public class UserLookAndFeel
+    {
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+        public string SkinName { get; set; } = string.Empty;
+        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+        public bool UseWindowsXPTheme { get; set; }
+        public UserLookAndFeel ParentLookAndFeel { get; set; }
+        public void SetSkinStyle(string skinName) => SkinName = skinName;
+    }
+}
+
+namespace DevExpress.Skins
+{
+    public static class SkinManager
+    {
+        public static void EnableFormSkins() { }
+        public static void EnableMdiFormSkins() { }
+    }
+}
