@@ -22,7 +22,7 @@ namespace CV.Data.DataProvider
             try
             {
                 c.Connect(CvSecurity.Database.MiConsultorio);
-                FbCommand cmd = new FbCommand("SELECT * FROM TBL_APPOINTMENTS;", c.Connection);
+                FbCommand cmd = new FbCommand("SELECT * FROM TBL_APPOINTMENT;", c.Connection);
                 cmd.CommandType = CommandType.Text;
                 FbDataAdapter sda = new FbDataAdapter(cmd);
                 sda.Fill(ds, "dt_tbl_appoitnment");
@@ -159,7 +159,7 @@ namespace CV.Data.DataProvider
                                              "                                    AND TBL_APPOINTMENT.STARTTIME < '{2}';";
 
             string sql = sqlCommandSummary;
-            sql = string.Format(sql, medico.Id, startDate.ToShortDateString(), endDate.ToShortDateString());
+            sql = string.Format(sql, medico.Id, startDate.ToFirebirdCompatible(), endDate.ToFirebirdCompatible());
 
             CvSecurity cvSecurity = new CvSecurity();
             DataSet appointmentsSummaryDataSet = new DataSet();

@@ -149,7 +149,7 @@ namespace CV.Data.DataProvider
 
             security.Connect(CvSecurity.Database.MiConsultorio);
 
-            const string InsertFormat = "INSERT INTO LK_CIE_CAT (CIEID, CIE, CODIGO, CATEGORIAID) VALUES ('{0}','{1}','{2}','{3}');";
+            const string InsertFormat = "INSERT INTO LK_CIE (CIEID, CIE, CODIGO, CATEGORIAID) VALUES ('{0}','{1}','{2}','{3}');";
 
             string id = Functions.RemoveSpecialCharacters(cie.CieId);
             string descripcion = Functions.RemoveSpecialCharacters(cie.Descripcion);

@@ -121,7 +121,7 @@ namespace CV.Data.DataProvider
             {
                 security.Connect(CvSecurity.Database.MiConsultorio);
 
-                string sql = $"DELETE FROM TBL_CONFIG_CV WHERE PKID = {configCv.Id};";
+                string sql = $"DELETE FROM TBL_CONFIG_CV WHERE CATEGORIAID = {configCv.Id};";
 
                 FbTransaction transaction = security.Connection.BeginTransaction();
 

@@ -127,7 +127,7 @@ namespace CV.Data.DataProvider
 
             var myTransaction = cvSecurity.Connection.BeginTransaction();
 
-            var command = new FbCommand("SP_EDL_INS_CATEGORIA", cvSecurity.Connection)
+            var command = new FbCommand("SP_EDL_INS_CATEGORIA", cvSecurity.Connection, myTransaction)
             {
                 CommandType = System.Data.CommandType.StoredProcedure,
             };

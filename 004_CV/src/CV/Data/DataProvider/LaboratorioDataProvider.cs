@@ -127,7 +127,7 @@ namespace CV.Data.DataProvider
 
             FbTransaction transaction = connection.Connection.BeginTransaction();
 
-            FbCommand command = new FbCommand("SP_EDL_INS_LABORATORIO", connection.Connection)
+            FbCommand command = new FbCommand("SP_EDL_INS_LABORATORIO", connection.Connection, transaction)
             {
                 CommandType = CommandType.StoredProcedure
             };

@@ -117,7 +117,7 @@ namespace CV.Data.DataProvider
 
             var myTransaction = cvSecurity.Connection.BeginTransaction();
 
-            var command = new FbCommand("SP_EDL_INS_LISTA", cvSecurity.Connection);
+            var command = new FbCommand("SP_EDL_INS_LISTA", cvSecurity.Connection, myTransaction);
             command.CommandType = System.Data.CommandType.StoredProcedure;
 
             var fbParameter1 = new FbParameter
@@ -130,7 +130,7 @@ namespace CV.Data.DataProvider
 
             var fbParameter2 = new FbParameter
             {
-                ParameterName = "@PKID",
+                ParameterName = "@EDLID",
                 FbDbType = FbDbType.Integer,
                 Value = laboratorioLista.Laboratorio.Id,
                 Direction = ParameterDirection.Input

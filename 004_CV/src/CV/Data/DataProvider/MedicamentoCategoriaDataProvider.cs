@@ -138,7 +138,7 @@ namespace CV.Data.DataProvider
 
             FbTransaction transaction = connection.Connection.BeginTransaction();
 
-            FbCommand command = new FbCommand("SP_MEDICAMENTO_INS_CATEGORIA", connection.Connection)
+            FbCommand command = new FbCommand("SP_MEDICAMENTO_INS_CATEGORIA", connection.Connection, transaction)
             {
                 CommandType = CommandType.StoredProcedure
             };

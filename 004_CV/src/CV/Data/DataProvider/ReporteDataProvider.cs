@@ -104,7 +104,7 @@ namespace CV.Data.DataProvider
 
             var strSQL = string.Format(strSql,
                 reporte.Categoria.Id,
-                reporte.ReporteDeSistema,
+                SqlQueryBoolToInt(reporte.ReporteDeSistema),
                 reporte.IsDeleted,
                 reporte.Id);
 

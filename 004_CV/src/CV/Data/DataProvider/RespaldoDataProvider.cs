@@ -111,7 +111,7 @@ namespace CV.Data.DataProvider
 
         public override void Remove(Respaldo respaldo)
         {
-            var sql = String.Format(@"DELETE TBL_RESPALDO WHERE PKID = {0};", respaldo.Id);
+            var sql = String.Format(@"DELETE FROM TBL_RESPALDO WHERE PKID = {0};", respaldo.Id);
 
             var security = new CvSecurity();
             security.Connect(CvSecurity.Database.MiConsultorio);

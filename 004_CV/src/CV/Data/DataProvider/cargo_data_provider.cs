@@ -582,7 +582,7 @@ namespace CV.Data.DataProvider
 
             int _cargoId = 0;
 
-            if (_oCargoLinea.Id == 0)
+            if (_oCargoLinea.CargoId == 0)
             {
                 // Ouch ! This entity values are not correctly set.
                 return _cargoId;

@@ -8,11 +8,11 @@ namespace CV.Data.Extensions
     public static class DateHelper
     {
         /// <summary>
-        /// Convierte una fecha a la forma aceptada por Firebird MM-dd-yy HH:mm, que es el formato de fecha U.S.A, dependiendo de su uso, este metodo es preferido.
+        /// Convierte una fecha a la forma aceptada por Firebird MM-dd-yyyy HH:mm, que es el formato de fecha U.S.A, dependiendo de su uso, este metodo es preferido.
         /// </summary>
         public static string ToFirebirdCompatible(this DateTime dt)
         {
-            return dt.ToString("MM-dd-yy HH:mm", new CultureInfo("en-US", false));
+            return dt.ToString("MM-dd-yyyy HH:mm", new CultureInfo("en-US", false));
         }
 
         /// <summary>

@@ -1,0 +1,127 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using CV.Core.Entities;
+using CV.Core.Enums;
+using CV.Data;
+using CV.Services;
+using FirebirdSql.Data.FirebirdClient;
+using FirebirdSql.Data.Isql;
+using Xunit;
+
+// The data tests share one database file, as the program does; nothing else runs beside them.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CV.Tests.Data
+{
+    /// <summary>
+    /// Creates Data/MiConsultorio.fdb afresh from 004_CV/Database/MiConsultorio.sql once per run,
+    /// where CvSecurity opens it in Local work mode (beside the test assembly), so no test depends
+    /// on what an earlier run or another test left behind.
+    /// </summary>
+    public class DatabaseFixture
+    {
+        public DatabaseFixture()
+        {
+            var carpeta = Path.Combine(CvSecurity.GetApplicationPath(CvSecurity.WorkMode.Local), "Data");
+            Directory.CreateDirectory(carpeta);
+            var conexion = new FbConnectionStringBuilder
+            {
+                DataSource = "localhost",
+                Port = 3050,
+                Database = Path.Combine(carpeta, "MiConsultorio.fdb"),
+                UserID = "SYSDBA",
+                Password = "masterkey",
+                Dialect = 3,
+                Charset = "UTF8",
+                Pooling = false
+            }.ToString();
+
+            FbConnection.ClearAllPools();
+            FbConnection.CreateDatabase(conexion, 8192, true, true);
+
+            var script = new FbScript(File.ReadAllText(Esquema()));
+            script.Parse();
+            using (var connection = new FbConnection(conexion))
+            {
+                var batch = new FbBatchExecution(connection);
+                batch.AppendSqlStatements(script);
+                batch.Execute();
+            }
+        }
+
+        private static string Esquema()
+        {
+            for (var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
+            {
+                var path = Path.Combine(dir.FullName, "004_CV", "Database", "MiConsultorio.sql");
+                if (File.Exists(path)) return path;
+            }
+            throw new FileNotFoundException("004_CV/Database/MiConsultorio.sql");
+        }
+    }
+
+    [CollectionDefinition("Database")]
+    public class DatabaseCollection : ICollectionFixture<DatabaseFixture>
+    {
+    }
+
+    /// <summary>
+    /// Records the tests need, made through the services the program saves them with.
+    /// </summary>
+    internal static class Alta
+    {
+        private static int _n;
+
+        public static string Unico(string nombre)
+        {
+            return nombre + Interlocked.Increment(ref _n);
+        }
+
+        public static Medico Medico(int consultorioId = 0)
+        {
+            var nombre = Unico("medico");
+            return new MedicoService().Save(new Medico
+            {
+                NombreDeUsuario = nombre,
+                Contrasena = "clave",
+                UsuarioTipo = UsuarioTipo.Medico,
+                Nombre = nombre,
+                Apellido = "Prueba",
+                ConsultorioId = consultorioId
+            });
+        }
+
+        /// <summary>
+        /// As the new-expediente dialog does: the next expediente number, the names and the médico.
+        /// </summary>
+        public static Paciente Paciente(Medico medico)
+        {
+            var service = new PacienteService();
+            return service.Save(new Paciente
+            {
+                MedicoId = medico.MedicoId,
+                ExpedienteNo = service.GetNextExpedienteNo(medico.MedicoId),
+                Nombre = Unico("paciente"),
+                Apellido = "Prueba"
+            });
+        }
+
+        /// <summary>
+        /// Adds an entry to a lookup list and returns its id.
+        /// </summary>
+        public static int Listado(Listado tipo, string descripcion)
+        {
+            var service = new ListadoService();
+            Assert.True(service.Add(tipo, descripcion));
+            return Convert.ToInt32(Fila(service.GetListado(tipo).Tables["TABLE"], "DESCRIPCION", descripcion)["ID"]);
+        }
+
+        public static DataRow Fila(DataTable tabla, string columna, object valor)
+        {
+            return tabla.Rows.Cast<DataRow>().FirstOrDefault(r => Equals(r[columna].ToString(), valor.ToString()));
+        }
+    }
+}
