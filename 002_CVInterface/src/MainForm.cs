@@ -181,6 +181,14 @@ namespace CV.Interface
             {
                 MessageBox.Show("Nuestro sistema ha detectado que su licencia fue manipulada ó modificada sin autorización. Por favor contacte a uno de nuestros representantes para solucionar este problema.", Interface.Properties.Resources.ErrorTitle, MessageBoxButtons.OK);
             }
+            else
+            {
+                //Sin licencia valida el programa sigue en su modalidad Gratuita; la barra de titulo lo indica.
+                var licenseName = _activacionUiService.GetLicenseName();
+                Text = $"Licencia {licenseName} de {_productName}";
+
+                barButtonItem_Desactivar.Enabled = false;
+            }
 
             //NavBarItemLink events.
             navBarItem_Medicos_Perfil.LinkClicked += NavBarItemMedicoPerfilLinkClicked;

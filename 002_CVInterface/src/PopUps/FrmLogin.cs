@@ -30,13 +30,47 @@ namespace CV.Interface.PopUps
     {
         readonly string _productName;
 
-        public FrmLogin()
+        public FrmLogin() : this(false)
+        {
+        }
+
+        /// <summary>
+        /// Configuracion.exe (001_CV) opens it with startInSafeMode when it could not connect to the
+        /// database (Modo Seguro): no users can be read then, so only the administrator
+        /// (CvSecurity.AdminUserId) gets in, with the configuration tool's password
+        /// (CvSecurity.AdminManagerPwd).
+        /// </summary>
+        public FrmLogin(bool startInSafeMode)
         {
             InitializeComponent();
             // Set before BrandUi because GetAboutBackground compares it to pick the header image.
             _productName = StealthBrandingService.ProductName;
             BrandUi();
             this.LookAndFeel.ParentLookAndFeel = null;
+
+            if (startInSafeMode)
+            {
+                Text = @"Identificación de Usuarios - Modo Seguro";
+                lue_NombreDeUsuario.Enabled = false;
+                btn_Login.Click -= BtnLoginClick;
+                btn_Login.Click += (sender, e) =>
+                {
+                    if (cmbEdit_Contrasena.Text == CV.Data.CvSecurity.AdminManagerPwd)
+                    {
+                        LoggedInUsuario = new Core.Entities.Usuario
+                        {
+                            Id = CV.Data.CvSecurity.AdminUserId,
+                            UsuarioTipo = UsuarioTipo.Administrador
+                        };
+                        DialogResult = DialogResult.OK;
+                    }
+                    else
+                    {
+                        lbl_ErrorMessage.Visible = true;
+                    }
+                };
+                return;
+            }
 
             // Runs before LoginLoadUsers so that an administrator created here already appears in
             // the lookup.
@@ -111,6 +145,7 @@ namespace CV.Interface.PopUps
 
             var dsUsers = service.ToDataSet(usersAdmin);
             var dsUsersNormal = service.ToDataSet(users);
+            dsUsersNormal.Merge(service.ToDataSet(service.Get(UsuarioTipo.Recepcionista)), true);
 
             // Normal users are merged into the administrator DataSet so that a single table feeds
             // the lookup.

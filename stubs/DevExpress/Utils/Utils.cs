@@ -116,7 +116,12 @@ namespace DevExpress.Utils
 
     /// <summary>Serialized image-list data from a form's resources; the stand-in cannot read it.</summary>
     [Serializable]
-    public class ImageCollectionStreamer { }
+    public class ImageCollectionStreamer
+    {
+        public ImageCollectionStreamer() { }
+        /// <summary>Read from a form's .resx (a file reference); the stream is not read.</summary>
+        public ImageCollectionStreamer(System.IO.Stream stream) { }
+    }
 
     public class ImageCollectionImages : List<Image>
     {
@@ -134,6 +139,8 @@ namespace DevExpress.Utils
         public ImageCollectionImages Images { get; } = new ImageCollectionImages();
         public Size ImageSize { get; set; } = new Size(16, 16);
         public void AddImage(Image image) => Images.Add(image);
+        public DefaultBoolean IsDpiAware { get; set; }
+        public void Clear() => Images.Clear();
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -143,7 +150,13 @@ namespace DevExpress.Utils.Svg
 {
     /// <summary>A vector image from a form's resources; the stand-in does not draw it.</summary>
     [Serializable]
-    public class SvgImage { }
+    public class SvgImage
+    {
+        public SvgImage() { }
+        /// <summary>Read from a form's .resx (a file reference); the stream is not read.</summary>
+        public SvgImage(System.IO.Stream stream) { }
+        public static SvgImage FromStream(System.IO.Stream stream) => stream == null ? null : new SvgImage(stream);
+    }
 }
 
 namespace DevExpress.Utils.Extensions

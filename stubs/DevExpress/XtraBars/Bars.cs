@@ -72,7 +72,8 @@ namespace DevExpress.XtraBars
 
         public event ItemClickEventHandler ItemClick;
         public void PerformClick() => OnClick(null);
-        protected internal virtual void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+        internal void RaiseClick(BarItemLink link) => OnClick(link);
+        protected virtual void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
 
         /// <summary>The text a tool tip shows: the hint, else the super tip's texts.</summary>
         internal string TipText => !string.IsNullOrEmpty(_hint) ? _hint : _superTip?.ToString();
@@ -83,7 +84,7 @@ namespace DevExpress.XtraBars
         public BarButtonItem() { }
         public BarButtonItem(object manager, string caption) { Caption = caption; }
         public BarButtonStyle ButtonStyle { get; set; }
-        public bool Down { get; set; }
+        public virtual bool Down { get; set; }
         public bool ActAsDropDown { get; set; }
         public bool AllowAllUp { get; set; }
     }

@@ -310,7 +310,7 @@ namespace DevExpress.XtraBars.Ribbon
                 else entry = onStrip ? (ToolStripItem)new ToolStripButton(item.Caption) : new ToolStripMenuItem(item.Caption);
             }
             else entry = onStrip ? (ToolStripItem)new ToolStripButton(item.Caption) : new ToolStripMenuItem(item.Caption);
-            if (!(entry is ToolStripMenuItem mi && mi.DropDownItems.Count > 0)) entry.Click += (s, e) => item.OnClick(link);
+            if (!(entry is ToolStripMenuItem mi && mi.DropDownItems.Count > 0)) entry.Click += (s, e) => item.RaiseClick(link);
             entry.Enabled = item.Enabled;
             entry.ToolTipText = item.TipText;
             entry.Tag = item;

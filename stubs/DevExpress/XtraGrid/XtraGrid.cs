@@ -435,13 +435,25 @@ namespace DevExpress.XtraGrid.Views.Base
             if (Source.List is DataView view)
             {
                 try { if (view.Sort != sort) view.Sort = sort; } catch { }
-                try { if (view.RowFilter != filter) view.RowFilter = filter; } catch { }
+                try { if (view.RowFilter != filter) view.RowFilter = filter; } catch { try { view.RowFilter = OrTermsThatEvaluate(view, filter); } catch { } }
             }
             else if (Source.DataSource != null)
             {
                 try { if (Source.SupportsSorting) Source.Sort = sort.Length == 0 ? null : sort; } catch { }
                 try { if (Source.SupportsFiltering) Source.Filter = filter.Length == 0 ? null : filter; } catch { }
             }
+        }
+
+        /// <summary>
+        /// A grid filter treats a criterion that compares a column with a value of another type (an id
+        /// with typed text) as false, where a DataView throws: keeps the OR terms the DataView can evaluate
+        /// (none evaluating leaves the filter as it was).
+        /// </summary>
+        private static string OrTermsThatEvaluate(DataView view, string filter)
+        {
+            var kept = System.Text.RegularExpressions.Regex.Split(filter, @"\s+OR\s+")
+                .Where(t => { try { view.Table.Select(t); return true; } catch { return false; } }).ToList();
+            return kept.Count == 0 ? view.RowFilter : string.Join(" OR ", kept);
         }
 
         internal virtual void ApplyOptions() { }

@@ -115,7 +115,9 @@ namespace DevExpress.XtraLayout
                 case Locations.Top: r = new Rectangle(c.Left, c.Top - h - 1, Math.Max(c.Width, measured.Width), h); break;
                 case Locations.Bottom: r = new Rectangle(c.Left, c.Bottom + 1, Math.Max(c.Width, measured.Width), h); break;
                 case Locations.Right: r = new Rectangle(c.Right + dist, c.Top, w, h); break;
-                default: r = new Rectangle(c.Left - w - dist, c.Top + (c.Height <= 26 ? Math.Max(0, (c.Height - h) / 2) : 2), w, h); break;
+                default:
+                    w = Math.Max(w, Math.Min(measured.Width, c.Left - dist));
+                    r = new Rectangle(c.Left - w - dist, c.Top + (c.Height <= 26 ? Math.Max(0, (c.Height - h) / 2) : 2), w, h); break;
             }
             var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix;
             var ha = AppearanceItemCaption.TextOptions.HAlignment;

@@ -190,7 +190,8 @@ namespace DevExpress.XtraNavBar
                     if (item == null || !item.Visible) continue;
                     var image = large ? (item.ImageOptions.LargeImage ?? item.ImageOptions.SmallImage) : (item.ImageOptions.SmallImage ?? item.ImageOptions.LargeImage);
                     var text = new LinkLabel { Text = item.Caption, Enabled = item.Enabled, AutoSize = false, UseMnemonic = false, Tag = link, TextAlign = ContentAlignment.MiddleLeft };
-                    int h = Math.Max(20, TextRenderer.MeasureText(item.Caption, Font, new Size(w - 8, 0), TextFormatFlags.WordBreak).Height + 4);
+                    int textWidth = image != null && !large ? w - 28 : w - 12;
+                    int h = Math.Max(20, TextRenderer.MeasureText(item.Caption, Font, new Size(textWidth - 6, 0), TextFormatFlags.WordBreak).Height + 6);
                     if (image != null)
                     {
                         var pic = new PictureBox { Image = image, SizeMode = PictureBoxSizeMode.Zoom, Enabled = item.Enabled, Cursor = Cursors.Hand, Tag = link };
@@ -199,8 +200,8 @@ namespace DevExpress.XtraNavBar
                         Controls.Add(pic);
                         var l = link;
                         pic.Click += (s, e) => Click(l);
-                        if (large) { y += size + 4; text.TextAlign = ContentAlignment.TopCenter; text.Bounds = new Rectangle(4, y, w - 8, h); }
-                        else text.Bounds = new Rectangle(24, y, w - 28, Math.Max(h, 20));
+                        if (large) { y += size + 4; text.TextAlign = ContentAlignment.TopCenter; text.Bounds = new Rectangle(6, y, w - 12, h); }
+                        else text.Bounds = new Rectangle(24, y, w - 28, h);
                     }
                     else text.Bounds = new Rectangle(8, y, w - 12, h);
                     var lk = link;

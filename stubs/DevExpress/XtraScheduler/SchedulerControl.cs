@@ -14,7 +14,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraScheduler
 {
-    public enum SchedulerViewType { Day, WorkWeek, FullWeek, Week, Gantt }
+    public enum SchedulerViewType { Day, WorkWeek, FullWeek, Week, Gantt, Agenda }
 
     public class TimeRuler
     {
@@ -36,6 +36,17 @@ namespace DevExpress.XtraScheduler
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
         public TimeSpan Duration => End - Start;
+        public TimeInterval Clone(bool deep) => new TimeInterval(Start, End);
+        /// <summary>Whether the intervals overlap by more than a shared bound.</summary>
+        public bool IntersectsWithExcludingBoundsEx(TimeInterval other) => Start < other.End && other.Start < End;
+        /// <summary>The zero-length interval at DateTime.MinValue.</summary>
+        public static TimeInterval Empty => new TimeInterval(DateTime.MinValue, DateTime.MinValue);
+        /// <summary>The part both intervals share (Empty when they do not meet).</summary>
+        public TimeInterval Intersect(TimeInterval other)
+        {
+            DateTime s = Start > other.Start ? Start : other.Start, e = End < other.End ? End : other.End;
+            return s <= e ? new TimeInterval(s, e) : Empty;
+        }
     }
 
     public class SchedulerViewBase
@@ -60,6 +71,8 @@ namespace DevExpress.XtraScheduler
     public class FullWeekView : DayView { public FullWeekView() : base(SchedulerViewType.FullWeek) { } }
     public class WeekView : SchedulerViewBase { public WeekView() : base(SchedulerViewType.Week) { } }
     public class GanttView : SchedulerViewBase { public GanttView() : base(SchedulerViewType.Gantt) { } }
+    /// <summary>The list of coming appointments (the 007 pieces' agenda view); the stand-in's control does not show it.</summary>
+    public class AgendaView : SchedulerViewBase { public AgendaView() : base(SchedulerViewType.Agenda) { } }
 
     public class SchedulerViewRepository
     {

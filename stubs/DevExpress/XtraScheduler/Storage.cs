@@ -97,8 +97,15 @@ namespace DevExpress.XtraScheduler
         internal void Load(string name, object value) => _values[name] = value;
     }
 
-    public class Appointment
+    public class Appointment : IPersistentObject
     {
+        /// <summary>The storage row the appointment is kept in (null until it is stored).</summary>
+        object IPersistentObject.RowHandle => Row;
+        /// <summary>Whether the appointment lasts more than a day.</summary>
+        public bool LongerThanADay => End - Start > TimeSpan.FromDays(1);
+        /// <summary>The pattern an occurrence of a recurring series comes from; the stand-in keeps no series.</summary>
+        public Appointment RecurrencePattern => null;
+
         private DateTime _start, _end;
         private string _subject, _description, _location, _recurrenceInfo, _reminderInfo;
         private bool _allDay;

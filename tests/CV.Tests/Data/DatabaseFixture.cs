@@ -9,6 +9,7 @@ using CV.Data;
 using CV.Services;
 using FirebirdSql.Data.FirebirdClient;
 using FirebirdSql.Data.Isql;
+using FirebirdSql.Data.Services;
 using Xunit;
 
 // The data tests share one database file, as the program does; nothing else runs beside them.
@@ -39,6 +40,13 @@ namespace CV.Tests.Data
                 Pooling = false
             }.ToString();
 
+            if (File.Exists(Path.Combine(carpeta, "MiConsultorio.fdb")))
+            {
+                // An earlier class may leave the program's connections open: they are cut first.
+                var configuracion = new FbConfiguration(conexion);
+                configuracion.DatabaseShutdown(FbShutdownMode.Forced, 0);
+                configuracion.DatabaseOnline();
+            }
             FbConnection.ClearAllPools();
             FbConnection.CreateDatabase(conexion, 8192, true, true);
 

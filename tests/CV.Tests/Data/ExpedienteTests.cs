@@ -39,31 +39,6 @@ namespace CV.Tests.Data
         }
 
         /// <summary>
-        /// The free licence allows a fixed number of expedientes: activation is asked for once the
-        /// count reaches it, and from then on the search list shows no more than the limit given.
-        /// </summary>
-        [Fact]
-        public void TheFreeLicenceLimitsTheExpedientes()
-        {
-            var activacion = new ActivacionDataProvider();
-            var max = new LicenseService(activacion.Activacion.Type).GetMaxNoOfExpedientes();
-            var medico = Alta.Medico();
-            var service = new PacienteService();
-            int expedientes;
-            Assert.False(activacion.NeedsActivation(out expedientes));
-
-            for (; expedientes < max - 1; expedientes++) Alta.Paciente(medico);
-
-            var propios = service.GetSearchList(medico.Id, 1).dt_paciente_search.Rows.Count;
-            Assert.True(propios > 1);
-            Assert.False(activacion.NeedsActivation(out expedientes));
-            Alta.Paciente(medico);
-            Assert.True(activacion.NeedsActivation(out expedientes));
-            Assert.Equal(max, expedientes);
-            Assert.Equal(1, service.GetSearchList(medico.Id, 1).dt_paciente_search.Rows.Count);
-        }
-
-        /// <summary>
         /// A removed expediente keeps its row, marked deleted, but leaves the reads, the search
         /// list and the licence count.
         /// </summary>
@@ -108,6 +83,37 @@ namespace CV.Tests.Data
 
             service.Remove(service.Get(segundo.Id));
             Assert.Equal("CV-2", service.GetNextExpedienteNo(medico.MedicoId));
+        }
+    }
+
+    /// <summary>
+    /// Fills the database up to the free limit, so it gets a database of its own.
+    /// </summary>
+    public class LicenciaGratuitaTests : IClassFixture<DatabaseFixture>
+    {
+        /// <summary>
+        /// The free licence allows a fixed number of expedientes: activation is asked for once the
+        /// count reaches it, and from then on the search list shows no more than the limit given.
+        /// </summary>
+        [Fact]
+        public void TheFreeLicenceLimitsTheExpedientes()
+        {
+            var activacion = new ActivacionDataProvider();
+            var max = new LicenseService(activacion.Activacion.Type).GetMaxNoOfExpedientes();
+            var medico = Alta.Medico();
+            var service = new PacienteService();
+            int expedientes;
+            Assert.False(activacion.NeedsActivation(out expedientes));
+
+            for (; expedientes < max - 1; expedientes++) Alta.Paciente(medico);
+
+            var propios = service.GetSearchList(medico.Id, 1).dt_paciente_search.Rows.Count;
+            Assert.True(propios > 1);
+            Assert.False(activacion.NeedsActivation(out expedientes));
+            Alta.Paciente(medico);
+            Assert.True(activacion.NeedsActivation(out expedientes));
+            Assert.Equal(max, expedientes);
+            Assert.Equal(1, service.GetSearchList(medico.Id, 1).dt_paciente_search.Rows.Count);
         }
     }
 }

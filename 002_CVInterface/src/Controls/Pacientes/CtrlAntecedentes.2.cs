@@ -219,7 +219,7 @@ namespace CV.Interface.Controls.Pacientes
                 memoEdit_Ayuda.Text = HelpHereditarios;
             }
 
-            if (xtraTabControl1.SelectedTabPage == xtraTabPage_Patologicos)
+            if (xtraTabControl1.SelectedTabPage == xtraTabPage_NoPatologicos)
             {
                 memoEdit_Ayuda.Text = HelpNoPatologicos;
             }

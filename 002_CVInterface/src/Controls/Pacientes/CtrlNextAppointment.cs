@@ -16,6 +16,9 @@ using DevExpress.XtraScheduler;
 
 namespace CV.Interface.Controls.Pacientes
 {
+  // The entity, not the CV.Interface.Controls.Recepcionista namespace of the receptionist controls.
+  using Recepcionista = CV.Core.Entities.Recepcionista;
+
   public partial class CtrlNextAppointment : XtraUserControl
   {
     #region ::  Fields  ::

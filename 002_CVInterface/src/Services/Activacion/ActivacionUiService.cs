@@ -61,5 +61,27 @@ namespace CV.Interface.Services.Activacion
             LicenseService licenseService = new LicenseService(activation.Type);
             return licenseService.GetName();
         }
+
+        /// <summary>
+        /// Activa la licencia con la clave que escribió el usuario. Solo es exitosa cuando el servidor de
+        /// licencias entrega una nueva llave y esta se valida; si no, se recarga la licencia guardada.
+        /// </summary>
+        public bool ActivateLicense(string activationKey, out string message)
+        {
+            var currentLicenseKey = _activationDataProvider.Activacion.LicenseKey;
+            var activacion = _activationDataProvider.ActivateLicense(activationKey, string.Empty, string.Empty);
+            var serverMessage = activacion.Message;
+
+            var activated = activacion.LicenseKey != currentLicenseKey && _activationDataProvider.ValidateLicense(true);
+            if (activated)
+            {
+                message = "La licencia ha sido activada exitosamente.";
+                return true;
+            }
+
+            _activationDataProvider.GetCurrentLicense();
+            message = $"La licencia {activationKey} no pudo ser activada.\r\n\r\n{serverMessage}";
+            return false;
+        }
     }
 }

@@ -69,6 +69,11 @@ namespace DevExpress.XtraReports.UI
     public class ExpressionBindingCollection : Collection<ExpressionBinding>
     {
         public void AddRange(IEnumerable<ExpressionBinding> bindings) { foreach (var b in bindings) Add(b); }
+
+        /// <summary>The binding of the property for the event (null when there is none).</summary>
+        public ExpressionBinding this[string eventName, string propertyName] => this.FirstOrDefault(b => b.EventName == eventName && b.PropertyName == propertyName);
+        public void AddExpression(string eventName, string propertyName, string expression) => Add(new ExpressionBinding(eventName, propertyName, expression));
+        public void RemoveExpression(string eventName, string propertyName) { var b = this[eventName, propertyName]; if (b != null) Remove(b); }
     }
 
     public class XRControlCollection : Collection<XRControl>
@@ -128,6 +133,56 @@ namespace DevExpress.XtraReports.UI
         public virtual string Text { get; set; } = string.Empty;
         public PointF LocationF { get; set; }
         public SizeF SizeF { get; set; } = new SizeF(100, 23);
+
+        // The same bounds read edge by edge, in the parent's coordinates (the designer's pieces use these).
+        [Browsable(false)] public float LeftF { get => LocationF.X; set => LocationF = new PointF(value, LocationF.Y); }
+        [Browsable(false)] public float TopF { get => LocationF.Y; set => LocationF = new PointF(LocationF.X, value); }
+        [Browsable(false)] public float RightF => LeftF + WidthF;
+        [Browsable(false)] public float BottomF => TopF + HeightF;
+        [Browsable(false)] public PointF RightBottomF => new PointF(RightF, BottomF);
+        /// <summary>The control whose grid the location (or right-bottom corner) is aligned to: the parent.</summary>
+        [Browsable(false)] public XRControl LocationParent => Parent;
+        [Browsable(false)] public XRControl RightBottomParent => Parent;
+        /// <summary>The point rounded to the report's snap grid (unchanged when the report has none).</summary>
+        public PointF SnapPointToGrid(PointF point)
+        {
+            SizeF grid = RootReport?.GridSizeF ?? SizeF.Empty;
+            float x = grid.Width > 0 ? (float)Math.Round(point.X / grid.Width) * grid.Width : point.X;
+            float y = grid.Height > 0 ? (float)Math.Round(point.Y / grid.Height) * grid.Height : point.Y;
+            return new PointF(x, y);
+        }
+        /// <summary>The bounds in the coordinates of the control's band.</summary>
+        [Browsable(false)]
+        public RectangleF BoundsRelativeToBand
+        {
+            get
+            {
+                var r = BoundsF;
+                for (XRControl c = Parent; c != null && !(c is Band); c = c.Parent) r.Offset(c.LocationF);
+                return r;
+            }
+        }
+        /// <summary>Whether the designer aligns the control to its neighbours' edges while it moves.</summary>
+        [Browsable(false)] public virtual bool SupportSnapLines => true;
+        [Browsable(false)] public bool HasExpressions => ExpressionBindings.Count > 0;
+        /// <summary>The controls inside this one that are printed.</summary>
+        public IEnumerable<XRControl> GetPrintableControls() => Controls.Where(c => c.Visible);
+        /// <summary>The control the designer edits for this one (itself; the stand-in has no proxies).</summary>
+        [Browsable(false)] public XRControl RealControl => this;
+        /// <summary>Report units per inch: the stand-in's reports measure in hundredths of an inch.</summary>
+        [Browsable(false)] public float Dpi => 100f;
+        [Browsable(false)] public RectangleF ClientRectangleF => new RectangleF(PointF.Empty, SizeF);
+        /// <summary>A rectangle in this control's coordinates moved to its band's coordinates, and back.</summary>
+        public RectangleF RectangleFToBand(RectangleF rect) { for (XRControl c = this; c != null && !(c is Band); c = c.Parent) rect.Offset(c.LocationF); return rect; }
+        public RectangleF RectangleFFromBand(RectangleF rect) { for (XRControl c = this; c != null && !(c is Band); c = c.Parent) rect.Offset(-c.LocationF.X, -c.LocationF.Y); return rect; }
+        /// <summary>The control's bounds in the band's coordinates (the stand-in lays out left to right only).</summary>
+        public virtual RectangleF GetBounds(Band band, bool rightToLeft) => BoundsRelativeToBand;
+        /// <summary>The report (or detail report) the control lies in.</summary>
+        [Browsable(false)] public XtraReportBase Report { get { for (XRControl c = Parent; c != null; c = c.Parent) if (c is XtraReportBase r) return r; return null; } }
+        /// <summary>Whether a control of the type may be put inside this one: only bands and panels hold controls.</summary>
+        public virtual bool CanAddControl(Type controlType, XRControl control) => false;
+        /// <summary>Kept for the designer; the stand-in's preview lays controls out where they are placed.</summary>
+        public VerticalAnchorStyles AnchorVertical { get; set; }
         public bool Visible { get; set; } = true;
         public bool CanGrow { get; set; } = true;
         public bool WordWrap { get; set; } = true;
@@ -145,6 +200,13 @@ namespace DevExpress.XtraReports.UI
         [Browsable(false)] public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
         [Browsable(false)] public ExpressionBindingCollection ExpressionBindings { get; } = new ExpressionBindingCollection();
         [Browsable(false)] public XRControl Parent { get; internal set; }
+        /// <summary>Whether the end-user designer keeps the control from being changed (own setting or a parent's).</summary>
+        public bool LockedInUserDesigner { get; set; }
+
+        /// <summary>Moves the control to the end (front) or the start (back) of its parent's controls.</summary>
+        public void BringToFront() { var p = Parent; if (p == null) return; p.Controls.Remove(this); p.Controls.Add(this); }
+        public void SendToBack() { var p = Parent; if (p == null) return; p.Controls.Remove(this); p.Controls.Insert(0, this); }
+        [Browsable(false)] public bool ActualLockedInUserDesigner => LockedInUserDesigner || (Parent?.ActualLockedInUserDesigner ?? false);
 
         [Browsable(false)]
         public XtraReport RootReport
@@ -186,9 +248,16 @@ namespace DevExpress.XtraReports.UI
         public override string ToString() => (Name ?? GetType().Name) + (string.IsNullOrEmpty(Text) ? "" : ": " + Text);
     }
 
-    public class XRLabel : XRControl { }
+    public class XRLabel : XRControl
+    {
+        public bool AutoWidth { get; set; }
+        public bool CanShrink { get; set; }
+    }
 
-    public class XRPanel : XRControl { }
+    public class XRPanel : XRControl
+    {
+        public override bool CanAddControl(Type controlType, XRControl control) => !typeof(Band).IsAssignableFrom(controlType);
+    }
 
     public class XRPictureBox : XRControl
     {
@@ -203,12 +272,14 @@ namespace DevExpress.XtraReports.UI
     public class XRTableCell : XRLabel
     {
         public float Weight { get; set; } = 1;
+        [Browsable(false)] public XRTableRow Row => Parent as XRTableRow;
     }
 
     public class XRTableRow : XRControl
     {
         public float Weight { get; set; } = 1;
         [Browsable(false)] public XRTypedControlCollection<XRTableCell> Cells => new XRTypedControlCollection<XRTableCell>(Controls);
+        [Browsable(false)] public XRTable Table => Parent as XRTable;
     }
 
     public class XRTable : XRControl
@@ -237,22 +308,29 @@ namespace DevExpress.XtraReports.UI
     public class Band : XRControl
     {
         public Band() { SizeF = new SizeF(0, 100); }
+        [Browsable(false)] public virtual BandKind BandKind => BandKind.None;
+        public override bool CanAddControl(Type controlType, XRControl control) => !typeof(Band).IsAssignableFrom(controlType);
+        [Browsable(false)] public bool HasChildren => Controls.Count > 0;
+        [Browsable(false)] public bool HasSubBands => false;
+        /// <summary>The band's own area, at the origin.</summary>
+        public RectangleF GetClientRectangle() => new RectangleF(PointF.Empty, SizeF);
     }
 
-    public class TopMarginBand : Band { }
-    public class BottomMarginBand : Band { }
-    public class ReportHeaderBand : Band { }
-    public class PageHeaderBand : Band { }
-    public class GroupHeaderBand : Band { }
-    public class DetailBand : Band { }
-    public class GroupFooterBand : Band { }
-    public class ReportFooterBand : Band { }
-    public class PageFooterBand : Band { }
+    public class TopMarginBand : Band { public override BandKind BandKind => BandKind.TopMargin; }
+    public class BottomMarginBand : Band { public override BandKind BandKind => BandKind.BottomMargin; }
+    public class ReportHeaderBand : Band { public override BandKind BandKind => BandKind.ReportHeader; }
+    public class PageHeaderBand : Band { public override BandKind BandKind => BandKind.PageHeader; }
+    public class GroupHeaderBand : Band { public override BandKind BandKind => BandKind.GroupHeader; }
+    public class DetailBand : Band { public override BandKind BandKind => BandKind.Detail; }
+    public class GroupFooterBand : Band { public override BandKind BandKind => BandKind.GroupFooter; }
+    public class ReportFooterBand : Band { public override BandKind BandKind => BandKind.ReportFooter; }
+    public class PageFooterBand : Band { public override BandKind BandKind => BandKind.PageFooter; }
 
     public class BandCollection : XRTypedControlCollection<Band>
     {
         internal BandCollection(XRControlCollection controls) : base(controls) { }
         public Band this[string name] => this.FirstOrDefault(b => b.Name == name);
+        public Band this[BandKind kind] => this.FirstOrDefault(b => b.BandKind == kind);
         public T GetBandByType<T>() where T : Band => this.OfType<T>().FirstOrDefault();
     }
 
@@ -265,10 +343,33 @@ namespace DevExpress.XtraReports.UI
         [Browsable(false)] public BandCollection Bands => new BandCollection(Controls);
         [Browsable(false)] public object DataSource { get; set; }
         public string DataMember { get; set; } = string.Empty;
+        [Browsable(false)] public IEnumerable<Band> VerticalBands => Bands.OfType<VerticalBand>();
+
+        /// <summary>A new band of the given kind (null for None).</summary>
+        public static Band CreateBand(BandKind kind)
+        {
+            switch (kind)
+            {
+                case BandKind.TopMargin: return new TopMarginBand();
+                case BandKind.ReportHeader: return new ReportHeaderBand();
+                case BandKind.PageHeader: return new PageHeaderBand();
+                case BandKind.GroupHeader: return new GroupHeaderBand();
+                case BandKind.Detail: return new DetailBand();
+                case BandKind.DetailReport: return new DetailReportBand();
+                case BandKind.GroupFooter: return new GroupFooterBand();
+                case BandKind.ReportFooter: return new ReportFooterBand();
+                case BandKind.PageFooter: return new PageFooterBand();
+                case BandKind.BottomMargin: return new BottomMarginBand();
+                case BandKind.VerticalHeader: return new VerticalHeaderBand();
+                case BandKind.VerticalDetail: return new VerticalDetailBand();
+                case BandKind.VerticalTotal: return new VerticalTotalBand();
+                default: return null;
+            }
+        }
 
         /// <summary>The value of a column of the row being printed (inside BeforePrint handlers).</summary>
         public object GetCurrentColumnValue(string columnName) => ReportData.GetValue(CurrentRow, columnName);
     }
 
-    public class DetailReportBand : XtraReportBase { }
+    public class DetailReportBand : XtraReportBase { public override BandKind BandKind => BandKind.DetailReport; }
 }

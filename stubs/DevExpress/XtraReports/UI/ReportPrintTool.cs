@@ -1,7 +1,7 @@
 /*
  * Part of the DevExpress stand-in (written from this repo's callers only): the report preview - a
- * window with the laid-out pages (texts, tables, charts) and one tab per bound table or list with
- * its rows - plus printing through PrintDocument and the exports.
+ * window with the laid-out pages (texts, tables, charts), one tab per bound table or list with its
+ * rows and one per chart with its points - plus printing through PrintDocument and the exports.
  */
 using System;
 using System.Drawing;
@@ -65,6 +65,24 @@ namespace DevExpress.XtraReports.UI
                 var (columns, rows) = DocumentExport.Tabulate(data.Value);
                 foreach (var c in columns) grid.Columns.Add(c, c);
                 foreach (var r in rows) grid.Rows.Add(r.Select(v => v is DBNull ? null : v is byte[] ? "(binario)" : v).ToArray());
+                tab.Controls.Add(grid);
+                tabs.TabPages.Add(tab);
+            }
+            // One tab per chart with its series' points (series, argument, values).
+            foreach (var chart in _doc.Items.Where(i => i.Chart != null).Select(i => i.Chart).Distinct())
+            {
+                var tab = new TabPage("Gráfica" + (chart.Titles.Count > 0 ? ": " + chart.Titles[0].Text : ""));
+                var grid = new DataGridView
+                {
+                    Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+                    AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells
+                };
+                grid.Columns.Add("Serie", "Serie");
+                grid.Columns.Add("Argumento", "Argumento");
+                grid.Columns.Add("Valor", "Valor");
+                foreach (var s in chart.Series)
+                    foreach (var p in s.Points)
+                        grid.Rows.Add(s.Name, chart.FormatArgument(p.Argument), string.Join("; ", p.Values));
                 tab.Controls.Add(grid);
                 tabs.TabPages.Add(tab);
             }

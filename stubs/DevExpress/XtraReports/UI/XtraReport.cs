@@ -29,6 +29,21 @@ namespace DevExpress.XtraReports.UI
             SizeF = new SizeF(650, 0);
         }
 
+        /// <summary>The designer's snap grid (report units); the stand-in keeps what is set.</summary>
+        public SizeF GridSizeF { get; set; }
+        public SnappingMode SnappingMode { get; set; }
+        /// <summary>Whether the report is being loaded from its layout (the stand-in loads layouts at once).</summary>
+        [Browsable(false)] public bool ReportIsLoading => false;
+        /// <summary>The report's scripts; the stand-in runs no scripts.</summary>
+        public string ScriptsSource { get; set; }
+        public System.CodeDom.Compiler.CompilerErrorCollection ValidateScripts(string[] references) => new System.CodeDom.Compiler.CompilerErrorCollection();
+        public float SnapGridSize { get; set; }
+        /// <summary>The stand-in lays reports out left to right only.</summary>
+        [Browsable(false)] public bool RightToLeftLayoutActual => false;
+
+        /// <summary>A new, empty report (what the designer opens when no report type is given).</summary>
+        public static XtraReport GetDefaultReport() => new XtraReport();
+
         [Browsable(false)] public ParameterCollection Parameters { get; } = new ParameterCollection();
         public string DisplayName { get; set; }
         public bool RequestParameters { get; set; }

@@ -13,7 +13,8 @@ namespace DevExpress.XtraReports.UserDesigner
     {
         NewReport, NewFile, OpenFile, SaveFile, SaveFileAs, CloseFile, CloseAllFilesAndExit, NewWindow,
         ExportTo, Convert, ShowProperties, ViewCode, AddNewDataSource, SelectAll, MergeCells,
-        ViewMenu, ViewToolbox, ViewFieldList, ViewReportExplorer, ViewPropertyGrid
+        ViewMenu, ViewToolbox, ViewFieldList, ViewReportExplorer, ViewPropertyGrid,
+        ShowScriptsTab, Zoom
     }
 
     [Flags]
@@ -37,6 +38,9 @@ namespace DevExpress.XtraReports.UserDesigner
             _hidden = visible ? _hidden & ~panels : _hidden | panels;
             VisibilityChanged?.Invoke(this, EventArgs.Empty);
         }
+
+        /// <summary>The designer's dock panels; the stand-in designer docks none.</summary>
+        public IEnumerable<TypedDesignDockPanel> GetDesignDockPanels() => new TypedDesignDockPanel[0];
     }
 
     public class XRDesignMdiController : Component

@@ -7,14 +7,14 @@ namespace CV.Core.Entities
         AgendaViewAppointmentsAllMedicos = 3,
         DynamicReportDefaultSavePath = 4,
         RecetaType = 5,
-        Programas = 6,
 
         // Nombres con que las pantallas piden las mismas categorias
         Receta = RecetaCustomPath,
         AutomaticExpediente = AutogenerateExpedienteNo,
         AgendaAbierto = AgendaViewAppointmentsAllMedicos,
         ReportsOutputPath = DynamicReportDefaultSavePath,
-        DesignerReceta = RecetaType
+        DesignerReceta = RecetaType,
+        Programas = AutogenerateExpedienteNo
     }
 
 }

@@ -1,0 +1,7 @@
+// Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from the callers in this repo's
+// 006/007 pieces only.
+namespace DevExpress.DataAccess.ConnectionParameters
+{
+    /// <summary>The parameters of a data connection.</summary>
+    public abstract class DataConnectionParametersBase { }
+}

@@ -1,0 +1,13 @@
+// Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from the callers in this repo's
+// 006/007 pieces only.
+namespace DevExpress.DataAccess.UI.Wizard
+{
+    /// <summary>What a customization service may change in a wizard working on a model of type TModel.</summary>
+    public interface IWizardCustomization<TModel> { }
+}
+
+namespace DevExpress.DataAccess.Wizard.Model
+{
+    /// <summary>What the data source wizard collects.</summary>
+    public interface IDataSourceModel { }
+}

@@ -1,0 +1,7 @@
+// Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from the callers in this repo's
+// 006/007 pieces only.
+namespace DevExpress.DataAccess.Wizard.Model
+{
+    /// <summary>The kind of data source the data source wizard creates.</summary>
+    public enum DataSourceType { }
+}

@@ -1,0 +1,59 @@
+// Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from the callers in this repo's
+// 006/007 pieces only.
+// Rectangle arithmetic and display names of types.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+
+namespace DevExpress.XtraPrinting.Native
+{
+    public static class RectHelper
+    {
+        public static Rectangle InflateRect(Rectangle r, int left, int top, int right, int bottom) =>
+            Rectangle.FromLTRB(r.Left - left, r.Top - top, r.Right + right, r.Bottom + bottom);
+
+        /// <summary>Whether the point lies in the rectangle grown by the tolerance on every side.</summary>
+        public static bool RectangleFContains(RectangleF rect, PointF point, float tolerance)
+        {
+            rect.Inflate(tolerance, tolerance);
+            return rect.Contains(point);
+        }
+
+        /// <summary>The rectangle moved into the bounds at the given alignment (its size unchanged).</summary>
+        public static RectangleF AlignRectangleF(RectangleF rect, RectangleF bounds, ContentAlignment alignment)
+        {
+            float x = bounds.Left, y = bounds.Top;
+            switch (alignment)
+            {
+                case ContentAlignment.TopCenter: case ContentAlignment.MiddleCenter: case ContentAlignment.BottomCenter:
+                    x = bounds.Left + (bounds.Width - rect.Width) / 2; break;
+                case ContentAlignment.TopRight: case ContentAlignment.MiddleRight: case ContentAlignment.BottomRight:
+                    x = bounds.Right - rect.Width; break;
+            }
+            switch (alignment)
+            {
+                case ContentAlignment.MiddleLeft: case ContentAlignment.MiddleCenter: case ContentAlignment.MiddleRight:
+                    y = bounds.Top + (bounds.Height - rect.Height) / 2; break;
+                case ContentAlignment.BottomLeft: case ContentAlignment.BottomCenter: case ContentAlignment.BottomRight:
+                    y = bounds.Bottom - rect.Height; break;
+            }
+            return new RectangleF(x, y, rect.Width, rect.Height);
+        }
+    }
+
+    public static class DefaultSvgSetting
+    {
+        /// <summary>Whether the designer uses vector images by default; the stand-in draws none.</summary>
+        public static bool GetAllowDefaultSvgImages() => false;
+    }
+
+    public static class DisplayTypeNameHelper
+    {
+        /// <summary>The type's DisplayName attribute, else its name.</summary>
+        public static string GetDisplayTypeName(Type type)
+        {
+            var attr = (DisplayNameAttribute)Attribute.GetCustomAttribute(type, typeof(DisplayNameAttribute));
+            return attr != null && !string.IsNullOrEmpty(attr.DisplayName) ? attr.DisplayName : type.Name;
+        }
+    }
+}

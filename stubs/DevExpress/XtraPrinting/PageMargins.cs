@@ -1,0 +1,20 @@
+// Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from the callers in this repo's
+// 006/007 pieces only.
+using System;
+
+namespace DevExpress.XtraPrinting
+{
+    /// <summary>Data of the event raised after a document's page margins change.</summary>
+    public class MarginsChangeEventArgs : EventArgs { }
+
+    public delegate void MarginsChangeEventHandler(object sender, MarginsChangeEventArgs e);
+
+    /// <summary>A control that shows a document's pages (the report wizard's page preview).</summary>
+    public class CustomDocumentViewer : System.Windows.Forms.Control { }
+}
+
+namespace DevExpress.XtraReports.Wizards
+{
+    /// <summary>A paper size the report wizard lists.</summary>
+    public class PaperKindViewInfo { }
+}

@@ -1,0 +1,160 @@
+// Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from the callers in this repo's
+// 006/007 pieces only.
+// Designer services and helpers the command executors reach through the designer host: look and feel,
+// owner window, property descriptors, undo, zoom, capture painting, names, tab order and adding
+// components to the host's container.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraReports.UI;
+
+namespace DevExpress.XtraReports.Design
+{
+    public static class DesignerUIExtensions
+    {
+        /// <summary>The look and feel the host offers as a service, else the default one.</summary>
+        public static UserLookAndFeel GetLookAndFeel(this IServiceProvider provider) =>
+            provider?.GetService(typeof(UserLookAndFeel)) as UserLookAndFeel ?? UserLookAndFeel.Default;
+
+        /// <summary>The owner of the host's dialogs (IUIService), when the host has one.</summary>
+        public static IWin32Window GetOwnerWindow(this IServiceProvider provider) =>
+            (provider?.GetService(typeof(IUIService)) as IUIService)?.GetDialogOwnerWindow();
+    }
+
+    public static class XRAccessor
+    {
+        public static PropertyDescriptor GetPropertyDescriptor(object component, string propertyName) =>
+            TypeDescriptor.GetProperties(component)[propertyName];
+    }
+
+    public static class UndoEngineExtention
+    {
+        /// <summary>Runs the action with the host's undo engine (if any) switched off.</summary>
+        public static void ExecuteWithoutUndo(IServiceProvider provider, Action action)
+        {
+            var engine = provider.GetService(typeof(UndoEngine)) as UndoEngine;
+            bool enabled = engine != null && engine.Enabled;
+            if (engine != null) engine.Enabled = false;
+            try { action(); }
+            finally { if (engine != null) engine.Enabled = enabled; }
+        }
+    }
+
+    /// <summary>The designer's zoom factor, one per host.</summary>
+    public class ZoomService
+    {
+        public static ZoomService GetInstance(IServiceProvider provider)
+        {
+            if (provider.GetService(typeof(ZoomService)) is ZoomService service) return service;
+            service = new ZoomService();
+            (provider.GetService(typeof(IServiceContainer)) as IServiceContainer)?.AddService(typeof(ZoomService), service);
+            return service;
+        }
+
+        public float ZoomFactor { get; set; } = 1f;
+
+        /// <summary>Screen pixels per inch the design surface assumes (the usual 96).</summary>
+        const float ScreenDpi = 96f;
+        public float ToScaledPixels(float value, float dpi) => value * ScreenDpi / dpi * ZoomFactor;
+        public float FromScaledPixels(float value, float dpi) => value * dpi / ScreenDpi / ZoomFactor;
+        public System.Drawing.PointF ToScaledPixels(System.Drawing.PointF p, float dpi) => new System.Drawing.PointF(ToScaledPixels(p.X, dpi), ToScaledPixels(p.Y, dpi));
+        public System.Drawing.PointF FromScaledPixels(System.Drawing.PointF p, float dpi) => new System.Drawing.PointF(FromScaledPixels(p.X, dpi), FromScaledPixels(p.Y, dpi));
+        public System.Drawing.SizeF ToScaledPixels(System.Drawing.SizeF s, float dpi) => new System.Drawing.SizeF(ToScaledPixels(s.Width, dpi), ToScaledPixels(s.Height, dpi));
+        public System.Drawing.RectangleF ToScaledPixels(System.Drawing.RectangleF r, float dpi) => new System.Drawing.RectangleF(ToScaledPixels(r.Location, dpi), ToScaledPixels(r.Size, dpi));
+        public System.Drawing.RectangleF FromScaledPixels(System.Drawing.RectangleF r, float dpi) =>
+            new System.Drawing.RectangleF(FromScaledPixels(r.Location, dpi), new System.Drawing.SizeF(FromScaledPixels(r.Width, dpi), FromScaledPixels(r.Height, dpi)));
+        public void ZoomIn() => ZoomFactor *= 2f;
+        public void ZoomOut() => ZoomFactor /= 2f;
+    }
+
+    /// <summary>A mouse capture (drag or frame) running in the designer; the stand-in starts none.</summary>
+    public class CapturePaintService
+    {
+        public static CapturePaintService GetRunningService(IServiceProvider provider) =>
+            provider.GetService(typeof(CapturePaintService)) as CapturePaintService;
+
+        public virtual void EndServiceInternal(bool cancel) { }
+        public bool IsRunning { get; protected set; }
+
+        /// <summary>Where the mouse capture started (screen coordinates).</summary>
+        public System.Drawing.Point StartPos { get; protected set; }
+        public System.Drawing.Rectangle DragBounds { get; protected set; }
+
+        /// <summary>The bounds dragged out by a running capture (empty when none runs).</summary>
+        public static System.Drawing.Rectangle GetDragBounds(IServiceProvider provider) =>
+            GetRunningService(provider)?.DragBounds ?? System.Drawing.Rectangle.Empty;
+    }
+
+    public static class FrameSelectionUIService
+    {
+        /// <summary>The component that contains the given one; the stand-in knows none besides report controls.</summary>
+        public static IComponent GetComponentContainer(IDesignerHost host, IComponent component) => null;
+    }
+
+    public static class ComponentsTabOrder
+    {
+        /// <summary>The control after (or before) this one among its parent's controls.</summary>
+        public static XRControl GetNextComponent(XRControl control) => Sibling(control, 1);
+        public static XRControl GetPrevComponent(XRControl control) => Sibling(control, -1);
+
+        static XRControl Sibling(XRControl control, int step)
+        {
+            if (control?.Parent == null) return null;
+            var list = control.Parent.Controls;
+            int i = list.IndexOf(control) + step;
+            return i >= 0 && i < list.Count ? list[i] : null;
+        }
+    }
+
+    public static class XRNameCreationService
+    {
+        /// <summary>The type's name followed by the first number no component of the collection uses.</summary>
+        public static string CreateNameByType(ComponentCollection components, Type type)
+        {
+            var used = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (IComponent c in components) if (c.Site?.Name != null) used.Add(c.Site.Name);
+            string baseName = type.Name;
+            for (int i = 1; ; i++) if (!used.Contains(baseName + i)) return baseName + i;
+        }
+    }
+
+    public static class DesignToolHelper
+    {
+        public static void AddToContainer(IDesignerHost host, IComponent component, string name) => host.Container.Add(component, name);
+    }
+
+    /// <summary>Whether the end-user designer lets a component change or go: not when it is locked.</summary>
+    public class LockService
+    {
+        public static LockService GetInstance(IServiceProvider provider) =>
+            provider.GetService(typeof(LockService)) as LockService ?? new LockService();
+
+        public bool CanChangeComponent(object component) => !(component is XRControl c && c.ActualLockedInUserDesigner);
+        public bool CanDeleteComponent(object component) => CanChangeComponent(component);
+        public bool CanDeleteComponents(System.Collections.IEnumerable components)
+        {
+            foreach (object c in components) if (!CanDeleteComponent(c)) return false;
+            return true;
+        }
+    }
+
+    /// <summary>A drag of a band's or margin's splitter; the stand-in designer runs none.</summary>
+    public class SplitService
+    {
+        public bool IsRunning { get; set; }
+        public bool IsVerticalSplitting { get; set; }
+    }
+
+    /// <summary>A resize of controls with the mouse; the stand-in designer runs none.</summary>
+    public class ResizeService
+    {
+        public bool IsRunning { get; set; }
+    }
+
+    /// <summary>The designer's tab control (designer, scripts, preview pages).</summary>
+    public class ReportTabControl : DevExpress.XtraTab.XtraTabControl { }
+}

@@ -1,0 +1,42 @@
+// Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from the callers in this repo's
+// 006/007 pieces only.
+using System;
+using System.Collections;
+using System.ComponentModel.Design;
+using DevExpress.XtraReports.UI;
+
+namespace DevExpress.XtraReports.Design
+{
+    /// <summary>The designer of the report being edited (the designer host's root designer). The verbs that
+    /// open the suite's own dialogs (wizard, band editor, bindings, import) do nothing in the stand-in.</summary>
+    public class ReportDesigner : XRControlDesigner
+    {
+        public XtraReportBase ActiveReport => Component as XtraReportBase;
+        public bool IsEUD => true;
+        /// <summary>The report's snap grid in screen pixels at the current zoom.</summary>
+        public System.Drawing.SizeF ScaledGridSize
+        {
+            get
+            {
+                var report = Component as XtraReport;
+                if (report == null) return System.Drawing.SizeF.Empty;
+                return ZoomService.GetInstance(Component.Site).ToScaledPixels(report.GridSizeF, report.Dpi);
+            }
+        }
+
+        public void SelectComponents(ICollection components) =>
+            (GetService(typeof(ISelectionService)) as ISelectionService)?.SetSelectedComponents(components, SelectionTypes.Replace);
+
+        public bool OnReportWizard() => false;
+        public void OnEditBands(object sender, EventArgs e) { }
+        public bool LoadReportTemplate() => false;
+        public void OnEditBindings() { }
+        public void OnConvertToExpressions() { }
+        public bool OnImport() => false;
+
+        public virtual TypePickerBase CreateReportSourcePicker() => new ReportSourcePicker();
+
+        /// <summary>Creates the toolbox item's components in the designer host.</summary>
+        public void ToolPicked(System.Drawing.Design.ToolboxItem item) => item?.CreateComponents(GetService(typeof(IDesignerHost)) as IDesignerHost);
+    }
+}

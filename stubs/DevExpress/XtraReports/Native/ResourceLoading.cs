@@ -1,0 +1,41 @@
+// Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from the callers in this repo's
+// 006/007 pieces only.
+// Cursors and bitmaps read from the embedded resources next to a type; null when there is none.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraReports.Native
+{
+    public static class ResLoaderBase
+    {
+        static System.IO.Stream Open(string name, Type type) => type.Assembly.GetManifestResourceStream(type.Namespace + "." + name);
+
+        public static Cursor LoadColoredCursor(string name, Type type)
+        {
+            var stream = Open(name, type);
+            return stream == null ? null : new Cursor(stream);
+        }
+
+        public static Bitmap LoadBitmap(string name, Type type, Color transparent)
+        {
+            using (var stream = Open(name, type))
+            {
+                if (stream == null) return null;
+                var bmp = new Bitmap(Image.FromStream(stream));
+                if (!transparent.IsEmpty) bmp.MakeTransparent(transparent);
+                return bmp;
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraReports
+{
+    /// <summary>Anchors the names of the designer's embedded resources.</summary>
+    public class LocalResFinder
+    {
+        public static System.Reflection.Assembly Assembly => typeof(LocalResFinder).Assembly;
+        public static string GetFullName(string name) => typeof(LocalResFinder).Namespace + "." + name;
+    }
+}

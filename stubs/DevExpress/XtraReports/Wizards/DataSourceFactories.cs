@@ -1,0 +1,33 @@
+// Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from the callers in this repo's
+// 006/007 pieces only.
+using System;
+using DevExpress.DataAccess.Wizard.Model;
+
+namespace DevExpress.XtraReports.Wizards
+{
+    /// <summary>Creates the data source the data source wizard describes.</summary>
+    public interface IDataSourceFactory
+    {
+        void CreateDataSource(IDataSourceModel model, out object dataSource, out string dataMember);
+    }
+
+    public static class WizardCustomizationServiceExtensions
+    {
+        /// <summary>Asks the service to create the data source; no data source when it cannot or fails.</summary>
+        public static void CreateDataSourceSafely(this IWizardCustomizationService service, IDataSourceModel model, out object dataSource, out string dataMember)
+        {
+            dataSource = null;
+            dataMember = null;
+            if (service == null) return;
+            try
+            {
+                if (!service.TryCreateDataSource(model, out dataSource, out dataMember)) { dataSource = null; dataMember = null; }
+            }
+            catch (Exception)
+            {
+                dataSource = null;
+                dataMember = null;
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from the callers in this repo's
+// 006/007 pieces only.
+namespace DevExpress.XtraScheduler.Internal
+{
+    public interface IResourceFactory
+    {
+        Resource CreateResource();
+    }
+}
+
+namespace DevExpress.XtraScheduler.Internal.Implementations
+{
+    public class ResourceInstance : Resource { }
+}
