@@ -77,6 +77,7 @@ namespace DevExpress.XtraBars.Localization { }
 namespace DevExpress.Utils.Menu { }
 namespace DevExpress.Utils.Localization { }
 namespace DevExpress.Utils.IoC { }
+namespace DevExpress.XtraReports.ComponentModel { }
 namespace DevExpress.XtraTreeList.ViewInfo { }
 namespace DevExpress.XtraScheduler.Services { }
 namespace DevExpress.XtraScheduler.Office { }

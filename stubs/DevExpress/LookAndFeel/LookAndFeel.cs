@@ -7,6 +7,10 @@ namespace DevExpress.LookAndFeel
     public class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+        public UserLookAndFeel() { }
+        public UserLookAndFeel(object owner) { }
+        /// <summary>The skin in use: the default look and feel's when this one follows it.</summary>
+        public string ActiveSkinName => UseDefaultLookAndFeel && this != Default ? Default.SkinName : SkinName;
         public string SkinName { get; set; } = string.Empty;
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;

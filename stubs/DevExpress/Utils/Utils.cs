@@ -156,6 +156,15 @@ namespace DevExpress.Utils.Svg
         /// <summary>Read from a form's .resx (a file reference); the stream is not read.</summary>
         public SvgImage(System.IO.Stream stream) { }
         public static SvgImage FromStream(System.IO.Stream stream) => stream == null ? null : new SvgImage(stream);
+        public System.Collections.Generic.List<object> Elements { get; } = new System.Collections.Generic.List<object>();
+        public System.Collections.Generic.List<object> Styles { get; } = new System.Collections.Generic.List<object>();
+        public SvgImage Clone()
+        {
+            var copy = new SvgImage();
+            copy.Elements.AddRange(Elements);
+            copy.Styles.AddRange(Styles);
+            return copy;
+        }
     }
 }
 

@@ -14,8 +14,12 @@ namespace DevExpress.XtraPrinting
         public static void TraceError(string category, Exception ex) => Trace.TraceError("{0}: {1}", category, ex);
     }
 
-    public static class NotificationService
+    /// <summary>Shows errors and messages; a subclass names the caption it gives an error.</summary>
+    public class NotificationService
     {
+        protected virtual string GetCaption(Form form, Exception e) => DefaultCaption;
+        protected virtual string DefaultCaption => string.Empty;
+
         public static void ShowException<T>(UserLookAndFeel lookAndFeel, IWin32Window owner, Exception ex) =>
             XtraMessageBox.Show(owner, ex.Message, typeof(T).Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
 

@@ -58,6 +58,7 @@ namespace CV.Tests.Data
                 batch.AppendSqlStatements(script);
                 batch.Execute();
             }
+            FbConnection.ClearAllPools();
         }
 
         private static string Esquema()

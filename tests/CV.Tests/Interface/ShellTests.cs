@@ -97,6 +97,28 @@ namespace CV.Tests.Interface
                     main.ShowExpedienteReceiveNotificationTimer.Stop();
                     main.Close();
                 }
+
+                // An assistant is listed in the login form too and logs in as the Recepcionista he is.
+                var recepcionista = new RecepcionistaService().Save(new Recepcionista
+                {
+                    NombreDeUsuario = "asistente.inicio",
+                    Contrasena = "Asistente2026",
+                    UsuarioTipo = UsuarioTipo.Recepcionista,
+                    Nombre = "Luis",
+                    Apellido = "Prueba"
+                });
+                using (var login = new FrmLogin())
+                {
+                    login.Show();
+                    Pump(400);
+                    Find<LookUpEdit>(login, "lue_NombreDeUsuario").EditValue = recepcionista.Id;
+                    Assert.Equal("asistente.inicio", Find<LookUpEdit>(login, "lue_NombreDeUsuario").Text);
+                    SetText(login, "cmbEdit_Contrasena", "Asistente2026");
+                    Find<Button>(login, "btn_Login").PerformClick();
+
+                    Assert.Equal(DialogResult.OK, login.DialogResult);
+                    Assert.IsType<Recepcionista>(Program.GetUsuarioDeSesion(login.LoggedInUsuario));
+                }
             });
         }
 

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using CV.Core;
 using CV.Data;
-using CV.Manager.PopUps;
+using CV.Interface.PopUps;
 using CV.Core.Entities;
 using CV.Core.Enums;
 using CV.Core.Services.Branding;
@@ -100,7 +100,7 @@ namespace CV.Manager
                 return;
 
             
-            var usuario = frmLogin.LoginUsuario;
+            var usuario = frmLogin.LoggedInUsuario;
             if (usuario.Id <= 0)
                 return;
 

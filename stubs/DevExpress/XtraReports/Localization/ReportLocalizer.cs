@@ -16,6 +16,9 @@ namespace DevExpress.XtraReports.Localization
         TabDesign,
         TabLayout,
         TabOther,
+        Msg_LoadReportError,
+        Msg_ExceptionCaption,
+        Msg_XtraReports,
     }
 
     public static class ReportLocalizer

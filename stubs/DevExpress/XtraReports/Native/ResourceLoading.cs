@@ -38,4 +38,9 @@ namespace DevExpress.XtraReports
         public static System.Reflection.Assembly Assembly => typeof(LocalResFinder).Assembly;
         public static string GetFullName(string name) => typeof(LocalResFinder).Namespace + "." + name;
     }
+
+    /// <summary>Anchors the names of the report controls' embedded resources.</summary>
+    public class ResFinder
+    {
+    }
 }

@@ -252,6 +252,11 @@ namespace DevExpress.XtraReports.UI
     {
         public bool AutoWidth { get; set; }
         public bool CanShrink { get; set; }
+        /// <summary>Whether the label's size can be worked out from its text (the stand-in measures any label).</summary>
+        [Browsable(false)] public virtual bool CanMeasureText => true;
+        /// <summary>Whether the shown text comes from a data or expression binding.</summary>
+        [Browsable(false)] public bool HasDisplayAnyBinding =>
+            DataBindings.Any(b => b.PropertyName == "Text") || ExpressionBindings.Any(b => b.PropertyName == "Text");
     }
 
     public class XRPanel : XRControl

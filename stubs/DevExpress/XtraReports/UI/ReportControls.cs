@@ -8,7 +8,15 @@ using System.Drawing;
 namespace DevExpress.XtraReports.UI
 {
     public class XRCheckBox : XRControl { }
-    public class XRCharacterComb : XRLabel { }
+    /// <summary>A label drawn one character per cell; the stand-in keeps the cell settings as set.</summary>
+    public class XRCharacterComb : XRLabel
+    {
+        public float CellWidth { get; set; }
+        public float CellHeight { get; set; }
+        public float CellHorizontalSpacing { get; set; }
+        public float CellVerticalSpacing { get; set; }
+        public DevExpress.XtraPrinting.SizeMode CellSizeMode { get; set; }
+    }
     public class XRShape : XRControl { }
     public class XRBarCode : XRControl { }
     public class XRZipCode : XRControl { }

@@ -45,6 +45,8 @@ namespace DevExpress.XtraReports.UI
         public static XtraReport GetDefaultReport() => new XtraReport();
 
         [Browsable(false)] public ParameterCollection Parameters { get; } = new ParameterCollection();
+        /// <summary>The designer's settings kept with the report (warnings shown while designing).</summary>
+        [Browsable(false)] public DesignerOptions DesignerOptions { get; } = new DesignerOptions();
         public string DisplayName { get; set; }
         public bool RequestParameters { get; set; }
         public bool Landscape { get; set; }

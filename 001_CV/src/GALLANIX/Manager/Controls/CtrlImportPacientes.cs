@@ -17,7 +17,7 @@ using CV.Manager.Classes.Import;
 using CV.Services;
 using DevExpress.XtraEditors;
 using FileHelpers;
-using FileHelpers.RunTime;
+using FileHelpers.Dynamic;
 
 namespace CV.Manager.Controls
 {
@@ -301,7 +301,7 @@ namespace CV.Manager.Controls
                 key = Enum.GetName(typeof(ColumnsCsvEnum), ColumnsCsvEnum.Peso);
                 // A consultation is created only when the Peso column has a value. Symptoms,
                 // diagnosis, medication, lab studies and visit date are read only in this case.
-                if (row[key] != null)
+                if (!string.IsNullOrWhiteSpace(row[key].ToString()))
                 {
                     var consulta = new Consulta
                                        {
