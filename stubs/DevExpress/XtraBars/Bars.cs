@@ -51,6 +51,10 @@ namespace DevExpress.XtraBars
         public BarItem() { ImageOptions.Changed += (s, e) => OnChanged(); }
         internal event EventHandler Changed;
         protected void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
+        /// <summary>Whether the item belongs to its bar manager alone (not offered for customizing).</summary>
+        protected bool fIsPrivateItem;
+        /// <summary>The bar manager the item belongs to.</summary>
+        public BarManager Manager { get; set; }
         public string Name { get; set; }
         public int Id { get; set; }
         public object Tag { get; set; }

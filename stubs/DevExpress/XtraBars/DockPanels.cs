@@ -5,4 +5,7 @@ using System.Windows.Forms;
 namespace DevExpress.XtraBars.Docking
 {
     public class DockPanel : Panel { }
+
+    /// <summary>The area of a dock panel that holds its controls.</summary>
+    public class ControlContainer : Panel { }
 }

@@ -48,10 +48,10 @@ namespace CV.Tests.Interface
                 using (var frm = new FrmConfiguracion(false))
                 using (Responder(avisos, f =>
                 {
-                    // "Seleccionar Archivo": the file dialog opens on the file named below.
-                    if (f.GetType().FullName != "System.Windows.Forms.CommonDialog+DialogForm") return false;
-                    ((Button)f.AcceptButton).PerformClick();
-                    return true;
+                    // "Seleccionar Archivo": the file dialog opens on the file named below; Open is
+                    // clicked at each tick until the dialog has taken it and closed.
+                    if (f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm") ((Button)f.AcceptButton).PerformClick();
+                    return false;
                 }))
                 {
                     frm.Show();

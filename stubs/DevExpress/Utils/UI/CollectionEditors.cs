@@ -15,15 +15,26 @@ namespace DevExpress.Utils.UI
         private readonly CollectionEditor editor;
         private readonly ListBox items = new ListBox { Dock = DockStyle.Left, Width = 220 };
         private readonly PropertyGrid properties = new PropertyGrid { Dock = DockStyle.Fill };
+        private readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
+        private readonly Button add = new Button { Text = "Add" }, remove = new Button { Text = "Remove" };
         private object editValue;
 
         public CollectionEditorFormBase(IServiceProvider serviceProvider, CollectionEditor editor)
         {
             this.editor = editor;
             ServiceProvider = serviceProvider;
+            buttons.Controls.Add(add);
+            buttons.Controls.Add(remove);
             Controls.Add(properties);
             Controls.Add(items);
+            Controls.Add(buttons);
             items.SelectedIndexChanged += (s, e) => properties.SelectedObject = (items.SelectedItem as Entry)?.Item;
+            properties.PropertyValueChanged += (s, e) => Relist(items.SelectedIndex);
+            add.Click += (s, e) => { if (editValue is IList list) { list.Add(editor.CreateItem()); Relist(list.Count - 1); } };
+            remove.Click += (s, e) =>
+            {
+                if (editValue is IList list && items.SelectedItem is Entry entry) { list.Remove(entry.Item); Relist(Math.Min(items.SelectedIndex, list.Count - 1)); }
+            };
         }
         protected IServiceProvider ServiceProvider { get; }
 
@@ -34,14 +45,21 @@ namespace DevExpress.Utils.UI
             set
             {
                 editValue = value;
-                items.Items.Clear();
-                if (value is IEnumerable list)
-                {
-                    int i = 0;
-                    foreach (var item in list) items.Items.Add(new Entry(item, editor.ItemName(item, i++)));
-                }
-                if (items.Items.Count > 0) items.SelectedIndex = 0;
+                add.Enabled = remove.Enabled = value is IList list && !list.IsReadOnly && !list.IsFixedSize;
+                Relist(0);
             }
+        }
+
+        /// <summary>Lists the collection's items again by their names and selects the one at index.</summary>
+        private void Relist(int index)
+        {
+            items.Items.Clear();
+            if (editValue is IEnumerable list)
+            {
+                int i = 0;
+                foreach (var item in list) items.Items.Add(new Entry(item, editor.ItemName(item, i++)));
+            }
+            if (items.Items.Count > 0) items.SelectedIndex = Math.Max(0, Math.Min(index, items.Items.Count - 1));
         }
 
         private sealed class Entry

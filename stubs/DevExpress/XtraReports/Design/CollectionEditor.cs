@@ -18,6 +18,10 @@ namespace DevExpress.XtraReports.Design
         protected virtual string GetItemName(object item, int index)
             => (item as IComponent)?.Site?.Name ?? Convert.ToString(item);
         internal string ItemName(object item, int index) => GetItemName(item, index);
+        /// <summary>The type of the items the dialog adds: the collection's indexer type.</summary>
+        protected virtual Type CreateCollectionItemType()
+            => CollectionType?.GetProperty("Item", new[] { typeof(int) })?.PropertyType ?? typeof(object);
+        internal object CreateItem() => Activator.CreateInstance(CreateCollectionItemType());
 
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context) => UITypeEditorEditStyle.Modal;
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)

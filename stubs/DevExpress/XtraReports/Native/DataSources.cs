@@ -5,9 +5,12 @@ using DevExpress.XtraReports.UI;
 
 namespace DevExpress.XtraReports.Native
 {
-    public interface IDataContainer
+    /// <summary>An object bound to a data source and data member (GetEffectiveDataSource and DataMember come
+    /// from the DevExpress.Data bases).</summary>
+    public interface IDataContainer : DevExpress.Data.IDataContainerBase2
     {
-        object GetEffectiveDataSource();
+        object DataAdapter { get; set; }
+        object GetSerializableDataSource();
     }
 
     public static class ReportHelper

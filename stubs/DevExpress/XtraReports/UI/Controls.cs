@@ -343,6 +343,8 @@ namespace DevExpress.XtraReports.UI
     public class XtraReportBase : Band
     {
         internal static readonly Font DefaultReportFont = new Font("Arial", 9.75f);
+        /// <summary>The types of the components a report designs (its bands and controls).</summary>
+        public static Type[] XRComponentTypes => new[] { typeof(XRControl) };
         internal object CurrentRow;
 
         [Browsable(false)] public BandCollection Bands => new BandCollection(Controls);
