@@ -37,7 +37,10 @@ namespace CV.Tests.Interface
                 // The import saves every patient for médico 1.
                 var medico = MedicoUno();
                 var n = Environment.TickCount % 100000;
-                var archivo = Path.Combine(Path.GetTempPath(), "pacientes" + n + ".csv");
+                // In a folder of its own: Mono's file dialog deadlocks when it closes while it still
+                // makes thumbnails of the images of the folder it shows.
+                var carpeta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "importar" + n)).FullName;
+                var archivo = Path.Combine(carpeta, "pacientes" + n + ".csv");
                 File.WriteAllText(archivo, Encabezado + Environment.NewLine +
                     "I-" + n + ",Rosa" + n + ",Maria,Quintero,Salas,\"Calle 5, 120\",Centro,Monterrey,Nuevo Leon,64000,8181234567,,Casada,62 kgs,,,Penicilina,,Tos,Gripe,Paracetamol,,"
                     + Environment.NewLine +
@@ -74,7 +77,7 @@ namespace CV.Tests.Interface
                     Assert.Equal("Procesando archivo 2 de 2", Find<Control>(ctrl, "lblProgess").Text);
                     frm.Close();
                 }
-                File.Delete(archivo);
+                Directory.Delete(carpeta, true);
 
                 var encontrados = new PacienteService().GetSearchList(medico.Id, 1000).dt_paciente_search.Rows
                     .Cast<DataRow>().ToList();
