@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Ribbon.Gallery;
+using DevExpress.XtraReports.UserDesigner.Native;
 
 namespace DevExpress.XtraReports.UserDesigner {
 	internal class BorderWidthItemLogic : GallerySubItemLogic {

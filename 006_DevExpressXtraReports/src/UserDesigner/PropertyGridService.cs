@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
+using DevExpress.XtraReports.UserDesigner.Native;
 
 namespace DevExpress.XtraReports.UserDesigner {
 	public class PropertyGridService : IPropertyGridService {

@@ -10,6 +10,7 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
     public enum HorzAlignment { Default, Near, Center, Far }
+    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
     public enum Locations { Default, Left, Top, Right, Bottom }
@@ -30,6 +31,7 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get => _h; set { _h = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public VertAlignment VAlignment { get => _v; set { _v = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public WordWrap WordWrap { get => _w; set { _w = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public Trimming Trimming { get; set; }
         public HorizontalAlignment ToHorizontalAlignment() =>
             _h == HorzAlignment.Far ? HorizontalAlignment.Right : _h == HorzAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
     }
@@ -68,6 +70,28 @@ namespace DevExpress.Utils
             if (!_fore.IsEmpty) c.ForeColor = _fore;
             if (_font != null) c.Font = _font;
         }
+
+        /// <summary>A copy with the same colours, font and text options.</summary>
+        public virtual object Clone()
+        {
+            var copy = new AppearanceObject { _back = _back, _back2 = _back2, _fore = _fore, _border = _border, _font = _font, _delta = _delta };
+            copy.TextOptions.HAlignment = TextOptions.HAlignment;
+            copy.TextOptions.VAlignment = TextOptions.VAlignment;
+            copy.TextOptions.WordWrap = TextOptions.WordWrap;
+            return copy;
+        }
+
+        /// <summary>The size of the text in this appearance's font, wrapped at maxWidth.</summary>
+        public SizeF CalcTextSize(DevExpress.Utils.Drawing.GraphicsCache cache, string text, int maxWidth) =>
+            cache.Graphics.MeasureString(text ?? string.Empty, _font ?? Control.DefaultFont, maxWidth);
+
+        public Size CalcTextSizeInt(DevExpress.Utils.Drawing.GraphicsCache cache, string text, int maxWidth) =>
+            Size.Ceiling(CalcTextSize(cache, text, maxWidth <= 0 ? int.MaxValue : maxWidth));
+
+        /// <summary>Draws the text in the bounds with this appearance's font and fore colour.</summary>
+        public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds) =>
+            TextRenderer.DrawText(cache.Graphics, text, _font ?? Control.DefaultFont, bounds, _fore.IsEmpty ? SystemColors.ControlText : _fore,
+                TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis);
     }
 
     public abstract class BaseToolTipItem
@@ -138,6 +162,9 @@ namespace DevExpress.Utils
         public ImageCollectionStreamer ImageStream { get; set; }
         public ImageCollectionImages Images { get; } = new ImageCollectionImages();
         public Size ImageSize { get; set; } = new Size(16, 16);
+        /// <summary>The image size of an ImageCollection or ImageList (empty for anything else).</summary>
+        public static Size GetImageListSize(object images) =>
+            images is ImageCollection c ? c.ImageSize : images is System.Windows.Forms.ImageList l ? l.ImageSize : Size.Empty;
         public void AddImage(Image image) => Images.Add(image);
         public DefaultBoolean IsDpiAware { get; set; }
         public void Clear() => Images.Clear();
@@ -158,6 +185,8 @@ namespace DevExpress.Utils.Svg
         public static SvgImage FromStream(System.IO.Stream stream) => stream == null ? null : new SvgImage(stream);
         public System.Collections.Generic.List<object> Elements { get; } = new System.Collections.Generic.List<object>();
         public System.Collections.Generic.List<object> Styles { get; } = new System.Collections.Generic.List<object>();
+        /// <summary>The image's root element; the stand-in keeps the elements on the image itself.</summary>
+        public SvgImage Root => this;
         public SvgImage Clone()
         {
             var copy = new SvgImage();

@@ -26,6 +26,7 @@ namespace DevExpress.XtraBars
         public int ImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public DevExpress.Utils.Svg.SvgImage DefaultSvgImage { get; set; }
     }
 
     public class BarItemAppearance
@@ -67,6 +68,8 @@ namespace DevExpress.XtraBars
         public SuperToolTip SuperTip { get => _superTip; set { _superTip = value; OnChanged(); } }
         public BarItemPaintStyle PaintStyle { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
+        /// <summary>The item's image by name; the vector image of its options.</summary>
+        public BarItemImageOptions ImageUri => ImageOptions;
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
         public Image Glyph { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public Image LargeGlyph { get => ImageOptions.LargeImage; set => ImageOptions.LargeImage = value; }
@@ -75,6 +78,9 @@ namespace DevExpress.XtraBars
         internal bool IsShown => _visibility == BarItemVisibility.Always || _visibility == BarItemVisibility.OnlyInRuntime;
 
         public event ItemClickEventHandler ItemClick;
+        public BarShortcut ItemShortcut { get; set; }
+        /// <summary>Redraws the item wherever it is shown.</summary>
+        public void Refresh() => OnChanged();
         public void PerformClick() => OnClick(null);
         internal void RaiseClick(BarItemLink link) => OnClick(link);
         protected virtual void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
@@ -91,6 +97,8 @@ namespace DevExpress.XtraBars
         public virtual bool Down { get; set; }
         public bool ActAsDropDown { get; set; }
         public bool AllowAllUp { get; set; }
+        /// <summary>What the item's drop-down arrow opens (a popup menu or a gallery drop-down).</summary>
+        public System.ComponentModel.Component DropDownControl { get; set; }
     }
 
     public class BarStaticItem : BarItem { }
@@ -102,16 +110,23 @@ namespace DevExpress.XtraBars
         public bool BeginGroup { get; set; }
         public string Caption => Item?.Caption;
         public bool Visible { get; set; } = true;
+        /// <summary>The toolbar the link is on (null for links elsewhere).</summary>
+        public Bar Bar { get; internal set; }
+        /// <summary>The link collection the link was added to.</summary>
+        public object LinkedObject { get; internal set; }
     }
 
     public class BarItemLinkCollection : Collection<BarItemLink>
     {
         internal event EventHandler CollectionChanged;
+        internal Bar OwnerBar;
         public BarItemLink Add(BarItem item) => Add(item, false);
+        /// <summary>Adds a link; the key tips and the button-group flag are not used by the stand-in's bars.</summary>
+        public BarItemLink Add(BarItem item, bool beginGroup, string keyTip, string dropDownKeyTip, bool buttonGroup) => Add(item, beginGroup);
         public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item, beginGroup); Add(l); return l; }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
         public void Remove(BarItem item) { for (int i = Count - 1; i >= 0; i--) if (this[i].Item == item) RemoveAt(i); }
-        protected override void InsertItem(int index, BarItemLink item) { base.InsertItem(index, item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void InsertItem(int index, BarItemLink item) { if (OwnerBar != null) item.Bar = OwnerBar; item.LinkedObject = this; base.InsertItem(index, item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void ClearItems() { base.ClearItems(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
     }

@@ -4,7 +4,17 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars.Docking
 {
-    public class DockPanel : Panel { }
+    public class DockPanel : Panel
+    {
+        public DockPanelImageOptions ImageOptions { get; } = new DockPanelImageOptions();
+        public int ImageIndex { get; set; } = -1;
+        public System.Drawing.Image Image { get; set; }
+    }
+
+    public class DockPanelImageOptions
+    {
+        public DevExpress.Utils.Svg.SvgImage DefaultSvgImage { get; set; }
+    }
 
     /// <summary>The area of a dock panel that holds its controls.</summary>
     public class ControlContainer : Panel { }

@@ -64,13 +64,21 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageGroup this[string text] { get { foreach (var g in this) if (g.Text == text || g.Name == text) return g; return null; } }
     }
 
-    public class RibbonPageGroupItemLinkCollection : BarItemLinkCollection { }
+    public class RibbonPageGroupItemLinkCollection : BarItemLinkCollection
+    {
+        /// <summary>The group the links are in.</summary>
+        public RibbonPageGroup PageGroup { get; internal set; }
+    }
 
     public class RibbonPage : Component
     {
         private string _text = string.Empty; private bool _visible = true;
         public RibbonPage() { Groups.CollectionChanged += (s, e) => Ribbon?.RefreshItems(); Groups.Added = g => g.Page = this; }
         public RibbonPage(string text) : this() { _text = text; }
+        /// <summary>The category the page is shown in (the ribbon's own pages' category when none is set).</summary>
+        public RibbonPageCategory Category { get => _category ?? Ribbon?.TotalPageCategory; set => _category = value; }
+        private RibbonPageCategory _category;
+        public List<ReduceOperation> ReduceOperations { get; } = new List<ReduceOperation>();
         public string Name { get; set; }
         public object Tag { get; set; }
         public string Text { get => _text; set { _text = value ?? string.Empty; Ribbon?.RefreshItems(); } }
@@ -83,7 +91,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonPageGroup : Component
     {
         private string _text = string.Empty; private bool _visible = true;
-        public RibbonPageGroup() { ItemLinks.CollectionChanged += (s, e) => Page?.Ribbon?.RefreshItems(); }
+        public RibbonPageGroup() { ItemLinks.PageGroup = this; ItemLinks.CollectionChanged += (s, e) => Page?.Ribbon?.RefreshItems(); }
         public RibbonPageGroup(string text) : this() { _text = text; }
         public string Name { get; set; }
         public object Tag { get; set; }
@@ -91,6 +99,8 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Visible { get => _visible; set { _visible = value; Page?.Ribbon?.RefreshItems(); } }
         public bool AllowTextClipping { get; set; } = true;
         public bool ShowCaptionButton { get; set; } = true;
+        public event RibbonPageGroupEventHandler CaptionButtonClick;
+        internal void RaiseCaptionButtonClick() => CaptionButtonClick?.Invoke(this, new RibbonPageGroupEventArgs(this));
         public RibbonPageGroupItemLinkCollection ItemLinks { get; } = new RibbonPageGroupItemLinkCollection();
         public RibbonPage Page { get; internal set; }
         public Image Glyph { get; set; }
@@ -103,6 +113,73 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     public class RibbonExpandCollapseItem : BarItem { }
+
+    public enum ReduceOperationType { LargeButtons, SmallButtonsWithText, ButtonGroups, CollapseGroup, Gallery }
+    public enum ReduceOperationBehavior { Single, UntilAvailable }
+
+    /// <summary>How a page shrinks a group when the ribbon gets narrow; the stand-in's ribbon keeps them as set.</summary>
+    public class ReduceOperation
+    {
+        public ReduceOperationType Operation { get; set; }
+        public ReduceOperationBehavior Behavior { get; set; }
+        public RibbonPageGroup Group { get; set; }
+        public int ItemLinkIndex { get; set; }
+    }
+
+    public static class RibbonControlExtensions
+    {
+        /// <summary>The ribbon that shows the pages: the one this ribbon is merged into, else itself.</summary>
+        public static RibbonControl GetActualRibbon(this RibbonControl ribbon) => ribbon?.MergeOwner ?? ribbon;
+
+        /// <summary>The first of the ribbon's pages (its own, then merged ones) that matches; null when none does.</summary>
+        public static RibbonPage GetPage(this RibbonControl ribbon, Func<RibbonPage, bool> match)
+        {
+            foreach (var p in ribbon.Pages) if (match(p)) return p;
+            foreach (var p in ribbon.MergedPages) if (match(p)) return p;
+            return null;
+        }
+    }
+
+    public class RibbonPageChangingEventArgs : CancelEventArgs
+    {
+        public RibbonPageChangingEventArgs(RibbonPage page) { Page = page; }
+        public RibbonPage Page { get; }
+    }
+    public delegate void RibbonPageChangingEventHandler(object sender, RibbonPageChangingEventArgs e);
+
+    /// <summary>A docked area that holds toolbars (kept in this namespace, where its callers reach it).</summary>
+    public class StandaloneBarDockControl : Control { }
+
+    public class RibbonPageGroupEventArgs : EventArgs
+    {
+        public RibbonPageGroupEventArgs(RibbonPageGroup pageGroup) { PageGroup = pageGroup; }
+        public RibbonPageGroup PageGroup { get; }
+    }
+    public delegate void RibbonPageGroupEventHandler(object sender, RibbonPageGroupEventArgs e);
+
+    /// <summary>The menu of a ribbon's application button.</summary>
+    public class ApplicationMenu : PopupMenu
+    {
+        public RibbonControl Ribbon { get; set; }
+    }
+
+    public class RibbonCustomizationMenuEventArgs : EventArgs
+    {
+        public RibbonCustomizationMenuEventArgs(BarItemLink link) { Link = link; }
+        public BarItemLink Link { get; }
+        public bool ShowCustomizationMenu { get; set; } = true;
+    }
+    public delegate void RibbonCustomizationMenuEventHandler(object sender, RibbonCustomizationMenuEventArgs e);
+
+    public class RibbonPageCategory : Component
+    {
+        public RibbonPageCategory() : this(new RibbonPageCollection()) { }
+        internal RibbonPageCategory(RibbonPageCollection pages) { Pages = pages; }
+        public string Text { get; set; }
+        public bool Visible { get; set; } = true;
+        public RibbonPageCollection Pages { get; }
+        public Color Color { get; set; }
+    }
 
     public class RibbonPageCategoryCollection : Collection<object>
     {
@@ -123,20 +200,37 @@ namespace DevExpress.XtraBars.Ribbon
         {
             Dock = DockStyle.Top;
             MergedCategories = new RibbonPageCategoryCollection(this);
+            PageCategories = new RibbonPageCategoryCollection(this);
             Controls.Add(_itemStrip);
             Controls.Add(_pageStrip);
             Pages.Added = p => p.Ribbon = this;
             Pages.CollectionChanged += (s, e) => RefreshItems();
             Items.CollectionChanged += (s, e) => RefreshItems();
+            Manager = new RibbonBarManager(this);
+            Items.Added = i => i.Manager = Manager;
+            TotalPageCategory = new RibbonPageCategory(Pages);
             base.Height = PageStripHeight + ItemStripHeight;
         }
 
         public RibbonBarItems Items { get; } = new RibbonBarItems();
+        public RibbonBarManager Manager { get; }
+        /// <summary>The items shown in the page header row and in the quick access toolbar.</summary>
+        public BarItemLinkCollection PageHeaderItemLinks { get; } = new BarItemLinkCollection();
+        public BarItemLinkCollection QuickToolbarItemLinks => Toolbar.ItemLinks;
+        public RibbonPageCategoryCollection PageCategories { get; }
+        public bool ShowItemCaptionsInPageHeader { get; set; }
+        public bool AutoSizeItems { get; set; }
+        /// <summary>What the application button opens.</summary>
+        public Component ApplicationButtonDropDownControl { get; set; }
+        /// <summary>The category that holds the ribbon's own pages.</summary>
+        public RibbonPageCategory TotalPageCategory { get; }
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
         /// <summary>The pages of the MDI child ribbon merged into this one.</summary>
         public RibbonPageCollection MergedPages { get; } = new RibbonPageCollection();
         public RibbonPageCategoryCollection MergedCategories { get; }
         public RibbonControl MergedRibbon => _mergedChild;
+        /// <summary>The ribbon this one's pages are merged into (null when not merged).</summary>
+        public RibbonControl MergeOwner { get; private set; }
         public RibbonExpandCollapseItem ExpandCollapseItem { get; } = new RibbonExpandCollapseItem();
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
         public int MaxItemId { get; set; }
@@ -159,6 +253,9 @@ namespace DevExpress.XtraBars.Ribbon
         public event RibbonMergeEventHandler Merge;
         public event RibbonMergeEventHandler UnMerge;
         public event EventHandler SelectedPageChanged;
+        public event RibbonPageChangingEventHandler SelectedPageChanging;
+        /// <summary>Raised before the ribbon's customization menu shows; the stand-in's ribbon has no such menu.</summary>
+        public event RibbonCustomizationMenuEventHandler ShowCustomizationMenu;
 
         public RibbonPage SelectedPage
         {
@@ -190,6 +287,7 @@ namespace DevExpress.XtraBars.Ribbon
             _mergedChild = child;
             MergedPages.Clear();
             var pages = new RibbonPage[child.Pages.Count]; child.Pages.CopyTo(pages, 0); MergedPages.AddRange(pages);
+            child.MergeOwner = this;
             child.Visible = false;
             var first = child.SelectedPage;
             if (first != null) _selected = first;
@@ -202,6 +300,7 @@ namespace DevExpress.XtraBars.Ribbon
             var child = _mergedChild;
             if (child == null) return;
             _mergedChild = null;
+            child.MergeOwner = null;
             if (MergedPages.Contains(_selected)) _selected = null;
             MergedPages.Clear();
             if (!child.IsDisposed) { child.Visible = true; child.RefreshItems(); }

@@ -10,7 +10,11 @@ using System.Linq;
 
 namespace DevExpress.XtraCharts
 {
-    public enum ViewType { Bar, StackedBar, Line, Pie, Doughnut }
+    public enum ViewType
+    {
+        Bar, StackedBar, Line, Pie, Doughnut,
+        Area, Area3D, Bar3D, Bubble, CandleStick, Doughnut3D, FullStackedArea, FullStackedArea3D, FullStackedBar, FullStackedBar3D, FullStackedLine, FullStackedLine3D, FullStackedSplineArea, FullStackedSplineArea3D, FullStackedStepArea, Funnel, Funnel3D, Gantt, Line3D, ManhattanBar, NestedDoughnut, Pie3D, Point, PolarArea, PolarLine, PolarPoint, PolarRangeArea, RadarArea, RadarLine, RadarPoint, RadarRangeArea, RangeArea, RangeArea3D, RangeBar, ScatterLine, ScatterPolarLine, ScatterRadarLine, SideBySideFullStackedBar, SideBySideFullStackedBar3D, SideBySideGantt, SideBySideRangeBar, SideBySideStackedBar, SideBySideStackedBar3D, Spline, Spline3D, SplineArea, SplineArea3D, StackedArea, StackedArea3D, StackedBar3D, StackedLine, StackedLine3D, StackedSplineArea, StackedSplineArea3D, StackedStepArea, StepArea, StepArea3D, StepLine, StepLine3D, Stock, SwiftPlot
+    }
     public enum NumericFormat { General, Number, Currency, Percent }
     public enum PointView { Values, ArgumentAndValues }
     public enum ScaleType { Auto, Qualitative, Numerical, DateTime }
@@ -144,6 +148,14 @@ namespace DevExpress.XtraCharts
     public class SeriesCollection : List<Series>
     {
         public new void AddRange(IEnumerable<Series> series) => base.AddRange(series);
+        public Series Add(string name, ViewType viewType) { var s = new Series(name, viewType); Add(s); return s; }
+        /// <summary>"Series" followed by the first number no series' name uses.</summary>
+        public string GenerateName()
+        {
+            int i = 1;
+            while (this.Any(s => s.Name == "Series " + i)) i++;
+            return "Series " + i;
+        }
     }
 
     public class Legend

@@ -491,6 +491,7 @@ namespace DevExpress.XtraEditors
             _props.PropertiesChanged += (s, e) => { Text = _props.Caption; AutoCheck = !_props.ReadOnly; _props.Appearance.ApplyTo(this); };
         }
         public RepositoryItemCheckEdit Properties => _props;
+        public bool AutoSizeInLayoutControl { get; set; }
         public IStyleController StyleController { get; set; }
         public object MenuManager { get; set; }
         public string ToolTip { get => _toolTip; set { _toolTip = value; EditorTips.Set(this, value); } }
@@ -514,6 +515,11 @@ namespace DevExpress.XtraEditors
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);
+            // A checked radio-style editor unchecks the others of its group in the same parent.
+            if (Checked && _props.CheckStyle == DevExpress.XtraEditors.Controls.CheckStyles.Radio && _props.RadioGroupIndex >= 0 && Parent != null)
+                foreach (Control c in Parent.Controls)
+                    if (c != this && c is CheckEdit other && other.Properties.CheckStyle == DevExpress.XtraEditors.Controls.CheckStyles.Radio && other.Properties.RadioGroupIndex == _props.RadioGroupIndex)
+                        other.Checked = false;
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             _props.RaiseEditValueChanged(this);
         }

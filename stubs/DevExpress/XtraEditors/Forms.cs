@@ -179,8 +179,26 @@ namespace DevExpress.XtraEditors
 
     public class ListBoxControl : ListBox, ISupportInitialize
     {
-        public ListBoxControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public ListBoxControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); FormattingEnabled = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public bool ShowFocusRect { get; set; } = true;
+        private BorderStyles _border;
+        public new BorderStyles BorderStyle
+        {
+            get => _border;
+            set { _border = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D; }
+        }
+        /// <summary>Lets a handler choose the text shown for an item.</summary>
+        public event CustomItemDisplayTextEventHandler CustomItemDisplayText;
+        protected override void OnFormat(ListControlConvertEventArgs e)
+        {
+            base.OnFormat(e);
+            if (CustomItemDisplayText == null) return;
+            var args = new CustomItemDisplayTextEventArgs(e.ListItem, e.Value as string);
+            CustomItemDisplayText(this, args);
+            e.Value = args.DisplayText;
+        }
         public IStyleController StyleController { get; set; }
         public void BeginInit() { }
         public void EndInit() { }

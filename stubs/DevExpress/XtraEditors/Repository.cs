@@ -131,6 +131,19 @@ namespace DevExpress.XtraEditors.Repository
         public int AutoSearchColumnIndex { get; set; }
         public int DropDownItemHeight { get; set; }
         public void BestFit() { }
+        /// <summary>The DisplayMember text of the DataSource row whose ValueMember is the value.</summary>
+        public string GetDisplayText(object value)
+        {
+            var list = DataSource is System.ComponentModel.IListSource ls ? ls.GetList() : DataSource as System.Collections.IList;
+            if (list != null && !string.IsNullOrEmpty(ValueMember))
+                foreach (object row in list)
+                {
+                    var props = System.ComponentModel.TypeDescriptor.GetProperties(row);
+                    if (Equals(props.Find(ValueMember, true)?.GetValue(row), value))
+                        return System.Convert.ToString(props.Find(DisplayMember, true)?.GetValue(row));
+                }
+            return System.Convert.ToString(value);
+        }
         /// <summary>Fills Columns from the data source's fields when none were given.</summary>
         public void ForceInitialize()
         {
@@ -161,6 +174,9 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
         public HorzAlignment GlyphAlignment { get; set; }
+        public DevExpress.XtraEditors.Controls.CheckStyles CheckStyle { get; set; }
+        /// <summary>With the radio style, the group of editors (in one parent) of which one is checked; -1 for none.</summary>
+        public int RadioGroupIndex { get; set; } = -1;
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem
@@ -175,11 +191,14 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
+        public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; }
         private decimal _min, _max, _inc = 1; private bool _float = true;
         public decimal MinValue { get => _min; set { _min = value; OnPropertiesChanged(); } }
         public decimal MaxValue { get => _max; set { _max = value; OnPropertiesChanged(); } }
         public decimal Increment { get => _inc; set { _inc = value; OnPropertiesChanged(); } }
         public bool IsFloatValue { get => _float; set { _float = value; OnPropertiesChanged(); } }
+        public event DevExpress.XtraEditors.Controls.SpinEventHandler Spin;
+        public event System.ComponentModel.CancelEventHandler Validating;
     }
 
     public class RepositoryItemCalcEdit : RepositoryItemButtonEdit

@@ -28,7 +28,7 @@ namespace DevExpress.XtraGrid
         public new void AddRange(IEnumerable<BaseView> views) { foreach (var v in views) { if (v == null) continue; Add(v); if (v.GridControl == null) v.GridControl = _owner; } }
     }
 
-    public class GridControl : Control, ISupportInitialize
+    public partial class GridControl : Control, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
         private static readonly Image NoImage = new Bitmap(1, 1);
@@ -261,7 +261,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsEmpty => string.IsNullOrEmpty(_view.ActiveFilterString);
     }
 
-    public abstract class BaseView : Component, ISupportInitialize
+    public abstract partial class BaseView : Component, ISupportInitialize
     {
         private GridControl _grid;
         public string Name { get; set; }
@@ -458,7 +458,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual void ApplyOptions() { }
 
-        public object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount ? Source[rowHandle] : null;
+        public override object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount ? Source[rowHandle] : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
@@ -475,6 +475,8 @@ namespace DevExpress.XtraGrid.Views.Base
             return TypeDescriptor.GetProperties(row).Find(fieldName, true)?.GetValue(row);
         }
         public object GetRowCellValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column?.FieldName);
+        /// <summary>Ends editing the cell; the stand-in's cells are edited in place.</summary>
+        public void CloseEditor() { }
         public string GetRowCellDisplayText(int rowHandle, string fieldName) => Convert.ToString(GetRowCellValue(rowHandle, fieldName), CultureInfo.CurrentCulture);
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => GetRowCellDisplayText(rowHandle, column?.FieldName);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
@@ -619,7 +621,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 
-    public class GridView : ColumnView
+    public partial class GridView : ColumnView
     {
         private int _rowHeight = -1;
         public GridView()

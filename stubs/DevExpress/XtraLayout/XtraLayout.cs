@@ -35,7 +35,7 @@ namespace DevExpress.XtraLayout
 
     public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } }
     public class OptionsFocus { public bool EnableAutoTabOrder { get; set; } = true; public bool AllowFocusGroups { get; set; } }
-    public class OptionsView { public bool UseDefaultDragAndDropRendering { get; set; } public bool AlwaysScrollActiveControlIntoView { get; set; } }
+    public class OptionsView { public bool UseDefaultDragAndDropRendering { get; set; } public bool AlwaysScrollActiveControlIntoView { get; set; } public bool UseParentAutoScaleFactor { get; set; } }
     public class ItemImageOptions { public Image Image { get; set; } public int ImageToTextDistance { get; set; } public int ImageIndex { get; set; } = -1; }
 
     public class BaseLayoutItem : Component, ISupportInitialize
@@ -57,6 +57,7 @@ namespace DevExpress.XtraLayout
         public bool AllowHotTrack { get; set; }
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public ItemImageOptions ImageOptions { get; } = new ItemImageOptions();
+        public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
         public LayoutControlGroup Parent { get; internal set; }
         public object Tag { get; set; }
         public int Width { get => Size.Width; set => Size = new Size(value, Size.Height); }
@@ -149,6 +150,8 @@ namespace DevExpress.XtraLayout
     {
         public LayoutControlGroup() { Items = new LayoutGroupItemCollection(this); }
         public LayoutGroupItemCollection Items { get; }
+        public Utils.LayoutMode LayoutMode { get; set; }
+        public OptionsTableLayoutGroup OptionsTableLayoutGroup { get; } = new OptionsTableLayoutGroup();
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool GroupBordersVisible { get; set; } = true;
         public bool ExpandButtonVisible { get; set; }

@@ -10,7 +10,13 @@ namespace DevExpress.XtraPrinting
     public delegate void MarginsChangeEventHandler(object sender, MarginsChangeEventArgs e);
 
     /// <summary>A control that shows a document's pages (the report wizard's page preview).</summary>
-    public class CustomDocumentViewer : System.Windows.Forms.Control { }
+    public class CustomDocumentViewer : System.Windows.Forms.Control
+    {
+        public PrintingSystem PrintingSystem { get; set; } = new PrintingSystem();
+        public float Zoom { get; set; } = 1f;
+        public System.Drawing.Color PageBorderColor { get; set; }
+        public DevExpress.DocumentView.PageBorderVisibility PageBorderVisibility { get; set; }
+    }
 }
 
 namespace DevExpress.XtraReports.Wizards

@@ -2,5 +2,10 @@
 // 006/007 pieces only.
 namespace DevExpress.XtraPrinting
 {
-    public class PrintingSystem { }
+    public class PrintingSystem
+    {
+        /// <summary>Raised after the document's page margins change.</summary>
+        public event MarginsChangeEventHandler AfterMarginsChange;
+        protected void OnAfterMarginsChange(MarginsChangeEventArgs e) => AfterMarginsChange?.Invoke(this, e);
+    }
 }

@@ -8,3 +8,13 @@ namespace DevExpress.XtraPrinting
     [Flags]
     public enum SizeMode { None = 0, AutoWidth = 1, AutoHeight = 2 }
 }
+
+namespace DevExpress.XtraReports.UI
+{
+    /// <summary>The cell sides of a character comb that follow its font, as flags of its CellSizeMode.</summary>
+    public static class XRCharacterCombCellSize
+    {
+        public const DevExpress.XtraPrinting.SizeMode Width = DevExpress.XtraPrinting.SizeMode.AutoWidth;
+        public const DevExpress.XtraPrinting.SizeMode Height = DevExpress.XtraPrinting.SizeMode.AutoHeight;
+    }
+}

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace DevExpress.XtraScheduler
 {
-    public class AppointmentDescriptorCollection : List<Internal.IAppointmentDescriptor>
+    public partial class AppointmentDescriptorCollection : List<Internal.IAppointmentDescriptor>
     {
         public AppointmentDescriptorCollection() { }
         public AppointmentDescriptorCollection(TimeInterval interval, Resource resource) { Interval = interval; Resource = resource; }
@@ -27,7 +27,7 @@ namespace DevExpress.XtraScheduler
 
 namespace DevExpress.XtraScheduler.Drawing
 {
-    public class SchedulerViewCellBase
+    public partial class SchedulerViewCellBase
     {
         public TimeInterval Interval { get; set; }
     }
@@ -35,7 +35,7 @@ namespace DevExpress.XtraScheduler.Drawing
     public class SchedulerViewCellBaseCollection : List<SchedulerViewCellBase> { }
 
     /// <summary>The cells of one resource (a day column, a week row, a timeline row).</summary>
-    public class SchedulerViewCellContainer
+    public partial class SchedulerViewCellContainer
     {
         public SchedulerViewCellBaseCollection Cells { get; } = new SchedulerViewCellBaseCollection();
         public Resource Resource { get; set; }

@@ -14,7 +14,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraScheduler
 {
-    public enum SchedulerViewType { Day, WorkWeek, FullWeek, Week, Gantt, Agenda }
+    public enum SchedulerViewType { Day, WorkWeek, FullWeek, Week, Gantt, Agenda, Month, Timeline }
 
     public class TimeRuler
     {
@@ -49,7 +49,7 @@ namespace DevExpress.XtraScheduler
         }
     }
 
-    public class SchedulerViewBase
+    public partial class SchedulerViewBase
     {
         internal SchedulerControl Control;
         internal SchedulerViewBase(SchedulerViewType type) { Type = type; }
@@ -58,7 +58,7 @@ namespace DevExpress.XtraScheduler
         public void SelectAppointment(Appointment apt) => Control?.SelectAppointment(apt);
     }
 
-    public class DayView : SchedulerViewBase
+    public partial class DayView : SchedulerViewBase
     {
         public DayView() : this(SchedulerViewType.Day) { }
         internal DayView(SchedulerViewType type) : base(type) { }
@@ -70,9 +70,9 @@ namespace DevExpress.XtraScheduler
     public class WorkWeekView : DayView { public WorkWeekView() : base(SchedulerViewType.WorkWeek) { } }
     public class FullWeekView : DayView { public FullWeekView() : base(SchedulerViewType.FullWeek) { } }
     public class WeekView : SchedulerViewBase { public WeekView() : base(SchedulerViewType.Week) { } }
-    public class GanttView : SchedulerViewBase { public GanttView() : base(SchedulerViewType.Gantt) { } }
+    public partial class GanttView : TimelineView { public GanttView() : base(SchedulerViewType.Gantt) { } }
     /// <summary>The list of coming appointments (the 007 pieces' agenda view); the stand-in's control does not show it.</summary>
-    public class AgendaView : SchedulerViewBase { public AgendaView() : base(SchedulerViewType.Agenda) { } }
+    public partial class AgendaView : SchedulerViewBase { public AgendaView() : base(SchedulerViewType.Agenda) { } }
 
     public class SchedulerViewRepository
     {
@@ -104,7 +104,7 @@ namespace DevExpress.XtraScheduler
     public delegate void AppointmentDisplayTextEventHandler(object sender, AppointmentDisplayTextEventArgs e);
     public delegate void AppointmentFormEventHandler(object sender, AppointmentFormEventArgs e);
 
-    public class SchedulerControl : Control, ISupportInitialize
+    public partial class SchedulerControl : Control, ISupportInitialize
     {
         private readonly ListView _list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false };
         private readonly Label _caption = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft };

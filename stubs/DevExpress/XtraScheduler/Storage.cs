@@ -97,7 +97,7 @@ namespace DevExpress.XtraScheduler
         internal void Load(string name, object value) => _values[name] = value;
     }
 
-    public class Appointment : IPersistentObject
+    public partial class Appointment : IPersistentObject
     {
         /// <summary>The storage row the appointment is kept in (null until it is stored).</summary>
         object IPersistentObject.RowHandle => Row;
@@ -292,7 +292,7 @@ namespace DevExpress.XtraScheduler
         }
     }
 
-    public class AppointmentStorage : BoundStorageBase<Appointment>
+    public partial class AppointmentStorage : BoundStorageBase<Appointment>
     {
         internal SchedulerDataStorage Owner;
 
@@ -390,7 +390,7 @@ namespace DevExpress.XtraScheduler
     public delegate void PersistentObjectsEventHandler(object sender, PersistentObjectsEventArgs e);
     public delegate void PersistentObjectCancelEventHandler(object sender, PersistentObjectCancelEventArgs e);
 
-    public class SchedulerDataStorage : Component, ISupportInitialize
+    public partial class SchedulerDataStorage : Component, ISupportInitialize
     {
         public SchedulerDataStorage()
         {

@@ -37,6 +37,9 @@ namespace DevExpress.XtraTab
         public XtraTabPage(string text) : this() { Text = text; }
         internal XtraTabControl Owner { get; set; }
         public XtraTabControl TabControl => Owner;
+        public DevExpress.LookAndFeel.UserLookAndFeel TabControlLookAndFeel => Owner?.LookAndFeel;
+        /// <summary>Where the page's header is drawn.</summary>
+        public ViewInfo.BaseTabControlViewInfo ViewInfo => new ViewInfo.BaseTabControlViewInfo(Owner);
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public Image Image { get; set; }
         public string Tooltip { get; set; }
@@ -83,6 +86,7 @@ namespace DevExpress.XtraTab
         public AppearanceObject AppearancePage { get; } = new AppearanceObject();
         public TabOrientation HeaderOrientation { get; set; }
         public TabButtonShowMode ClosePageButtonShowMode { get; set; }
+        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public TabHeaderLocation HeaderLocation
         {

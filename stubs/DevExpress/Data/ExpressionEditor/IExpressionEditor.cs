@@ -3,5 +3,9 @@
 namespace DevExpress.Data.ExpressionEditor
 {
     /// <summary>An editor of a criteria expression.</summary>
-    public interface IExpressionEditor { }
+    public interface IExpressionEditor
+    {
+        /// <summary>The editor's text for a resource id (e.g. "Fields.Text").</summary>
+        string GetResourceString(string stringId);
+    }
 }

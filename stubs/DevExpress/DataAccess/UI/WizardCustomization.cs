@@ -9,5 +9,8 @@ namespace DevExpress.DataAccess.UI.Wizard
 namespace DevExpress.DataAccess.Wizard.Model
 {
     /// <summary>What the data source wizard collects.</summary>
-    public interface IDataSourceModel { }
+    public interface IDataSourceModel
+    {
+        string DataSourceName { get; }
+    }
 }

@@ -3,5 +3,9 @@
 namespace DevExpress.DataAccess.Wizard.Model
 {
     /// <summary>The kind of data source the data source wizard creates.</summary>
-    public enum DataSourceType { }
+    public enum DataSourceType
+    {
+        /// <summary>No data source (a report without data).</summary>
+        NoData
+    }
 }

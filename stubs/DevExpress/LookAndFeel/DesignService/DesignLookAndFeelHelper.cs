@@ -9,5 +9,9 @@ namespace DevExpress.LookAndFeel.DesignService
         /// <summary>The look and feel the designer host offers as a service, else the default one.</summary>
         public static UserLookAndFeel GetLookAndFeel(IServiceProvider provider) =>
             provider?.GetService(typeof(UserLookAndFeel)) as UserLookAndFeel ?? UserLookAndFeel.Default;
+
+        /// <summary>Makes the designer's look and feel the form's parent look and feel.</summary>
+        public static void SetParentLookAndFeel(DevExpress.XtraEditors.XtraForm form, IServiceProvider provider) =>
+            form.LookAndFeel.ParentLookAndFeel = GetLookAndFeel(provider);
     }
 }

@@ -21,6 +21,7 @@ namespace DevExpress.Utils.CommonDialogs
     public static class DialogCreator
     {
         public static IOpenFileDialog CreateOpenFileDialog() => new OpenFileDialogWrapper();
+        public static ISaveFileDialog CreateSaveFileDialog() => SaveFileDialogCreator.Create();
 
         sealed class OpenFileDialogWrapper : IOpenFileDialog
         {

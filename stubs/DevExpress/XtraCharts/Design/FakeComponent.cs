@@ -8,5 +8,7 @@ namespace DevExpress.XtraCharts.Design
     public class FakeComponent : Component
     {
         public IComponent Parent { get; set; }
+        /// <summary>The chart part (series, annotation) the component stands for.</summary>
+        public object Object { get; set; }
     }
 }

@@ -9,6 +9,19 @@ namespace DevExpress.XtraPrinting.Native
 {
     public static class RectHelper
     {
+        public static PointF TopLeft(RectangleF r) => new PointF(r.Left, r.Top);
+        public static PointF TopRight(RectangleF r) => new PointF(r.Right, r.Top);
+        public static PointF BottomLeft(RectangleF r) => new PointF(r.Left, r.Bottom);
+        public static PointF BottomRight(RectangleF r) => new PointF(r.Right, r.Bottom);
+
+        /// <summary>The rectangle grown by the amount on each of the given sides (shrunk for a negative amount).</summary>
+        public static RectangleF InflateRect(RectangleF r, float amount, DevExpress.XtraPrinting.BorderSide sides) =>
+            RectangleF.FromLTRB(
+                r.Left - ((sides & DevExpress.XtraPrinting.BorderSide.Left) != 0 ? amount : 0),
+                r.Top - ((sides & DevExpress.XtraPrinting.BorderSide.Top) != 0 ? amount : 0),
+                r.Right + ((sides & DevExpress.XtraPrinting.BorderSide.Right) != 0 ? amount : 0),
+                r.Bottom + ((sides & DevExpress.XtraPrinting.BorderSide.Bottom) != 0 ? amount : 0));
+
         public static Rectangle InflateRect(Rectangle r, int left, int top, int right, int bottom) =>
             Rectangle.FromLTRB(r.Left - left, r.Top - top, r.Right + right, r.Bottom + bottom);
 
@@ -50,6 +63,14 @@ namespace DevExpress.XtraPrinting.Native
     public static class DisplayTypeNameHelper
     {
         /// <summary>The type's DisplayName attribute, else its name.</summary>
+        /// <summary>The value's DisplayName attribute, else its name.</summary>
+        public static string GetDisplayTypeName(Enum value)
+        {
+            var field = value.GetType().GetField(value.ToString());
+            var attr = field == null ? null : (DisplayNameAttribute)Attribute.GetCustomAttribute(field, typeof(DisplayNameAttribute));
+            return attr != null && !string.IsNullOrEmpty(attr.DisplayName) ? attr.DisplayName : value.ToString();
+        }
+
         public static string GetDisplayTypeName(Type type)
         {
             var attr = (DisplayNameAttribute)Attribute.GetCustomAttribute(type, typeof(DisplayNameAttribute));

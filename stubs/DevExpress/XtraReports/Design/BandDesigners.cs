@@ -18,6 +18,16 @@ namespace DevExpress.XtraReports.Design
         /// <summary>Whether a band of the kind may be added from this band's designer.</summary>
         protected internal virtual bool CanAddBand(BandKind bandKind) => true;
 
+        public Band Band => Component as Band;
+        /// <summary>The band's caption on the design surface: its name.</summary>
+        public virtual string Text => Component?.Site?.Name ?? string.Empty;
+        /// <summary>Whether the band is shown expanded on the design surface.</summary>
+        public virtual bool Expanded
+        {
+            get => Band?.Expanded ?? true;
+            set { if (Band != null) Band.Expanded = value; }
+        }
+
         /// <summary>Sets the band's height, raising the designer's change notifications.</summary>
         public void SetBandHeight(float height)
         {

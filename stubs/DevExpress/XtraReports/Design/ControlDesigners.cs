@@ -11,6 +11,11 @@ namespace DevExpress.XtraReports.Design
     {
         public virtual void OnKeyCancel(CancelEventArgs e) { }
 
+        /// <summary>Raised around a change of a band's expanded state.</summary>
+        public event EventHandler ExpandedChanging, ExpandedChanged;
+        public static void RaiseExpandedChanging(XRControlDesignerBase designer) => designer?.ExpandedChanging?.Invoke(designer, EventArgs.Empty);
+        public static void RaiseExpandedChanged(XRControlDesignerBase designer) => designer?.ExpandedChanged?.Invoke(designer, EventArgs.Empty);
+
         /// <summary>Whether the control is locked against changes in the designer.</summary>
         public bool Locked { get; set; }
 
@@ -65,6 +70,9 @@ namespace DevExpress.XtraReports.Design
         public static void RaiseComponentChanged(IComponentChangeService changeService, object component) =>
             changeService?.OnComponentChanged(component, null, null, null);
 
+        public static void RaiseComponentChanged(IComponentChangeService changeService, object component, string propertyName, object oldValue, object newValue) =>
+            changeService?.OnComponentChanged(component, TypeDescriptor.GetProperties(component)[propertyName], oldValue, newValue);
+
         public static void RaiseCollectionChanging(object component, IComponentChangeService changeService) =>
             changeService?.OnComponentChanging(component, TypeDescriptor.GetProperties(component)["Controls"]);
 
@@ -74,8 +82,16 @@ namespace DevExpress.XtraReports.Design
 
     public class XRControlDesigner : XRControlDesignerBase
     {
+        /// <summary>How the control may be moved and sized: freely, unless it is locked.</summary>
+        public virtual System.Windows.Forms.Design.SelectionRules GetSelectionRules() =>
+            Locked ? System.Windows.Forms.Design.SelectionRules.Locked | System.Windows.Forms.Design.SelectionRules.Visible
+                   : System.Windows.Forms.Design.SelectionRules.Moveable | System.Windows.Forms.Design.SelectionRules.AllSizeable | System.Windows.Forms.Design.SelectionRules.Visible;
+
         /// <summary>Whether the control can be turned by an angle; the stand-in's controls cannot.</summary>
         public static bool IsControlRotatable(XRControl control, IDesignerHost host) => false;
+
+        /// <summary>The text the designer's status bar shows for the control: its name.</summary>
+        public virtual string GetStatus() => Component?.Site?.Name ?? string.Empty;
     }
 
     public static class XRComponentDesignerBase
@@ -98,21 +114,43 @@ namespace DevExpress.XtraReports.Design
 
         /// <summary>The name under which a style-backed property is changed; the stand-in keeps styles in the property itself.</summary>
         public static string GetStylePropertyName(string propertyName) => propertyName;
+
+        public IDesignerHost DesignerHost => GetService(typeof(IDesignerHost)) as IDesignerHost;
+        public T GetService<T>() where T : class => GetService(typeof(T)) as T;
+        public XRControl XRControl => Component as XRControl;
+        /// <summary>The component's name with its parents' names before it, separated by dots.</summary>
+        protected static string GetComponentPath(IComponent component)
+        {
+            string path = component?.Site?.Name ?? string.Empty;
+            for (var parent = (component as XRControl)?.Parent; parent != null; parent = parent.Parent)
+                path = (parent.Site?.Name ?? parent.Name) + "." + path;
+            return path;
+        }
     }
 
     public class XRCrossBandControlDesigner : XRControlDesigner { }
+
+    public class XRShapeDesigner : XRControlDesigner
+    {
+        /// <summary>The shape the control draws.</summary>
+        public DevExpress.XtraPrinting.Shape.Native.RotatedShape RotatedShape
+        {
+            get => (Component as XRShape)?.Shape;
+            set { if (Component is XRShape shape) shape.Shape = value; }
+        }
+    }
 
     public class XRTextControlBaseDesigner : XRControlDesigner
     {
         /// <summary>Ends in-place text editing; the stand-in designer starts none.</summary>
         public virtual void CommitInplaceEditor() { }
+
+        /// <summary>Whether the control's text is being edited in place; the stand-in designer never does.</summary>
+        public bool IsInplaceEditingMode => false;
     }
 
     public class XRTextControlDesigner : XRTextControlBaseDesigner
     {
-        /// <summary>Whether the control's text is being edited in place; the stand-in designer never does.</summary>
-        public bool IsInplaceEditingMode => false;
-
         /// <summary>Starts in-place text editing; the stand-in designer has no in-place editor.</summary>
         public virtual void OnEditText(object sender, EventArgs e) { }
     }
@@ -123,6 +161,12 @@ namespace DevExpress.XtraReports.Design
     public class XRFormattingControlDesignerActionList : XRComponentDesignerActionList
     {
         public XRFormattingControlDesignerActionList(XRComponentDesigner designer) : base(designer) { }
+    }
+
+    /// <summary>The smart-tag list of a band's sort fields; the stand-in lists none.</summary>
+    public class SortFieldsBandDesignerActionList : XRComponentDesignerActionList
+    {
+        public SortFieldsBandDesignerActionList(XRComponentDesigner designer) : base(designer) { }
     }
 
     /// <summary>Type editor of the BorderSide flags; the stand-in keeps the value as it is.</summary>
@@ -136,6 +180,8 @@ namespace DevExpress.XtraReports.Design
 
     public class XRRichTextBaseDesigner : XRControlDesigner
     {
+        /// <summary>The in-place editor while the text is edited in place (null: the stand-in designer starts none).</summary>
+        public DevExpress.XtraReports.Native.InplaceRichTextEditorBase Editor { get; protected set; }
         public virtual void OnClear(object sender, EventArgs e) { if (Component is XRControl c) c.Text = string.Empty; }
         public virtual void OnLoadFile(object sender, EventArgs e) { }
     }

@@ -11,20 +11,71 @@ using DevExpress.XtraReports.UI;
 namespace DevExpress.XtraReports.Design
 {
     /// <summary>The drop-down tree of the report's controls a property editor picks a control from.</summary>
-    public class XRControlTreeViewController
+    public class XRControlTreeViewController : IDisposable
     {
+        private XRControlTreeView treeView;
+
         public XRControlTreeViewController(IServiceProvider serviceProvider) { ServiceProvider = serviceProvider; }
+        public XRControlTreeViewController(IServiceProvider serviceProvider, XRControl rootControl) : this(serviceProvider) { RootControl = rootControl; }
         protected IServiceProvider ServiceProvider { get; }
+        protected XRControl RootControl { get; }
         protected ITypeDescriptorContext Context { get; private set; }
         protected IWindowsFormsEditorService EditorService { get; private set; }
         public XRControl EditValue { get; protected set; }
+        /// <summary>Raised before a picked control becomes EditValue; a handler may cancel.</summary>
+        public event CancelEventHandler EditValueChanging;
 
         public void Start(ITypeDescriptorContext context, IWindowsFormsEditorService editorService, XRControl editValue)
         {
             Context = context;
             EditorService = editorService;
             EditValue = editValue;
+            if (treeView == null) return;
+            treeView.Nodes.Clear();
+            if (RootControl != null) AddNodes(treeView.Nodes, RootControl);
+            treeView.ExpandAll();
         }
+
+        /// <summary>Fills the tree with the root control's controls; a click on one picks it.</summary>
+        public void CaptureTreeList(XRControlTreeView treeView)
+        {
+            this.treeView = treeView;
+            treeView.NodeMouseClick += (s, e) => Pick(e.Node?.Tag as XRControl);
+        }
+
+        private void AddNodes(System.Windows.Forms.TreeNodeCollection nodes, XRControl parent)
+        {
+            var items = new System.Collections.ArrayList(parent.Controls);
+            FilterComponents(items);
+            var comparer = GetComparer();
+            if (comparer != null) items.Sort(comparer);
+            (comparer as IDisposable)?.Dispose();
+            foreach (XRControl control in items)
+            {
+                var node = nodes.Add(control.Name ?? control.GetType().Name);
+                node.Tag = control;
+                if (control == EditValue) treeView.SelectedNode = node;
+                AddNodes(node.Nodes, control);
+            }
+        }
+
+        private void Pick(XRControl control)
+        {
+            if (control == null) return;
+            var previous = EditValue;
+            EditValue = control;
+            var args = new CancelEventArgs();
+            EditValueChanging?.Invoke(this, args);
+            if (args.Cancel) { EditValue = previous; return; }
+            CloseDropDown();
+        }
+
+        /// <summary>Removes from the list the controls the tree must not offer.</summary>
+        protected virtual void FilterComponents(System.Collections.ArrayList items) { }
+        /// <summary>The order of the controls under one node; null keeps their order in the report.</summary>
+        protected virtual System.Collections.IComparer GetComparer() => null;
+
+        public void Dispose() => treeView = null;
 
         protected virtual void CloseDropDown() => EditorService?.CloseDropDown();
     }

@@ -23,6 +23,9 @@ namespace DevExpress.XtraReports.Design
         /// <summary>The owner of the host's dialogs (IUIService), when the host has one.</summary>
         public static IWin32Window GetOwnerWindow(this IServiceProvider provider) =>
             (provider?.GetService(typeof(IUIService)) as IUIService)?.GetDialogOwnerWindow();
+
+        /// <summary>Whether the designed components may be changed now: not while the host loads.</summary>
+        public static bool CanModify(this IDesignerHost host) => host != null && !host.Loading;
     }
 
     public static class XRAccessor
@@ -56,11 +59,14 @@ namespace DevExpress.XtraReports.Design
         }
 
         public float ZoomFactor { get; set; } = 1f;
+        /// <summary>The zoom factors offered in the zoom menu, in percent: none in the stand-in.</summary>
+        public int[] PredefinedZoomFactorsInPercents { get; } = new int[0];
 
         /// <summary>Screen pixels per inch the design surface assumes (the usual 96).</summary>
         const float ScreenDpi = 96f;
         public float ToScaledPixels(float value, float dpi) => value * ScreenDpi / dpi * ZoomFactor;
         public float FromScaledPixels(float value, float dpi) => value * dpi / ScreenDpi / ZoomFactor;
+        public int FromScaledPixels(int value, float dpi) => (int)System.Math.Round(FromScaledPixels((float)value, dpi));
         public System.Drawing.PointF ToScaledPixels(System.Drawing.PointF p, float dpi) => new System.Drawing.PointF(ToScaledPixels(p.X, dpi), ToScaledPixels(p.Y, dpi));
         public System.Drawing.PointF FromScaledPixels(System.Drawing.PointF p, float dpi) => new System.Drawing.PointF(FromScaledPixels(p.X, dpi), FromScaledPixels(p.Y, dpi));
         public System.Drawing.SizeF ToScaledPixels(System.Drawing.SizeF s, float dpi) => new System.Drawing.SizeF(ToScaledPixels(s.Width, dpi), ToScaledPixels(s.Height, dpi));
@@ -125,6 +131,30 @@ namespace DevExpress.XtraReports.Design
     public static class DesignToolHelper
     {
         public static void AddToContainer(IDesignerHost host, IComponent component, string name) => host.Container.Add(component, name);
+
+        /// <summary>Destroys every component of the host but its root.</summary>
+        public static void ClearComponents(IDesignerHost host)
+        {
+            foreach (IComponent c in new System.Collections.ArrayList(host.Container.Components))
+                if (c != host.RootComponent) host.DestroyComponent(c);
+        }
+
+        /// <summary>Adds the report's bands and controls that are not in a container yet to the host's container.</summary>
+        public static void AddReportComponents(XtraReport report, IDesignerHost host, object sourceReport)
+        {
+            foreach (var entry in new DevExpress.XtraReports.Native.ComponentLoadHelper().GetComponentsFromReport(report))
+                if (entry.Key.Site == null)
+                    host.Container.Add(entry.Key, DevExpress.XtraReports.Native.ComponentLoadHelper.GetComponentName(entry.Key, entry.Value, host));
+        }
+
+        /// <summary>Adds the component to the container under the name, or under none when the name is taken.</summary>
+        public static void ForceAddToContainer(IContainer container, IComponent component, string name)
+        {
+            if (component.Site != null) return;
+            try { container.Add(component, name); }
+            catch (ArgumentException) { container.Add(component); }
+        }
+        public static void AddToContainer(IDesignerHost host, IComponent component) => host.Container.Add(component);
     }
 
     /// <summary>Whether the end-user designer lets a component change or go: not when it is locked.</summary>
@@ -147,6 +177,19 @@ namespace DevExpress.XtraReports.Design
     {
         public bool IsRunning { get; set; }
         public bool IsVerticalSplitting { get; set; }
+
+        public event SplitEventHandler SplitterMove;
+        public event SplitEventHandler SplitterMoved;
+        public event EventHandler MoveCanceled;
+
+        /// <summary>Starts dragging a vertical splitter over the control (left-right moves); the stand-in designer drags none, so no event follows.</summary>
+        public void StartVMoving(Control control, System.Drawing.Rectangle screenBounds) { }
+        /// <summary>Starts dragging a horizontal splitter (up-down moves); the stand-in designer drags none.</summary>
+        public void StartHMoving(Control control, System.Drawing.RectangleF screenBounds, float minScroll) { }
+
+        protected void OnSplitterMove(SplitEventArgs e) => SplitterMove?.Invoke(this, e);
+        protected void OnSplitterMoved(SplitEventArgs e) => SplitterMoved?.Invoke(this, e);
+        protected void OnMoveCanceled() => MoveCanceled?.Invoke(this, EventArgs.Empty);
     }
 
     /// <summary>A resize of controls with the mouse; the stand-in designer runs none.</summary>
@@ -156,5 +199,22 @@ namespace DevExpress.XtraReports.Design
     }
 
     /// <summary>The designer's tab control (designer, scripts, preview pages).</summary>
-    public class ReportTabControl : DevExpress.XtraTab.XtraTabControl { }
+    public partial class ReportTabControl : DevExpress.XtraTab.XtraTabControl
+    {
+        /// <summary>The status text last shown (a wait message while the report is being converted).</summary>
+        public string StatusValue { get; private set; }
+        public void UpdateStatusValue(string value) => StatusValue = value;
+        public ReportScriptEditor ScriptEditor { get; } = new ReportScriptEditor();
+    }
+
+    /// <summary>The scripts page's editor; the stand-in compiles no scripts.</summary>
+    public class ReportScriptEditor
+    {
+        /// <summary>The script (event handler) last asked for.</summary>
+        public string SelectedScript { get; private set; }
+        public void ValidateScript() { }
+        public void SelectScript(string name) => SelectedScript = name;
+        /// <summary>Hides the script editors until the scripts page is shown; the stand-in shows none.</summary>
+        public void HideEditors() { }
+    }
 }

@@ -9,6 +9,7 @@ namespace DevExpress.XtraReports.Design
     public static class DialogRunner
     {
         public static DialogResult ShowDialog(Form form, IWin32Window owner) => form.ShowDialog(owner);
+        public static DialogResult ShowDialog(Form form, System.IServiceProvider provider) => form.ShowDialog(provider.GetOwnerWindow());
         public static DialogResult ShowDialog(CommonDialog dialog) => dialog.ShowDialog();
         public static DialogResult ShowDialog(DevExpress.Utils.CommonDialogs.ICommonDialog dialog, System.IServiceProvider provider) =>
             dialog.ShowDialog(provider.GetOwnerWindow());

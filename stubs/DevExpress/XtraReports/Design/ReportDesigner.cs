@@ -28,6 +28,16 @@ namespace DevExpress.XtraReports.Design
             (GetService(typeof(ISelectionService)) as ISelectionService)?.SetSelectedComponents(components, SelectionTypes.Replace);
 
         public bool OnReportWizard() => false;
+
+        /// <summary>Destroys the report's bands (and so their controls) in the designer host.</summary>
+        public static void ClearReport(XtraReport report, IDesignerHost host)
+        {
+            foreach (var c in new System.Collections.Generic.List<XRControl>(report.Controls))
+            {
+                host?.DestroyComponent(c);
+                report.Controls.Remove(c);
+            }
+        }
         public void OnEditBands(object sender, EventArgs e) { }
         public bool LoadReportTemplate() => false;
         public void OnEditBindings() { }

@@ -9,6 +9,8 @@ namespace DevExpress.XtraReports.Localization
         EditorsMsg_ModifiedBandType_Pattern_Single,
         EditorsMsg_ModifiedBandType_Caption,
         UD_Expression,
+        DesignStatus_Width,
+        DesignStatus_Height,
         UD_DataBindings,
         TabAppearance,
         TabBehavior,
@@ -19,11 +21,35 @@ namespace DevExpress.XtraReports.Localization
         Msg_LoadReportError,
         Msg_ExceptionCaption,
         Msg_XtraReports,
+        RestrictedLoadingMessage,
+        PartiallyRestrictedLoadingMessage,
+        SecurityCaption,
+        Designer_Ribbon_Zoom_Caption,
+        Menu_FileNewReportDescription,
+        Menu_FileNewReportWizardDescription,
+        Menu_FileSaveAsDescription,
+        Menu_FileSaveDescription,
+        UD_ToolboxSelectCursorItem,
+        Ex_PageSetup,
+        Ex_MorePaperSizes,
+        StyleSheet_NoStyles,
+        StyleSheet_EditStyles,
+        UD_ReportPreviewPage_WaitMessage,
+        UD_ExistingDataSources,
+        UD_AddNewDataSources,
+        ExpressionValidation_ConditionExpression,
+    }
+
+    public class ReportLocalizerBase
+    {
+        public string GetLocalizedString(ReportStringId id) => id.ToString();
     }
 
     public static class ReportLocalizer
     {
         public static string GetString(ReportStringId id) => id.ToString();
+        /// <summary>The localizer of the designer's own (untranslated) strings.</summary>
+        public static ReportLocalizerBase Default { get; } = new ReportLocalizerBase();
     }
 
     public static class ReportStringIdExtensions

@@ -9,6 +9,9 @@ namespace DevExpress.XtraReports.Native
 {
     public static class ResLoaderBase
     {
+        public static System.Resources.ResourceSet GetResourceSet(System.Resources.ResourceManager manager) =>
+            manager.GetResourceSet(System.Globalization.CultureInfo.InvariantCulture, true, true);
+
         static System.IO.Stream Open(string name, Type type) => type.Assembly.GetManifestResourceStream(type.Namespace + "." + name);
 
         public static Cursor LoadColoredCursor(string name, Type type)
@@ -27,6 +30,15 @@ namespace DevExpress.XtraReports.Native
                 return bmp;
             }
         }
+    }
+}
+
+namespace DevExpress.XtraReports.Native
+{
+    /// <summary>Applies a control's design-time properties kept in resources; the stand-in keeps none.</summary>
+    public static class ResLoader
+    {
+        public static void LoadDesignTimeProperties(DevExpress.XtraReports.UI.XRControl control, System.ComponentModel.Design.IDesignerHost host, System.Resources.ResourceSet resources) { }
     }
 }
 

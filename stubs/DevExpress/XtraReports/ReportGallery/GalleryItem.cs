@@ -8,5 +8,7 @@ namespace DevExpress.XtraReports.ReportGallery
         public string ID { get; set; }
         public string SID { get; set; }
         public string DisplayName { get; set; }
+        /// <summary>Whether the item is a folder of other items.</summary>
+        public bool IsContainer { get; set; }
     }
 }

@@ -17,16 +17,30 @@ namespace DevExpress.XtraReports.UI
     }
 
     public class VerticalBand : Band { }
-    public class VerticalHeaderBand : VerticalBand { public override BandKind BandKind => BandKind.VerticalHeader; }
-    public class VerticalDetailBand : VerticalBand { public override BandKind BandKind => BandKind.VerticalDetail; }
+    public class VerticalHeaderBand : VerticalBand
+    {
+        public override BandKind BandKind => BandKind.VerticalHeader;
+        public bool RepeatEveryPage { get; set; }
+    }
+    public class VerticalDetailBand : VerticalBand
+    {
+        public override BandKind BandKind => BandKind.VerticalDetail;
+        public VerticalBandLayout BandLayout { get; set; }
+    }
+    /// <summary>The order in which a vertical detail band lays out its rows.</summary>
+    public enum VerticalBandLayout { AcrossThenDown, DownThenAcross }
     public class VerticalTotalBand : VerticalBand { public override BandKind BandKind => BandKind.VerticalTotal; }
 
-    public class XRSubreport : XRControl { }
+    public class SubreportBase : XRControl { }
+    public class XRSubreport : SubreportBase { }
 }
 
 namespace DevExpress.XtraReports.UI
 {
     public enum BandReorderDirection { Up, Down }
+
+    /// <summary>The unit a report measures in.</summary>
+    public enum ReportUnit { HundredthsOfAnInch, TenthsOfAMillimeter }
 
     /// <summary>How a control keeps its place when its band grows or shrinks vertically.</summary>
     public enum VerticalAnchorStyles { None }

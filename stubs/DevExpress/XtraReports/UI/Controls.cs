@@ -89,6 +89,7 @@ namespace DevExpress.XtraReports.UI
             item.Parent?.Controls.Remove(item);
             item.Parent = _owner;
             base.InsertItem(index, item);
+            (item as Band)?.RaiseParentChanged();
         }
 
         protected override void RemoveItem(int index)
@@ -105,8 +106,11 @@ namespace DevExpress.XtraReports.UI
     }
 
     /// <summary>A typed view over a control's Controls (table rows, row cells).</summary>
-    public class XRTypedControlCollection<T> : IEnumerable<T> where T : XRControl
+    public class XRTypedControlCollection<T> : IEnumerable<T>, ICollection where T : XRControl
     {
+        void ICollection.CopyTo(Array array, int index) => _controls.OfType<T>().ToArray().CopyTo(array, index);
+        bool ICollection.IsSynchronized => false;
+        object ICollection.SyncRoot => this;
         private readonly XRControlCollection _controls;
         internal XRTypedControlCollection(XRControlCollection controls) { _controls = controls; }
 
@@ -119,7 +123,7 @@ namespace DevExpress.XtraReports.UI
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class XRControl : Component
+    public partial class XRControl : Component
     {
         private Font _font;
         private Color _foreColor = Color.Empty, _backColor = Color.Empty;
@@ -131,6 +135,12 @@ namespace DevExpress.XtraReports.UI
 
         public string Name { get; set; }
         public virtual string Text { get; set; } = string.Empty;
+
+        /// <summary>The styles of a control, as the designer selects them.</summary>
+        public class XRControlStyles : Component
+        {
+            public XRControlStyle Style { get; set; }
+        }
         public PointF LocationF { get; set; }
         public SizeF SizeF { get; set; } = new SizeF(100, 23);
 
@@ -174,6 +184,8 @@ namespace DevExpress.XtraReports.UI
         [Browsable(false)] public RectangleF ClientRectangleF => new RectangleF(PointF.Empty, SizeF);
         /// <summary>A rectangle in this control's coordinates moved to its band's coordinates, and back.</summary>
         public RectangleF RectangleFToBand(RectangleF rect) { for (XRControl c = this; c != null && !(c is Band); c = c.Parent) rect.Offset(c.LocationF); return rect; }
+        /// <summary>The same, with a layout option the stand-in's left-to-right layout ignores.</summary>
+        public RectangleF RectangleFToBand(RectangleF rect, bool option) => RectangleFToBand(rect);
         public RectangleF RectangleFFromBand(RectangleF rect) { for (XRControl c = this; c != null && !(c is Band); c = c.Parent) rect.Offset(-c.LocationF.X, -c.LocationF.Y); return rect; }
         /// <summary>The control's bounds in the band's coordinates (the stand-in lays out left to right only).</summary>
         public virtual RectangleF GetBounds(Band band, bool rightToLeft) => BoundsRelativeToBand;
@@ -192,9 +204,28 @@ namespace DevExpress.XtraReports.UI
         public object Tag { get; set; }
 
         /// <summary>Font, ForeColor and BackColor fall back to the parent's when not set.</summary>
-        public Font Font { get => _font ?? Parent?.Font ?? XtraReportBase.DefaultReportFont; set => _font = value; }
-        public Color ForeColor { get => !_foreColor.IsEmpty ? _foreColor : Parent?.ForeColor ?? Color.Black; set => _foreColor = value; }
-        public Color BackColor { get => _backColor; set => _backColor = value; }
+        /// <summary>Font, ForeColor and BackColor not set on the control come from its style (StyleName), if any.</summary>
+        public Font Font { get => _font ?? FindStyle()?.Font ?? Parent?.Font ?? XtraReportBase.DefaultReportFont; set => _font = value; }
+        public Color ForeColor { get => !_foreColor.IsEmpty ? _foreColor : FindStyle() is XRControlStyle s && !s.ForeColor.IsEmpty ? s.ForeColor : Parent?.ForeColor ?? Color.Black; set => _foreColor = value; }
+        public Color BackColor { get => !_backColor.IsEmpty ? _backColor : FindStyle()?.BackColor ?? Color.Empty; set => _backColor = value; }
+        /// <summary>The font the control is drawn with (its own or the inherited one).</summary>
+        public Font GetEffectiveFont() => Font;
+        [Browsable(false)] public bool IsDisposed { get; private set; }
+        /// <summary>A disposed control leaves its parent.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            Parent?.Controls.Remove(this);
+            IsDisposed = true;
+            base.Dispose(disposing);
+        }
+        public DevExpress.XtraPrinting.BorderSide Borders { get; set; }
+        public Color BorderColor { get; set; } = Color.Black;
+        public float BorderWidth { get; set; } = 1;
+        public DevExpress.XtraPrinting.BorderDashStyle BorderDashStyle { get; set; }
+        /// <summary>The sides with a border (the control's own; the stand-in has no styles to inherit from).</summary>
+        public DevExpress.XtraPrinting.BorderSide GetEffectiveBorders() => Borders;
+        /// <summary>Whether a right-to-left setting turns the control's printed content; the stand-in lays out left to right only.</summary>
+        [Browsable(false)] public bool AffectBrickRightToLeft => false;
 
         [Browsable(false)] public XRControlCollection Controls { get; }
         [Browsable(false)] public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
@@ -274,20 +305,20 @@ namespace DevExpress.XtraReports.UI
         public float LineWidth { get; set; } = 1;
     }
 
-    public class XRTableCell : XRLabel
+    public partial class XRTableCell : XRLabel
     {
-        public float Weight { get; set; } = 1;
+        public double Weight { get; set; } = 1;
         [Browsable(false)] public XRTableRow Row => Parent as XRTableRow;
     }
 
-    public class XRTableRow : XRControl
+    public partial class XRTableRow : XRControl
     {
-        public float Weight { get; set; } = 1;
+        public double Weight { get; set; } = 1;
         [Browsable(false)] public XRTypedControlCollection<XRTableCell> Cells => new XRTypedControlCollection<XRTableCell>(Controls);
         [Browsable(false)] public XRTable Table => Parent as XRTable;
     }
 
-    public class XRTable : XRControl
+    public partial class XRTable : XRControl
     {
         [Browsable(false)] public XRTypedControlCollection<XRTableRow> Rows => new XRTypedControlCollection<XRTableRow>(Controls);
         public void BeginInit() { }
@@ -295,9 +326,13 @@ namespace DevExpress.XtraReports.UI
     }
 
     /// <summary>A chart inside a report: series of argument/value points, drawn in the preview.</summary>
-    public class XRChart : XRControl, ISupportInitialize
+    public partial class XRChart : XRControl, ISupportInitialize, DevExpress.XtraCharts.Native.IChartContainer, DevExpress.XtraCharts.Native.IChartInteractionProvider
     {
         internal readonly ChartModel Model = new ChartModel();
+
+        DevExpress.XtraCharts.Native.IChartInteractionProvider DevExpress.XtraCharts.Native.IChartContainer.InteractionProvider => this;
+        /// <summary>The stand-in's chart has no window of its own: points stay in screen coordinates.</summary>
+        Point DevExpress.XtraCharts.Native.IChartInteractionProvider.PointToClient(Point screenPoint) => screenPoint;
 
         public XRChart() { SizeF = new SizeF(300, 200); }
 
@@ -310,7 +345,7 @@ namespace DevExpress.XtraReports.UI
         public void EndInit() { }
     }
 
-    public class Band : XRControl
+    public partial class Band : XRControl
     {
         public Band() { SizeF = new SizeF(0, 100); }
         [Browsable(false)] public virtual BandKind BandKind => BandKind.None;
@@ -319,17 +354,32 @@ namespace DevExpress.XtraReports.UI
         [Browsable(false)] public bool HasSubBands => false;
         /// <summary>The band's own area, at the origin.</summary>
         public RectangleF GetClientRectangle() => new RectangleF(PointF.Empty, SizeF);
+        /// <summary>Whether the band is shown expanded on the design surface.</summary>
+        [Browsable(false)] public bool Expanded { get; set; } = true;
+        public bool KeepTogether { get; set; }
+        /// <summary>Whether the band's layout is suspended (SuspendLayout without ResumeLayout).</summary>
+        [Browsable(false)] public bool Suspended { get; private set; }
+        public void SuspendLayout() => Suspended = true;
+        public void ResumeLayout() => Suspended = false;
+        /// <summary>The height the band may take for the wanted one: never negative.</summary>
+        public float ValidateHeight(float height) => Math.Max(0f, height);
+        /// <summary>Raised after the band is put into (or taken out of) a parent.</summary>
+        public event EventHandler<DevExpress.XtraReports.Native.ChangeEventArgs> ParentChangedInternal;
+        internal void RaiseParentChanged() => ParentChangedInternal?.Invoke(this, new DevExpress.XtraReports.Native.ChangeEventArgs());
     }
 
     public class TopMarginBand : Band { public override BandKind BandKind => BandKind.TopMargin; }
     public class BottomMarginBand : Band { public override BandKind BandKind => BandKind.BottomMargin; }
     public class ReportHeaderBand : Band { public override BandKind BandKind => BandKind.ReportHeader; }
-    public class PageHeaderBand : Band { public override BandKind BandKind => BandKind.PageHeader; }
+    /// <summary>A page header or footer, printed on the pages PrintOn chooses.</summary>
+    public class PageBand : Band { public PrintOnPages PrintOn { get; set; } }
+    public enum PrintOnPages { AllPages }
+    public class PageHeaderBand : PageBand { public override BandKind BandKind => BandKind.PageHeader; }
     public class GroupHeaderBand : Band { public override BandKind BandKind => BandKind.GroupHeader; }
     public class DetailBand : Band { public override BandKind BandKind => BandKind.Detail; }
     public class GroupFooterBand : Band { public override BandKind BandKind => BandKind.GroupFooter; }
     public class ReportFooterBand : Band { public override BandKind BandKind => BandKind.ReportFooter; }
-    public class PageFooterBand : Band { public override BandKind BandKind => BandKind.PageFooter; }
+    public class PageFooterBand : PageBand { public override BandKind BandKind => BandKind.PageFooter; }
 
     public class BandCollection : XRTypedControlCollection<Band>
     {
@@ -350,7 +400,7 @@ namespace DevExpress.XtraReports.UI
         [Browsable(false)] public BandCollection Bands => new BandCollection(Controls);
         [Browsable(false)] public object DataSource { get; set; }
         public string DataMember { get; set; } = string.Empty;
-        [Browsable(false)] public IEnumerable<Band> VerticalBands => Bands.OfType<VerticalBand>();
+        [Browsable(false)] public IEnumerable<VerticalBand> VerticalBands => Bands.OfType<VerticalBand>();
 
         /// <summary>A new band of the given kind (null for None).</summary>
         public static Band CreateBand(BandKind kind)

@@ -179,15 +179,15 @@ namespace DevExpress.XtraReports.UI
         public static IEnumerable<KeyValuePair<XRControl, RectangleF>> TableCells(XRTable t, RectangleF rect)
         {
             var rows = t.Rows.Where(r => r.Visible).ToList();
-            float totalRowWeight = rows.Sum(r => Math.Max(r.Weight, 0.0001f)), y = rect.Y;
+            float totalRowWeight = rows.Sum(r => (float)Math.Max(r.Weight, 0.0001)), y = rect.Y;
             foreach (var r in rows)
             {
-                float h = rect.Height * Math.Max(r.Weight, 0.0001f) / totalRowWeight, x = rect.X;
+                float h = rect.Height * (float)Math.Max(r.Weight, 0.0001) / totalRowWeight, x = rect.X;
                 var cells = r.Cells.Where(c => c.Visible).ToList();
-                float totalWeight = cells.Sum(c => Math.Max(c.Weight, 0.0001f));
+                float totalWeight = cells.Sum(c => (float)Math.Max(c.Weight, 0.0001));
                 foreach (var c in cells)
                 {
-                    float w = rect.Width * Math.Max(c.Weight, 0.0001f) / totalWeight;
+                    float w = rect.Width * (float)Math.Max(c.Weight, 0.0001) / totalWeight;
                     yield return new KeyValuePair<XRControl, RectangleF>(c, new RectangleF(x, y, w, h));
                     x += w;
                 }

@@ -43,13 +43,32 @@ namespace DevExpress.XtraReports.UI
 
         /// <summary>A new, empty report (what the designer opens when no report type is given).</summary>
         public static XtraReport GetDefaultReport() => new XtraReport();
+        [Browsable(false)] public IXRControlStyleContainer StyleContainer { get; } = new XRControlStyleContainer();
+        /// <summary>The type a designer loads the report as; the stand-in keeps no designer root types, so the report's own.</summary>
+        public static Type FindBaseRootType(XtraReport report, bool useDesignerRootType) => report.GetType();
 
         [Browsable(false)] public ParameterCollection Parameters { get; } = new ParameterCollection();
+        [Browsable(false)] public CalculatedFieldCollection CalculatedFields { get; } = new CalculatedFieldCollection();
         /// <summary>The designer's settings kept with the report (warnings shown while designing).</summary>
         [Browsable(false)] public DesignerOptions DesignerOptions { get; } = new DesignerOptions();
         public string DisplayName { get; set; }
         public bool RequestParameters { get; set; }
         public bool Landscape { get; set; }
+        /// <summary>The data adapter the report fills its data set with (reports converted from other formats).</summary>
+        [Browsable(false)] public object DataAdapter { get; set; }
+        public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
+
+        /// <summary>Takes over the other report's layout (through the stand-in's layout format).</summary>
+        public void CopyFrom(XtraReport source, bool forceDataSource)
+        {
+            using (var stream = new MemoryStream())
+            {
+                source.SaveLayout(stream);
+                stream.Position = 0;
+                LoadLayout(stream);
+            }
+            if (forceDataSource) { DataSource = source.DataSource; DataMember = source.DataMember; }
+        }
 
         /// <summary>Letter, Legal, A4 and A5 set the page size (in hundredths of an inch).</summary>
         public PaperKind PaperKind
@@ -70,6 +89,22 @@ namespace DevExpress.XtraReports.UI
 
         public int PageWidth { get; set; } = 850;
         public int PageHeight { get; set; } = 1100;
+        [Browsable(false)] public Size PageSize { get => new Size(PageWidth, PageHeight); set { PageWidth = value.Width; PageHeight = value.Height; } }
+        /// <summary>The page width (the report's width on paper).</summary>
+        [Browsable(false)] public int Width => PageWidth;
+        /// <summary>The stand-in's reports measure in hundredths of an inch.</summary>
+        public ReportUnit ReportUnit => ReportUnit.HundredthsOfAnInch;
+        /// <summary>Designer settings: whether the watermark and the snap grid are drawn, and the page colour.</summary>
+        public bool DrawWatermark { get; set; }
+        public bool DrawGrid { get; set; }
+        public Color PageColor { get; set; } = Color.White;
+        [Browsable(false)] public XRWatermark Watermark { get; } = new XRWatermark();
+        /// <summary>Gives the page settings the report's orientation and margins.</summary>
+        public void ApplyPageSettings(PageSettings settings)
+        {
+            settings.Landscape = Landscape;
+            settings.Margins = new Margins(Margins.Left, Margins.Right, Margins.Top, Margins.Bottom);
+        }
         public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
 
         internal RenderedReport Render() => ReportRenderer.Render(this);

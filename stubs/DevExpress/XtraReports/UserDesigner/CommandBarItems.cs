@@ -4,6 +4,9 @@ using DevExpress.XtraBars;
 
 namespace DevExpress.XtraReports.UserDesigner
 {
+    /// <summary>A command item that picks a color from a popup.</summary>
+    public class CommandColorBarItem : CommandBarItem { }
+
     public class CommandBarItem : BarButtonItem, ISupportReportCommand
     {
         public ReportCommand Command { get; set; }

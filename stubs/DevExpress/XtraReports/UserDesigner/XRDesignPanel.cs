@@ -15,7 +15,18 @@ using DevExpress.XtraReports.UI;
 
 namespace DevExpress.XtraReports.UserDesigner
 {
-    public class XRDesignPanel : Panel
+    /// <summary>The tabs of a design panel; the stand-in's panel has no script editor.</summary>
+    public class XRDesignPanelView
+    {
+        public ScriptEditorView ScriptEditor { get; internal set; }
+    }
+
+    public class ScriptEditorView
+    {
+        public Control SyntaxEditor { get; internal set; }
+    }
+
+    public class XRDesignPanel : Panel, IServiceProvider
     {
         private const int Strip = 20, Edge = 20, Handle = 6;
         private readonly List<ICommandHandler> _handlers = new List<ICommandHandler>();
@@ -58,6 +69,43 @@ namespace DevExpress.XtraReports.UserDesigner
         }
 
         internal event EventHandler SelectionChanged;
+        /// <summary>Raised when the panel becomes, or stops being, the one the designer works on.</summary>
+        public event EventHandler Activated;
+        public event EventHandler Deactivated;
+        internal void OnActivated() => Activated?.Invoke(this, EventArgs.Empty);
+        internal void OnDeactivated() => Deactivated?.Invoke(this, EventArgs.Empty);
+        /// <summary>The services of the panel's site; the stand-in's panel is not sited, so none.</summary>
+        public new object GetService(Type serviceType) => _services.GetService(serviceType) ?? base.GetService(serviceType);
+
+        private int _tabIndex;
+        /// <summary>The panel's shown tab (designer, preview, scripts...); setting another raises SelectedTabIndexChanged.</summary>
+        public int SelectedTabIndex { get => _tabIndex; set { if (_tabIndex == value) return; _tabIndex = value; SelectedTabIndexChanged?.Invoke(this, EventArgs.Empty); } }
+        public event EventHandler SelectedTabIndexChanged;
+        /// <summary>Raised before and after the panel's designer host loads a report.</summary>
+        public event EventHandler DesignerHostLoading;
+        public event EventHandler<DesignerLoadedEventArgs> DesignerHostLoaded;
+        internal void OnDesignerHostLoading() => DesignerHostLoading?.Invoke(this, EventArgs.Empty);
+        internal void OnDesignerHostLoaded() => DesignerHostLoaded?.Invoke(this, new DesignerLoadedEventArgs());
+
+        private readonly System.ComponentModel.Design.ServiceContainer _services = new System.ComponentModel.Design.ServiceContainer();
+        /// <summary>Adds a service the panel's designer host will offer.</summary>
+        public void AddService(Type serviceType, object serviceInstance) => _services.AddService(serviceType, serviceInstance);
+        /// <summary>Raised when the selected toolbox item has been used to add a control.</summary>
+        public event EventHandler SelectedToolboxItemUsed;
+        internal void OnSelectedToolboxItemUsed() => SelectedToolboxItemUsed?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>Adds the toolbox item's components to the report's designer host, when the panel has one.</summary>
+        public void ToolPicked(System.Drawing.Design.ToolboxItem item)
+        {
+            var host = GetService(typeof(System.ComponentModel.Design.IDesignerHost)) as System.ComponentModel.Design.IDesignerHost;
+            if (item == null || host == null) return;
+            item.CreateComponents(host);
+            OnSelectedToolboxItemUsed();
+        }
+        public XRDesignPanelView View { get; } = new XRDesignPanelView();
+
+        /// <summary>The selected components: the selected control, if any.</summary>
+        public object[] GetSelectedComponents() => _selected == null ? new object[0] : new object[] { _selected };
         internal event EventHandler StateChanged;
         /// <summary>Default action for a command that no handler took.</summary>
         internal Action<ReportCommand, object[]> DefaultCommand;

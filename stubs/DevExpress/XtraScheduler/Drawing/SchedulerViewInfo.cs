@@ -9,7 +9,7 @@ using System.Threading;
 
 namespace DevExpress.XtraScheduler.Drawing
 {
-    public class SchedulerViewInfoBase
+    public partial class SchedulerViewInfoBase
     {
         public SchedulerViewInfoBase(SchedulerViewBase view) { View = view; }
 
@@ -18,7 +18,7 @@ namespace DevExpress.XtraScheduler.Drawing
         public Rectangle Bounds { get; set; }
         /// <summary>The time the view shows.</summary>
         public TimeInterval Interval { get; set; }
-        public CancellationToken CancellationToken { get; set; }
+        public CancellationTokenSource CancellationToken { get; set; } = new CancellationTokenSource();
         public PreliminaryLayoutResult PreliminaryLayoutResult { get; } = new PreliminaryLayoutResult();
 
         /// <summary>The smallest size of a "more appointments" button; the stand-in draws none, so it is empty.</summary>
@@ -27,21 +27,21 @@ namespace DevExpress.XtraScheduler.Drawing
     }
 
     /// <summary>The cell containers the view's first layout pass produced.</summary>
-    public class PreliminaryLayoutResult
+    public partial class PreliminaryLayoutResult
     {
         public SchedulerViewCellContainerCollection CellContainers { get; } = new SchedulerViewCellContainerCollection();
     }
 
     public class SchedulerViewCellContainerCollection : List<SchedulerViewCellContainer> { }
 
-    public class ViewPainterBase
+    public partial class ViewPainterBase
     {
         public SchedulerCoordConverter CoordConverter { get; set; } = new SchedulerCoordConverter();
     }
 
     /// <summary>Maps rectangles of a horizontal layout into the view's orientation; the stand-in lays out
     /// horizontally only, so it returns them as they are.</summary>
-    public class SchedulerCoordConverter
+    public partial class SchedulerCoordConverter
     {
         public Rectangle Transform(Rectangle bounds, Rectangle rect) => rect;
     }

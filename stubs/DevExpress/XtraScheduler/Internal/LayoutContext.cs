@@ -15,7 +15,7 @@ namespace DevExpress.XtraScheduler.Internal
 
     /// <summary>What a view's layout works over: the intervals and resources it shows and how an
     /// appointment's interval is cut to them.</summary>
-    public abstract class LayoutContextBase
+    public abstract partial class LayoutContextBase
     {
         protected LayoutContextBase(SchedulerViewBase view) { View = view; }
 

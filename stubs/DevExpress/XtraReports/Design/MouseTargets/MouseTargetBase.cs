@@ -13,19 +13,10 @@ namespace DevExpress.XtraReports.Design.MouseTargets
 {
     /// <summary>What the design surface asks about the mouse over one report control: whether the point
     /// is on it, which cursor to show, and what a click or a frame selection selects.</summary>
-    public abstract class MouseTargetBase : IMouseTarget
+    public abstract class MouseTargetBase : ControlAdapterBase, IMouseTarget
     {
-        protected MouseTargetBase(XRControl xrControl, IServiceProvider servProvider)
-        {
-            XRControl = xrControl;
-            ServiceProvider = servProvider;
-        }
+        protected MouseTargetBase(XRControl xrControl, IServiceProvider servProvider) : base(xrControl, servProvider) { }
 
-        protected XRControl XRControl { get; }
-        protected IServiceProvider ServiceProvider { get; }
-        protected IDesignerHost DesignerHost => ServiceProvider?.GetService(typeof(IDesignerHost)) as IDesignerHost;
-        protected XRControlDesignerBase Designer => DesignerHost?.GetDesigner(XRControl) as XRControlDesignerBase;
-        protected IBandViewInfoService BandViewSvc => ServiceProvider?.GetService(typeof(IBandViewInfoService)) as IBandViewInfoService;
         protected ZoomService ZoomService => ZoomService.GetInstance(ServiceProvider);
         protected ISelectionService SelectionService => ServiceProvider?.GetService(typeof(ISelectionService)) as ISelectionService;
         public bool IsDisposed { get; protected set; }

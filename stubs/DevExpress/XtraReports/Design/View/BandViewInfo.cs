@@ -11,6 +11,8 @@ namespace DevExpress.XtraReports.Design.View
     {
         public Band Band { get; set; }
         public bool Expanded { get; set; } = true;
+        /// <summary>Whether the band is laid out right to left; the stand-in lays out left to right only.</summary>
+        public bool RightToLeftLayout => false;
         public RectangleF BandBoundsF { get; set; }
         public RectangleF Bounds { get; set; }
         public RectangleF TextBounds { get; set; }

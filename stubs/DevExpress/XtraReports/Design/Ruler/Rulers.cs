@@ -1,0 +1,65 @@
+// Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from the callers in this repo's
+// 006/007 pieces only.
+// The designer's rulers: the horizontal one above the report (margins, page width) and the vertical
+// one beside it (one section per band).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraReports.Design.Ruler
+{
+    public class RulerBase : Control { }
+
+    public class HRuler : RulerBase
+    {
+        /// <summary>Which margin the user is dragging, if any.</summary>
+        public RulerState State { get; set; }
+        /// <summary>The margins in screen pixels, from the page's left and right edges.</summary>
+        public int LeftMargin { get; set; }
+        public int RightMargin { get; set; }
+        /// <summary>The length of the ruler's marked part in pixels.</summary>
+        public int ClientLength { get; private set; }
+
+        /// <summary>Moves the margin being dragged (State) to the screen x, measured from the page bounds' edges.</summary>
+        public void ResizeSelectedMargin(int screenX, Rectangle screenPageBounds)
+        {
+            if (State == RulerState.LeftMarginChanged) LeftMargin = Math.Max(0, screenX - screenPageBounds.Left);
+            else if (State == RulerState.RightMarginChanged) RightMargin = Math.Max(0, screenPageBounds.Right - screenX);
+        }
+
+        public void SetClientLength(int length) => ClientLength = length;
+    }
+
+    public class VRuler : RulerBase
+    {
+        public RulerSectionCollection Sections { get; } = new RulerSectionCollection();
+
+        /// <summary>Where the section of the band with the index is marked on the ruler.</summary>
+        public Rectangle GetMarkingBounds(int sectionIndex)
+        {
+            int top = 0;
+            for (int i = 0; i < sectionIndex && i < Sections.Count; i++) top += Sections[i].Height;
+            int height = sectionIndex >= 0 && sectionIndex < Sections.Count ? Sections[sectionIndex].Height : 0;
+            return new Rectangle(0, top, Width, height);
+        }
+
+        public void SetSectionHeight(RulerSection section, int height)
+        {
+            if (section != null) section.Height = height;
+        }
+    }
+
+    /// <summary>The part of a ruler that marks one band.</summary>
+    public class RulerSection
+    {
+        /// <summary>The section's length along the ruler, in pixels.</summary>
+        public int Height { get; set; }
+    }
+
+    public class RulerSectionCollection : List<RulerSection>
+    {
+        /// <summary>The section of the band with the index (null when there is none).</summary>
+        public RulerSection GetBySectionIndex(int index) => index >= 0 && index < Count ? this[index] : null;
+    }
+}

@@ -1,0 +1,13 @@
+// Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from the callers in this repo's
+// 006/007 pieces only.
+// The data source kinds the report wizard adds to the data source wizard's.
+using DevExpress.DataAccess.Wizard.Model;
+
+namespace DevExpress.XtraReports.Wizards
+{
+    public static class XRDataSourceType
+    {
+        /// <summary>A report without data.</summary>
+        public const DataSourceType NoData = DataSourceType.NoData;
+    }
+}
