@@ -37,7 +37,7 @@ namespace DevExpress.XtraReports.Design
     public static class UndoEngineExtention
     {
         /// <summary>Runs the action with the host's undo engine (if any) switched off.</summary>
-        public static void ExecuteWithoutUndo(IServiceProvider provider, Action action)
+        public static void ExecuteWithoutUndo(this IServiceProvider provider, Action action)
         {
             var engine = provider.GetService(typeof(UndoEngine)) as UndoEngine;
             bool enabled = engine != null && engine.Enabled;

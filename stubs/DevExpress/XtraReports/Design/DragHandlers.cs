@@ -15,6 +15,12 @@ namespace DevExpress.XtraReports.Design
         protected IDesignerHost host;
         public DragHandlerBase(IDesignerHost host) { this.host = host; }
 
+        protected XtraReport RootReport => host?.RootComponent as XtraReport;
+        /// <summary>Whether a drop may change the control: it exists, is not locked and the host can be modified.</summary>
+        protected bool CanChangeControl(XRControl control) => control != null && !control.ActualLockedInUserDesigner && host.CanModify();
+        protected static void SelectComponent(IDesignerHost host, object component) =>
+            (host?.GetService(typeof(System.ComponentModel.Design.ISelectionService)) as System.ComponentModel.Design.ISelectionService)?.SetSelectedComponents(new[] { component });
+
         public virtual void HandleDragEnter(object sender, DragEventArgs e) { }
         public virtual void HandleDragOver(object sender, DragEventArgs e) { }
         public virtual void HandleDragDrop(object sender, DragEventArgs e) { }

@@ -9,6 +9,8 @@ namespace DevExpress.XtraReports.Localization
         EditorsMsg_ModifiedBandType_Pattern_Single,
         EditorsMsg_ModifiedBandType_Caption,
         UD_Expression,
+        UD_DragDrop_Replace_Message,
+        UD_DialogAppName,
         DesignStatus_Width,
         DesignStatus_Height,
         UD_DataBindings,

@@ -35,7 +35,7 @@ namespace DevExpress.XtraReports.Native
     }
 
     /// <summary>Fills a data member picker's nodes from data sources' properties.</summary>
-    public class TreeListPickManager
+    public partial class TreeListPickManager
     {
         class PropertyDescriptorWrapper : IPropertyDescriptor
         {

@@ -375,7 +375,11 @@ namespace DevExpress.XtraReports.UI
     public class PageBand : Band { public PrintOnPages PrintOn { get; set; } }
     public enum PrintOnPages { AllPages }
     public class PageHeaderBand : PageBand { public override BandKind BandKind => BandKind.PageHeader; }
-    public class GroupHeaderBand : Band { public override BandKind BandKind => BandKind.GroupHeader; }
+    public class GroupHeaderBand : Band
+    {
+        public override BandKind BandKind => BandKind.GroupHeader;
+        public XRGroupSortingSummary SortingSummary { get; } = new XRGroupSortingSummary();
+    }
     public class DetailBand : Band { public override BandKind BandKind => BandKind.Detail; }
     public class GroupFooterBand : Band { public override BandKind BandKind => BandKind.GroupFooter; }
     public class ReportFooterBand : Band { public override BandKind BandKind => BandKind.ReportFooter; }
@@ -392,6 +396,8 @@ namespace DevExpress.XtraReports.UI
     /// <summary>A report or a detail report: bands printed once per row of DataSource / DataMember.</summary>
     public class XtraReportBase : Band
     {
+        /// <summary>The report's own DataSource, else the nearest parent report's.</summary>
+        public object GetEffectiveDataSource() => DevExpress.XtraReports.Native.ReportHelper.GetEffectiveDataSource(this);
         internal static readonly Font DefaultReportFont = new Font("Arial", 9.75f);
         /// <summary>The types of the components a report designs (its bands and controls).</summary>
         public static Type[] XRComponentTypes => new[] { typeof(XRControl) };

@@ -20,7 +20,7 @@ using DevExpress.XtraReports.Parameters;
 
 namespace DevExpress.XtraReports.UI
 {
-    public class XtraReport : XtraReportBase
+    public partial class XtraReport : XtraReportBase
     {
         private PaperKind _paperKind = PaperKind.Letter;
 
