@@ -41,7 +41,7 @@ namespace DevExpress.XtraReports.Design {
 					((WinControlContainer)control).WinControl = (Control)controlInstance;
 					control.SyncDpi(RootReport.Dpi);
 				}
-				if(control != null && (RootReport.SnappingMode & DevExpress.XtraReports.Design.Snapping.SnappingMode.SnapToGrid) != 0)
+				if(control != null && (RootReport.SnappingMode & DevExpress.XtraReports.UI.SnappingMode.SnapToGrid) != 0)
 					control.SizeF = GetSnappedToGridSize(control.SizeF);
 			}
 			// A null result makes the base class show no drop effect and ignore the drop.

@@ -90,7 +90,7 @@ namespace DevExpress.XtraReports.Design {
 					// then snapped to the grid if that mode is on.
 					SizeF tableSize = VerticalBandDesigner.IsParentVertical(container) ? XRTableDesigner.GetVerticalTableSize() : DevExpress.XtraReports.Native.DefaultSizes.Table;
 					table.SizeF = tableSize.Convert(100, RootReport.Dpi);
-					if((RootReport.SnappingMode & DevExpress.XtraReports.Design.Snapping.SnappingMode.SnapToGrid) != 0)
+					if((RootReport.SnappingMode & DevExpress.XtraReports.UI.SnappingMode.SnapToGrid) != 0)
 						table.SizeF = GetSnappedToGridSize(table.SizeF);
 				}
 			}

@@ -111,6 +111,7 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button
     {
+        public bool AutoWidthInLayoutControl { get; set; }
         public SimpleButton()
         {
             UseVisualStyleBackColor = true;

@@ -77,6 +77,8 @@ namespace DevExpress.XtraLayout
     {
         private Control _control;
         public LayoutControlItem() { }
+        public ContentAlignment ControlAlignment { get; set; }
+        public bool TrimClientAreaToControl { get; set; } = true;
         public LayoutControlItem(LayoutControl layoutControl, Control control) { Control = control; layoutControl?.Root?.Items.Add(this); }
         public Control Control
         {

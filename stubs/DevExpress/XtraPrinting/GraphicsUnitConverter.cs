@@ -31,4 +31,10 @@ namespace DevExpress.XtraPrinting
             return new Margins(C(margins.Left), C(margins.Right), C(margins.Top), C(margins.Bottom));
         }
     }
+
+    public static class DpiConversionExtensions
+    {
+        public static System.Drawing.SizeF Convert(this System.Drawing.SizeF size, float fromDpi, float toDpi) =>
+            new System.Drawing.SizeF(size.Width * toDpi / fromDpi, size.Height * toDpi / fromDpi);
+    }
 }

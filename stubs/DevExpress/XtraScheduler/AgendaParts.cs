@@ -230,6 +230,9 @@ namespace DevExpress.Skins
     {
         public SkinElementInfo(SkinElement element, Rectangle bounds) { Element = element; Bounds = bounds; }
         public SkinElement Element { get; }
+        /// <summary>Whether the element's border parts are drawn too.</summary>
+        public bool BorderPartsAllowed { get; private set; }
+        public void AllowBorderParts() => BorderPartsAllowed = true;
     }
 
     /// <summary>Draws a skin element's image into its bounds.</summary>

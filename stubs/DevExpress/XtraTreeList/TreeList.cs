@@ -26,6 +26,8 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Id { get; internal set; } = -1;
         public bool HasChildren => Nodes.Count > 0;
         public bool Expanded { get; set; }
+        public bool Selected { get; set; }
+        public void ExpandAll() { Expanded = true; foreach (TreeListNode n in Nodes) n.ExpandAll(); }
         public object Tag { get; set; }
         /// <summary>The node's caption (data member pickers show it).</summary>
         public string Text { get; set; }
@@ -57,6 +59,7 @@ namespace DevExpress.XtraTreeList.Columns
         public SortOrder SortOrder { get; set; }
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }
+        public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
     }
 
     public class TreeListColumnCollection : List<TreeListColumn> { }
@@ -93,6 +96,7 @@ namespace DevExpress.XtraTreeList
     {
         public bool MultiSelect { get; set; }
         public bool KeepSelectedOnClick { get; set; } = true;
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
     }
 
     public class TreeList : Control
@@ -113,6 +117,23 @@ namespace DevExpress.XtraTreeList
         protected virtual ViewInfo.TreeListViewInfo CreateViewInfo() => new ViewInfo.TreeListViewInfo(this);
         public TreeListColumnCollection Columns { get; } = new TreeListColumnCollection();
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
+        public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
+        public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
+        public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
+        public TreeListOptionsPrint OptionsPrint { get; } = new TreeListOptionsPrint();
+        public LineStyle TreeLineStyle { get; set; }
+        public bool EnableDynamicLoading { get; set; } = true;
+        public event VirtualTreeGetChildNodesEventHandler VirtualTreeGetChildNodes;
+        public event VirtualTreeGetCellValueEventHandler VirtualTreeGetCellValue;
+        public void ExpandAll() { foreach (TreeListNode n in VisibleNodes(true)) n.Expanded = true; Invalidate(); }
+        public TreeListNode AppendNode(object[] values, TreeListNode parent)
+        {
+            var node = new TreeListNode { Text = values != null && values.Length > 0 ? System.Convert.ToString(values[0]) : null };
+            (parent?.Nodes ?? Nodes).Add(node);
+            Invalidate();
+            return node;
+        }
+        public TreeListNode FindItem(System.Func<TreeListNode, bool> match) => VisibleNodes(true).FirstOrDefault(match);
         public string KeyFieldName { get; set; } = "ID";
         public object StateImageList { get; set; }
         public IEnumerable<TreeListNode> Selection => selection;

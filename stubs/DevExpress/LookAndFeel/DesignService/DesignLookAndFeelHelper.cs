@@ -14,4 +14,10 @@ namespace DevExpress.LookAndFeel.DesignService
         public static void SetParentLookAndFeel(DevExpress.XtraEditors.XtraForm form, IServiceProvider provider) =>
             form.LookAndFeel.ParentLookAndFeel = GetLookAndFeel(provider);
     }
+
+    public static class LookAndFeelProviderHelper
+    {
+        public static void SetParentLookAndFeel(DevExpress.XtraEditors.XtraForm form, IServiceProvider provider) =>
+            DesignLookAndFeelHelper.SetParentLookAndFeel(form, provider);
+    }
 }

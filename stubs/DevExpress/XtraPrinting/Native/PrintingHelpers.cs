@@ -10,9 +10,14 @@ namespace DevExpress.XtraPrinting.Native
     public static class RectHelper
     {
         public static PointF TopLeft(RectangleF r) => new PointF(r.Left, r.Top);
+        public static RectangleF DeflateRect(RectangleF r, float left, float top, float right, float bottom) =>
+            RectangleF.FromLTRB(r.Left + left, r.Top + top, r.Right - right, r.Bottom - bottom);
+        public static RectangleF OffsetRectF(RectangleF r, float dx, float dy) => new RectangleF(r.X + dx, r.Y + dy, r.Width, r.Height);
         public static PointF TopRight(RectangleF r) => new PointF(r.Right, r.Top);
         public static PointF BottomLeft(RectangleF r) => new PointF(r.Left, r.Bottom);
         public static PointF BottomRight(RectangleF r) => new PointF(r.Right, r.Bottom);
+
+        public static Point CenterOf(Rectangle r) => new Point(r.Left + r.Width / 2, r.Top + r.Height / 2);
 
         /// <summary>The rectangle grown by the amount on each of the given sides (shrunk for a negative amount).</summary>
         public static RectangleF InflateRect(RectangleF r, float amount, DevExpress.XtraPrinting.BorderSide sides) =>

@@ -73,8 +73,15 @@ namespace DevExpress.XtraReports.Design
         public System.Drawing.RectangleF ToScaledPixels(System.Drawing.RectangleF r, float dpi) => new System.Drawing.RectangleF(ToScaledPixels(r.Location, dpi), ToScaledPixels(r.Size, dpi));
         public System.Drawing.RectangleF FromScaledPixels(System.Drawing.RectangleF r, float dpi) =>
             new System.Drawing.RectangleF(FromScaledPixels(r.Location, dpi), new System.Drawing.SizeF(FromScaledPixels(r.Width, dpi), FromScaledPixels(r.Height, dpi)));
+        public float ScaleValueF(float value) => value * ZoomFactor;
         public void ZoomIn() => ZoomFactor *= 2f;
         public void ZoomOut() => ZoomFactor /= 2f;
+    }
+
+    /// <summary>The rulers' shadows of dragged controls; the stand-in draws none.</summary>
+    public class RulerService
+    {
+        public void HideShadows() { }
     }
 
     /// <summary>A mouse capture (drag or frame) running in the designer; the stand-in starts none.</summary>
@@ -83,16 +90,31 @@ namespace DevExpress.XtraReports.Design
         public static CapturePaintService GetRunningService(IServiceProvider provider) =>
             provider.GetService(typeof(CapturePaintService)) as CapturePaintService;
 
-        public virtual void EndServiceInternal(bool cancel) { }
+        System.Action<System.Drawing.RectangleF> onCommit;
+
+        /// <summary>Starts a capture over the control; when it ends without being cancelled, the dragged bounds go to onCommit.</summary>
+        public void Start(System.Windows.Forms.Control view, System.Action<System.Drawing.RectangleF> onCommit)
+        {
+            this.onCommit = onCommit;
+            IsRunning = true;
+        }
+
+        public virtual void EndServiceInternal(bool cancel)
+        {
+            var commit = onCommit;
+            onCommit = null;
+            IsRunning = false;
+            if (!cancel) commit?.Invoke(DragBounds);
+        }
         public bool IsRunning { get; protected set; }
 
         /// <summary>Where the mouse capture started (screen coordinates).</summary>
         public System.Drawing.Point StartPos { get; protected set; }
-        public System.Drawing.Rectangle DragBounds { get; protected set; }
+        public System.Drawing.RectangleF DragBounds { get; set; }
 
         /// <summary>The bounds dragged out by a running capture (empty when none runs).</summary>
-        public static System.Drawing.Rectangle GetDragBounds(IServiceProvider provider) =>
-            GetRunningService(provider)?.DragBounds ?? System.Drawing.Rectangle.Empty;
+        public static System.Drawing.RectangleF GetDragBounds(IServiceProvider provider) =>
+            GetRunningService(provider)?.DragBounds ?? System.Drawing.RectangleF.Empty;
     }
 
     public static class FrameSelectionUIService

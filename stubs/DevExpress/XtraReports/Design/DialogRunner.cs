@@ -19,5 +19,12 @@ namespace DevExpress.XtraReports.Design
     public class StyleSheetEditorForm : DevExpress.XtraEditors.XtraForm
     {
         public StyleSheetEditorForm(XtraReport report, IDesignerHost host) { Text = report?.Name; }
+        public StyleSheetEditorForm(XtraReport report, System.IServiceProvider provider) { Text = report?.Name; }
+    }
+
+    /// <summary>The report's formatting rule sheet editor; the stand-in dialog is empty.</summary>
+    public class FormattingRuleSheetEditorForm : DevExpress.XtraEditors.XtraForm
+    {
+        public FormattingRuleSheetEditorForm(XtraReport report, System.IServiceProvider provider) { Text = report?.Name; }
     }
 }

@@ -4,6 +4,7 @@
 // styles, formatting rules).
 using System;
 using System.ComponentModel.Design;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 
@@ -13,9 +14,34 @@ namespace DevExpress.XtraReports.Design
     public class DragHandlerBase : IDragHandler
     {
         protected IDesignerHost host;
-        public DragHandlerBase(IDesignerHost host) { this.host = host; }
+        protected IBandViewInfoService bandViewSvc;
+        public DragHandlerBase(IDesignerHost host)
+        {
+            this.host = host;
+            bandViewSvc = host?.GetService(typeof(IBandViewInfoService)) as IBandViewInfoService;
+        }
 
         protected XtraReport RootReport => host?.RootComponent as XtraReport;
+        protected ReportDesigner ReportDesigner => host?.GetDesigner(host.RootComponent) as ReportDesigner;
+        protected AdornerService AdornerService => host?.GetService(typeof(AdornerService)) as AdornerService ?? new AdornerService();
+        protected RulerService RulerService => host?.GetService(typeof(RulerService)) as RulerService ?? new RulerService();
+
+        /// <summary>The control under the screen point that would take the dragged control.</summary>
+        protected XRControl GetControlContainer(PointF screenPoint, XRControl control) =>
+            bandViewSvc?.GetContainerDropTarget(screenPoint, new[] { control });
+        /// <summary>Shows where the dragged controls would go; the stand-in draws no preview.</summary>
+        protected void HandleDragOverCore(DragEventArgs e, XRControl primaryControl, XRControl[] controls, RectangleF[] relativeRects) { }
+        /// <summary>The size rounded to whole cells of the report's snap grid.</summary>
+        protected SizeF GetSnappedToGridSize(SizeF size)
+        {
+            SizeF grid = RootReport?.GridSizeF ?? SizeF.Empty;
+            if (grid.Width <= 0 || grid.Height <= 0) return size;
+            return new SizeF(Math.Max(1, (float)Math.Round(size.Width / grid.Width)) * grid.Width,
+                Math.Max(1, (float)Math.Round(size.Height / grid.Height)) * grid.Height);
+        }
+        /// <summary>The drop point in the band's coordinates.</summary>
+        protected virtual PointF EvalBandPoint(DragEventArgs e, Band band) => bandViewSvc.ScreenToControlView(new PointF(e.X, e.Y), band);
+        protected SizeF GetControlScreenSize(XRControl control) => ZoomService.GetInstance(host).ToScaledPixels(control.SizeF, control.Dpi);
         /// <summary>Whether a drop may change the control: it exists, is not locked and the host can be modified.</summary>
         protected bool CanChangeControl(XRControl control) => control != null && !control.ActualLockedInUserDesigner && host.CanModify();
         protected static void SelectComponent(IDesignerHost host, object component) =>

@@ -13,6 +13,10 @@ namespace DevExpress.XtraReports.Design
     {
         public XtraReportBase ActiveReport => Component as XtraReportBase;
         public bool IsEUD => true;
+        public XtraReport RootReport => Component as XtraReport;
+        /// <summary>Copies the edited watermark into the report's own one.</summary>
+        public void CopyWatermark(DevExpress.XtraPrinting.Drawing.Watermark source, DevExpress.XtraPrinting.Drawing.Watermark target) =>
+            target.CopyFrom(source);
         /// <summary>The report's snap grid in screen pixels at the current zoom.</summary>
         public System.Drawing.SizeF ScaledGridSize
         {
@@ -26,6 +30,8 @@ namespace DevExpress.XtraReports.Design
 
         public void SelectComponents(ICollection components) =>
             (GetService(typeof(ISelectionService)) as ISelectionService)?.SetSelectedComponents(components, SelectionTypes.Replace);
+
+        public void SelectComponents(XRControl component) => SelectComponents(new[] { component });
 
         public bool OnReportWizard() => false;
 

@@ -9,7 +9,11 @@ using DevExpress.XtraReports.UI;
 
 namespace DevExpress.XtraReports.Design
 {
-    public class XRTableDesigner : XRControlDesigner { }
+    public class XRTableDesigner : XRControlDesigner
+    {
+        /// <summary>The size of a new table dropped into a vertical band: the stand-in uses the usual default.</summary>
+        public static System.Drawing.SizeF GetVerticalTableSize() => DefaultSizes.Table;
+    }
 
     public class XRTableCellDesigner : XRControlDesigner
     {

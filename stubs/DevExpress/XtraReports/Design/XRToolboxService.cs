@@ -11,6 +11,13 @@ using DevExpress.XtraReports.UserDesigner.Native;
 
 namespace DevExpress.XtraReports.Design
 {
+    public static class ToolboxDataExtensions
+    {
+        /// <summary>The toolbox item carried by the drag data (null when it holds none).</summary>
+        public static ToolboxItem GetToolboxItem(this System.Windows.Forms.IDataObject data, IDesignerHost host) =>
+            (host?.GetService(typeof(IToolboxService)) as IToolboxService)?.DeserializeToolboxItem(data, host);
+    }
+
     /// <summary>The toolbox entry that picks no control.</summary>
     public class Pointer { }
 

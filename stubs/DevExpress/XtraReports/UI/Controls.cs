@@ -181,6 +181,8 @@ namespace DevExpress.XtraReports.UI
         [Browsable(false)] public XRControl RealControl => this;
         /// <summary>Report units per inch: the stand-in's reports measure in hundredths of an inch.</summary>
         [Browsable(false)] public float Dpi => 100f;
+        /// <summary>Matches the control to the report's Dpi; the stand-in's controls all keep 100.</summary>
+        public void SyncDpi(float dpi) { }
         [Browsable(false)] public RectangleF ClientRectangleF => new RectangleF(PointF.Empty, SizeF);
         /// <summary>A rectangle in this control's coordinates moved to its band's coordinates, and back.</summary>
         public RectangleF RectangleFToBand(RectangleF rect) { for (XRControl c = this; c != null && !(c is Band); c = c.Parent) rect.Offset(c.LocationF); return rect; }
@@ -361,6 +363,8 @@ namespace DevExpress.XtraReports.UI
         [Browsable(false)] public bool Suspended { get; private set; }
         public void SuspendLayout() => Suspended = true;
         public void ResumeLayout() => Suspended = false;
+        /// <summary>Where the band kind comes in the report's band order.</summary>
+        public virtual int GetWeightingFactor() => (int)BandKind * 1000;
         /// <summary>The height the band may take for the wanted one: never negative.</summary>
         public float ValidateHeight(float height) => Math.Max(0f, height);
         /// <summary>Raised after the band is put into (or taken out of) a parent.</summary>
@@ -375,13 +379,27 @@ namespace DevExpress.XtraReports.UI
     public class PageBand : Band { public PrintOnPages PrintOn { get; set; } }
     public enum PrintOnPages { AllPages }
     public class PageHeaderBand : PageBand { public override BandKind BandKind => BandKind.PageHeader; }
-    public class GroupHeaderBand : Band
+    /// <summary>A group header or footer; Level is its nesting level.</summary>
+    public abstract class GroupBand : Band
     {
+        [DisplayName("Level")] public int Level { get; set; }
+    }
+    public class GroupHeaderBand : GroupBand
+    {
+        /// <summary>Group headers come in band order by level: the outermost (highest level) first.</summary>
+        public static int GetWeightingFactor(int level) => (int)BandKind.GroupHeader * 1000 - level;
+        public override int GetWeightingFactor() => GetWeightingFactor(Level);
         public override BandKind BandKind => BandKind.GroupHeader;
         public XRGroupSortingSummary SortingSummary { get; } = new XRGroupSortingSummary();
     }
     public class DetailBand : Band { public override BandKind BandKind => BandKind.Detail; }
-    public class GroupFooterBand : Band { public override BandKind BandKind => BandKind.GroupFooter; }
+    public class GroupFooterBand : GroupBand
+    {
+        /// <summary>Group footers come in band order by level: the outermost (highest level) last.</summary>
+        public static int GetWeightingFactor(int level) => (int)BandKind.GroupFooter * 1000 + level;
+        public override int GetWeightingFactor() => GetWeightingFactor(Level);
+        public override BandKind BandKind => BandKind.GroupFooter;
+    }
     public class ReportFooterBand : Band { public override BandKind BandKind => BandKind.ReportFooter; }
     public class PageFooterBand : PageBand { public override BandKind BandKind => BandKind.PageFooter; }
 

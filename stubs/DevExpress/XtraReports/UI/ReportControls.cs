@@ -52,7 +52,7 @@ namespace DevExpress.XtraReports.UI
         public DevExpress.XtraGauges.Core.Customization.DashboardGaugeStyle ViewStyle { get; set; }
     }
     public class XRTableOfContents : XRControl { }
-    public class WinControlContainer : XRControl { }
+    public class WinControlContainer : XRControl { public System.Windows.Forms.Control WinControl { get; set; } }
 
     /// <summary>A control drawn across bands, from a start band to an end band.</summary>
     public class XRCrossBandControl : XRControl

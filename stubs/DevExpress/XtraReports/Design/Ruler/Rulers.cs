@@ -29,6 +29,8 @@ namespace DevExpress.XtraReports.Design.Ruler
         }
 
         public void SetClientLength(int length) => ClientLength = length;
+        public bool RightToLeftLayout { get; set; }
+        public Rectangle ClientBounds => ClientRectangle;
     }
 
     public class VRuler : RulerBase
@@ -51,10 +53,39 @@ namespace DevExpress.XtraReports.Design.Ruler
     }
 
     /// <summary>The part of a ruler that marks one band.</summary>
-    public class RulerSection
+    public abstract class RulerSection
     {
+        protected int fLength;
+        protected Rectangle fMarkingBounds;
+        protected Font fFont = Control.DefaultFont;
+
+        protected RulerSection(int workPlaceLength) { fLength = workPlaceLength; }
+
         /// <summary>The section's length along the ruler, in pixels.</summary>
         public int Height { get; set; }
+        public RulerBase Ruler { get; set; }
+        public abstract int ViewInfoIndex { get; }
+
+        protected internal abstract void UpdateBounds(Point pos);
+        protected abstract void DrawMarking(RulerViewInfo e, Graphics gr, Brush textBrush, Brush markBrush);
+        protected abstract int GetClientCenter(Rectangle bounds);
+        protected abstract void DrawDot(Graphics gr, int clientCenter, int offset, Brush markBrush);
+        protected abstract void DrawSeparator(Graphics gr, int clientCenter, int offset, Brush markBrush);
+        protected abstract void DrawValue(Graphics gr, int clientCenter, int offset, int sign, Brush textBrush);
+
+        /// <summary>The stand-in draws no marking.</summary>
+        protected virtual void DrawMarkingCore(RulerViewInfo e, Graphics gr, int maxVal, int offset, Brush textBrush, Brush markBrush)
+        {
+        }
+
+        protected void DrawStringCore(Graphics gr, Font font, int x, int y, SizeF size, string text, Brush brush) =>
+            gr.DrawString(text, font, brush, new RectangleF(x, y, size.Width, size.Height));
+    }
+
+    /// <summary>A section of the vertical ruler.</summary>
+    public abstract class VRulerSection : RulerSection
+    {
+        protected VRulerSection(int workPlaceLength) : base(workPlaceLength) { }
     }
 
     public class RulerSectionCollection : List<RulerSection>

@@ -8,6 +8,7 @@ namespace DevExpress.XtraReports.Wizards.Localization
     public enum ReportBoxDesignerStringId
     {
         Wizard_WindowTitleReport,
+        Wizard_MasterDetailAddGroupingLevel_Description,
     }
 
     public class ReportDesignerLocalizer : XtraLocalizer<ReportBoxDesignerStringId>
