@@ -15,4 +15,7 @@ namespace DevExpress.Data
         object GetEffectiveDataSource();
         string GetEffectiveDataMember();
     }
+
+    /// <summary>A field computed from an expression over a data source.</summary>
+    public interface ICalculatedField { }
 }

@@ -4,7 +4,7 @@ namespace DevExpress.LookAndFeel
 {
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
 
-    public class UserLookAndFeel
+    public class UserLookAndFeel : DevExpress.Skins.ISkinProvider
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public UserLookAndFeel() { }
@@ -16,12 +16,17 @@ namespace DevExpress.LookAndFeel
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
         public UserLookAndFeel ParentLookAndFeel { get; set; }
+        /// <summary>The look and feel in effect: the default one when this one follows it.</summary>
+        public UserLookAndFeel ActiveLookAndFeel => UseDefaultLookAndFeel && this != Default ? Default : this;
         public void SetSkinStyle(string skinName) => SkinName = skinName;
     }
 }
 
 namespace DevExpress.Skins
 {
+    /// <summary>Gives the skin a control is drawn with.</summary>
+    public interface ISkinProvider { }
+
     public static class SkinManager
     {
         public static void EnableFormSkins() { }

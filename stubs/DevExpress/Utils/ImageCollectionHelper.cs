@@ -3,7 +3,7 @@
 using System.Drawing;
 using System.Reflection;
 
-namespace DevExpress.Utils
+namespace DevExpress.Utils.Controls
 {
     public static class ImageHelper
     {
@@ -22,7 +22,10 @@ namespace DevExpress.Utils
             return images;
         }
     }
+}
 
+namespace DevExpress.Utils
+{
     public static class ImageCollectionHelper
     {
         public static ImageCollection CreateVoidImageCollection() => new ImageCollection();

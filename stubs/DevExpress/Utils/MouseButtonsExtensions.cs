@@ -7,5 +7,6 @@ namespace DevExpress.Utils
     public static class MouseButtonsExtensions
     {
         public static bool IsLeft(this MouseButtons buttons) => (buttons & MouseButtons.Left) != 0;
+        public static bool IsRight(this MouseButtons buttons) => (buttons & MouseButtons.Right) != 0;
     }
 }

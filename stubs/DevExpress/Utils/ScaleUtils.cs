@@ -10,6 +10,7 @@ namespace DevExpress.Utils
     {
         /// <summary>The size for the screen's resolution; the stand-in draws at 96 dpi, so the size itself.</summary>
         public static Size ScaleValue(Size size, bool roundDown) => size;
+        public static int ScaleValue(int value, bool roundDown) => value;
     }
 
     public static class EnumExtensions

@@ -13,11 +13,17 @@ namespace DevExpress.Utils
     }
 
     public enum DXToolboxItemKind { Free }
+}
 
+namespace System.ComponentModel
+{
+    /// <summary>Whether a component shows in the toolbox (the pieces reach it through System.ComponentModel).</summary>
     [AttributeUsage(AttributeTargets.Class)]
     public class DXToolboxItemAttribute : Attribute
     {
-        public DXToolboxItemAttribute(DXToolboxItemKind kind) { Kind = kind; }
-        public DXToolboxItemKind Kind { get; }
+        public DXToolboxItemAttribute(DevExpress.Utils.DXToolboxItemKind kind) { Kind = kind; }
+        public DXToolboxItemAttribute(bool visible) { Visible = visible; }
+        public DevExpress.Utils.DXToolboxItemKind Kind { get; }
+        public bool Visible { get; } = true;
     }
 }

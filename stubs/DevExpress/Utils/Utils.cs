@@ -102,7 +102,11 @@ namespace DevExpress.Utils
     public class ToolTipTitleItem : BaseToolTipItem { }
     public class ToolTipSeparatorItem : BaseToolTipItem { }
 
-    public class ToolTipItemCollection : List<BaseToolTipItem> { }
+    public class ToolTipItemCollection : List<BaseToolTipItem>
+    {
+        public ToolTipTitleItem AddTitle(string text) { var i = new ToolTipTitleItem { Text = text }; Add(i); return i; }
+        public ToolTipItem Add(string text) { var i = new ToolTipItem { Text = text }; Add(i); return i; }
+    }
 
     public class SuperToolTip
     {

@@ -32,6 +32,13 @@ namespace DevExpress.XtraBars
         public event HighlightedLinkChangedEventHandler PressedLinkChanged;
         public event ItemClickEventHandler ItemDoubleClick;
         internal void RaiseItemDoubleClick(BarItem item, BarItemLink link) => ItemDoubleClick?.Invoke(this, new ItemClickEventArgs(item, link));
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public static class BarItemCollectionExtensions
+    {
+        public static void AddRange(this System.Collections.ObjectModel.Collection<BarItem> items, BarItem[] add) { foreach (var i in add) items.Add(i); }
     }
 
     public class HighlightedLinkChangedEventArgs : System.EventArgs
@@ -55,6 +62,7 @@ namespace DevExpress.XtraBars
     {
         public Bar() { ItemLinks.OwnerBar = this; }
         public string Text { get; set; }
+        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
     }
 
     /// <summary>Something that shows links to bar items (a toolbar, a popup menu).</summary>
@@ -68,7 +76,10 @@ namespace DevExpress.XtraBars
     /// <summary>A popup menu of bar item links.</summary>
     public class PopupMenu : BarLinksHolder
     {
+        public PopupMenu() { }
+        public PopupMenu(BarManager manager) { Manager = manager; }
         public BarManager Manager { get; set; }
+        public void AddItems(BarItem[] items) => ItemLinks.AddRange(items);
         public MenuDrawMode MenuDrawMode { get; set; }
     }
 

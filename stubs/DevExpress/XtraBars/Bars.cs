@@ -27,6 +27,7 @@ namespace DevExpress.XtraBars
         public int LargeImageIndex { get; set; } = -1;
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public DevExpress.Utils.Svg.SvgImage DefaultSvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
     }
 
     public class BarItemAppearance
@@ -93,8 +94,13 @@ namespace DevExpress.XtraBars
     {
         public BarButtonItem() { }
         public BarButtonItem(object manager, string caption) { Caption = caption; }
+        private bool _down;
         public BarButtonStyle ButtonStyle { get; set; }
-        public virtual bool Down { get; set; }
+        /// <summary>Whether the check button is pressed; a change raises DownChanged.</summary>
+        public virtual bool Down { get => _down; set { if (_down == value) return; _down = value; DownChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
+        public event ItemClickEventHandler DownChanged;
+        public bool DropDownEnabled { get; set; } = true;
+        public int GroupIndex { get; set; }
         public bool ActAsDropDown { get; set; }
         public bool AllowAllUp { get; set; }
         /// <summary>What the item's drop-down arrow opens (a popup menu or a gallery drop-down).</summary>
@@ -138,7 +144,9 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) { UserDefine = userDefine; Item = item; PaintStyle = paintStyle; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, bool beginGroup, BarItemPaintStyle paintStyle) { UserDefine = userDefine; Item = item; BeginGroup = beginGroup; PaintStyle = paintStyle; }
         public BarItem Item { get; }
-        public bool BeginGroup { get; }
+        public bool BeginGroup { get; set; }
+        /// <summary>The link made from this info; the stand-in's bars make theirs from ItemLinks, so none.</summary>
+        public BarItemLink Link { get; }
         public BarLinkUserDefines UserDefine { get; }
         public BarItemPaintStyle PaintStyle { get; }
     }

@@ -155,15 +155,24 @@ namespace DevExpress.XtraEditors
             var b = Properties.Buttons.Count > 0 ? Properties.Buttons[0] : new EditorButton();
             ButtonPressed?.Invoke(this, new ButtonPressedEventArgs(b));
             ButtonClick?.Invoke(this, new ButtonPressedEventArgs(b));
+            Properties.RaiseButtonClick(this, new ButtonPressedEventArgs(b));
         }
     }
 
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
     public class ButtonPressedEventArgs : EventArgs
     {
         public ButtonPressedEventArgs(EditorButton button) { Button = button; }
         public EditorButton Button { get; }
     }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
+}
+
+namespace DevExpress.XtraEditors
+{
 
     public class ComboBoxEdit : ComboBox
     {

@@ -32,6 +32,7 @@ namespace DevExpress.XtraEditors.Repository
         public string NullText { get => _nullText; set { _nullText = value ?? string.Empty; OnPropertiesChanged(); } }
         public BorderStyles BorderStyle { get => _border; set { _border = value; OnPropertiesChanged(); } }
         public bool AutoHeight { get; set; } = true;
+        public bool AllowFocused { get; set; } = true;
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public event EventHandler EditValueChanged;
@@ -69,6 +70,9 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit() { Buttons.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get => _style; set { _style = value; OnPropertiesChanged(); } }
+        public event CustomDisplayTextEventHandler CustomDisplayText;
+        public event ButtonPressedEventHandler ButtonClick;
+        internal void RaiseButtonClick(object editor, ButtonPressedEventArgs e) => ButtonClick?.Invoke(editor, e);
     }
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit

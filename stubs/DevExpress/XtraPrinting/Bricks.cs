@@ -65,7 +65,11 @@ namespace DevExpress.Utils.Drawing
     {
         int count;
         Graphics graphics;
+        GraphicsCache cache;
+        public static GraphicsInfo Default { get; } = new GraphicsInfo();
         public Graphics Graphics => graphics;
+        /// <summary>A cache on the borrowed graphics (null when none is borrowed).</summary>
+        public GraphicsCache Cache => graphics == null ? null : cache ?? (cache = new GraphicsCache(graphics));
         public void AddGraphics(Graphics g)
         {
             if (count++ == 0) graphics = g ?? Graphics.FromHwnd(IntPtr.Zero);
@@ -73,6 +77,8 @@ namespace DevExpress.Utils.Drawing
         public void ReleaseGraphics()
         {
             if (count == 0 || --count > 0) return;
+            cache?.Dispose();
+            cache = null;
             graphics?.Dispose();
             graphics = null;
         }

@@ -11,13 +11,18 @@ namespace DevExpress.XtraPrinting.Localization
     public enum PreviewStringId
     {
         PageMargins_Normal, PageMargins_Narrow, PageMargins_Moderate, PageMargins_Wide,
-        PageOrientation_Landscape, PageOrientation_Portrait, PageSize_Format
+        PageOrientation_Landscape, PageOrientation_Portrait, PageSize_Format, ExportOptions_ExportMode_All
     }
 
     /// <summary>The preview's strings; the stand-in carries no translations, so a string is its identifier's name.</summary>
     public static class PreviewLocalizer
     {
         public static string GetString(PreviewStringId id) => id.ToString();
+    }
+
+    public static class PreviewStringIdExtensions
+    {
+        public static string GetString(this PreviewStringId id) => PreviewLocalizer.GetString(id);
     }
 }
 

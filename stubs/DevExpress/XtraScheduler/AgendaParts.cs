@@ -224,6 +224,9 @@ namespace DevExpress.Skins
         public SkinElement(string name) { Name = name; }
         public string Name { get; }
         public SkinImage Image { get; } = new SkinImage();
+        public SkinColor Color { get; } = new SkinColor();
+        public SkinPaddingEdges DrawingPadding { get; } = new SkinPaddingEdges();
+        public SkinPaddingEdges ContentMargins { get; } = new SkinPaddingEdges();
     }
 
     public class SkinElementInfo : Utils.Drawing.ObjectInfoArgs
@@ -233,6 +236,9 @@ namespace DevExpress.Skins
         /// <summary>Whether the element's border parts are drawn too.</summary>
         public bool BorderPartsAllowed { get; private set; }
         public void AllowBorderParts() => BorderPartsAllowed = true;
+        public int ImageIndex { get; set; }
+        public bool RightToLeft { get; set; }
+        public SkinPaddingEdges GlyphPadding { get; set; }
     }
 
     /// <summary>Draws a skin element's image into its bounds.</summary>

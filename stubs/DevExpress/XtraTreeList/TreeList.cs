@@ -15,7 +15,7 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList.Nodes
 {
-    public class TreeListNode
+    public partial class TreeListNode
     {
         private readonly Dictionary<object, object> values = new Dictionary<object, object>();
 
@@ -99,7 +99,19 @@ namespace DevExpress.XtraTreeList
         public bool EnableAppearanceFocusedCell { get; set; } = true;
     }
 
-    public class TreeList : Control
+    public enum FilterMode { Default, Extended }
+
+    public class TreeListOptionsFilter
+    {
+        public FilterMode FilterMode { get; set; }
+    }
+
+    public class TreeListOptionsNavigation
+    {
+        public bool UseTabKey { get; set; }
+    }
+
+    public partial class TreeList : Control
     {
         private readonly TreeListNode root = new TreeListNode();
         private readonly List<TreeListNode> selection = new List<TreeListNode>();
@@ -119,6 +131,8 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
         public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
         public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
+        public TreeListOptionsFilter OptionsFilter { get; } = new TreeListOptionsFilter();
+        public TreeListOptionsNavigation OptionsNavigation { get; } = new TreeListOptionsNavigation();
         public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
         public TreeListOptionsPrint OptionsPrint { get; } = new TreeListOptionsPrint();
         public LineStyle TreeLineStyle { get; set; }
@@ -136,7 +150,7 @@ namespace DevExpress.XtraTreeList
         public TreeListNode FindItem(System.Func<TreeListNode, bool> match) => VisibleNodes(true).FirstOrDefault(match);
         public string KeyFieldName { get; set; } = "ID";
         public object StateImageList { get; set; }
-        public IEnumerable<TreeListNode> Selection => selection;
+        public IReadOnlyList<TreeListNode> Selection => selection;
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event GetStateImageEventHandler GetStateImage;
         public event EventHandler SelectionChanged;
@@ -190,6 +204,7 @@ namespace DevExpress.XtraTreeList
 
         /// <summary>The data object a node shows (kept in its Tag).</summary>
         public virtual object GetDataRecordByNode(TreeListNode node) => node?.Tag;
+        public object GetFocusedRow() => GetDataRecordByNode(FocusedNode);
 
         private int RowHeight => Math.Max(1, Font.Height + 4);
 

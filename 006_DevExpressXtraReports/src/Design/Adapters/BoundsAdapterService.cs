@@ -12,7 +12,6 @@ using System.ComponentModel.Design;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraPivotGrid;
 using System.Drawing.Design;
-using DevExpress.XtraReports.Design.Native;
 
 namespace DevExpress.XtraReports.Design.Adapters {
 	class BoundsAdapterService : IBoundsAdapterService {

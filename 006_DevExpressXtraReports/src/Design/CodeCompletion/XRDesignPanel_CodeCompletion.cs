@@ -161,7 +161,7 @@ namespace DevExpress.XtraReports.Design.CodeCompletion {
             }
             if (this.completions != null) {
                 var placeholder = this.GetPlaceHolder();
-                int selectedIndex = GetSelectedItemIndex(this.completions, this.GetPrefix(placeholder));
+                int selectedIndex = GetSelectedItemIndex(this.completions, GetPrefix(placeholder));
                 if (selectedIndex >= 0)
                     codeCompletionWindow.SelectedIndex = selectedIndex;
             }

@@ -34,7 +34,7 @@ namespace DevExpress.XtraReports.ReportGeneration.Wizard {
             this.owner = owner;
         }
 
-        public bool Run<TModel>(Data.WizardFramework.Wizard<TModel> wizard) where TModel : IWizardModel {
+        public bool Run<TModel>(DevExpress.Data.WizardFramework.Wizard<TModel> wizard) where TModel : IWizardModel {
             SkinManager.EnableFormSkins();
             view.LookAndFeel.ParentLookAndFeel = lookAndFeel;
             // A new handler is attached on every Run call; it is the only place that sets

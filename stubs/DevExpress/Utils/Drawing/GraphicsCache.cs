@@ -7,7 +7,14 @@ using System.Drawing;
 
 namespace DevExpress.Utils.Drawing
 {
-    public class GraphicsCache : IDisposable
+    /// <summary>A Graphics with the brushes it hands out.</summary>
+    public interface IGraphicsCache
+    {
+        Graphics Graphics { get; }
+        Brush GetSolidBrush(Color color);
+    }
+
+    public class GraphicsCache : IGraphicsCache, IDisposable
     {
         readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
 
@@ -33,6 +40,28 @@ namespace DevExpress.Utils.Drawing
         public void FillRectangle(Brush brush, Rectangle rect) => Graphics.FillRectangle(brush, rect);
         public void FillRectangle(Color color, Rectangle rect) => Graphics.FillRectangle(GetSolidBrush(color), rect);
         public void DrawLine(Pen pen, Point p1, Point p2) => Graphics.DrawLine(pen, p1, p2);
+        public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format) =>
+            Graphics.DrawString(text, font, brush, bounds, format);
+        public SizeF CalcTextSize(string text, Font font, StringFormat format, int maxWidth) =>
+            Graphics.MeasureString(text ?? string.Empty, font, maxWidth, format);
+
+        readonly List<IDisposable> others = new List<IDisposable>();
+
+        public Brush GetGradientBrush(Rectangle rect, Color color1, Color color2, System.Drawing.Drawing2D.LinearGradientMode mode)
+        {
+            var brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect.Width > 0 && rect.Height > 0 ? rect : new Rectangle(rect.Location, new Size(1, 1)), color1, color2, mode);
+            others.Add(brush);
+            return brush;
+        }
+
+        public Font GetFont(Font font, FontStyle style)
+        {
+            if (font.Style == style) return font;
+            var result = new Font(font, style);
+            others.Add(result);
+            return result;
+        }
+        public void DrawRectangle(Pen pen, Rectangle rect) => Graphics.DrawRectangle(pen, rect);
 
         public void Dispose()
         {
@@ -40,6 +69,8 @@ namespace DevExpress.Utils.Drawing
             brushes.Clear();
             foreach (var p in pens.Values) p.Dispose();
             pens.Clear();
+            foreach (var o in others) o.Dispose();
+            others.Clear();
         }
     }
 

@@ -13,17 +13,20 @@ namespace DevExpress.Utils.IoC
     {
         internal Type ImplementationType;
         internal object Instance;
+        internal Func<IServiceProvider, object> Factory;
         internal bool Transient;
         public Registration AsTransient() { Transient = true; return this; }
     }
 
-    public class IntegrityContainer : IDisposable
+    public class IntegrityContainer : IDisposable, IServiceProvider
     {
         readonly Dictionary<Type, Registration> registrations = new Dictionary<Type, Registration>();
 
         public Registration RegisterInstance<T>(T instance) => registrations[typeof(T)] = new Registration { Instance = instance };
         public Registration RegisterType<T>() => RegisterType<T, T>();
         public Registration RegisterType<TFrom, TTo>() where TTo : TFrom => registrations[typeof(TFrom)] = new Registration { ImplementationType = typeof(TTo) };
+        /// <summary>Registers a function that builds the object from the container's other parts.</summary>
+        public Registration RegisterFactory<T>(Func<IServiceProvider, T> factory) => registrations[typeof(T)] = new Registration { Factory = p => factory(p) };
 
         public T Resolve<T>() => (T)Resolve(typeof(T));
 
@@ -31,8 +34,8 @@ namespace DevExpress.Utils.IoC
         {
             if (!registrations.TryGetValue(type, out var registration))
                 return type.IsInterface || type.IsAbstract ? null : Create(type);
-            if (registration.Instance != null) return registration.Instance;
-            object result = Create(registration.ImplementationType);
+            if (registration.Instance != null || (registration.ImplementationType == null && registration.Factory == null)) return registration.Instance;
+            object result = registration.Factory != null ? registration.Factory(this) : Create(registration.ImplementationType);
             if (!registration.Transient) registration.Instance = result;
             return result;
         }
@@ -43,6 +46,8 @@ namespace DevExpress.Utils.IoC
             if (ctor == null) return Activator.CreateInstance(type);
             return ctor.Invoke(ctor.GetParameters().Select(p => Resolve(p.ParameterType)).ToArray());
         }
+
+        object IServiceProvider.GetService(Type serviceType) => Resolve(serviceType);
 
         public void Dispose()
         {

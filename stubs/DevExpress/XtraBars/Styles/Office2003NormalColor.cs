@@ -20,6 +20,7 @@ namespace DevExpress.XtraBars.Styles
         public virtual Color PopupFormText => Color.Empty;
         public virtual Color ComponentTrayBackground => Color.Empty;
         public virtual Color SliderContentOuter => Color.Empty;
+        public virtual Color SliderContentInner => Color.Empty;
         public virtual Color BandButtonSign => Color.Empty;
         public virtual Color SmartTagBackColor => Color.Empty;
         public virtual Color[] BandColorsLevel0 => new Color[0];

@@ -66,6 +66,9 @@ namespace DevExpress.XtraPrinting
         }
 
         /// <summary>The size less the padding, the padding taken at the given resolution.</summary>
+        public RectangleF Deflate(RectangleF rect) => Deflate(rect, GraphicsDpi.Pixel);
+
+        /// <summary>The size less the padding, the padding taken at the given resolution.</summary>
         public SizeF Deflate(SizeF size, float dpi)
         {
             float k = dpi / 96f;
@@ -88,15 +91,25 @@ namespace DevExpress.XtraPrinting
         public const float Pixel = 96f;
     }
 
-    public static class VisualBrick
+    /// <summary>A brick that is drawn: its padding and child bricks, and pen helpers for border styles.</summary>
+    public class VisualBrick : Brick
     {
         /// <summary>The dash pattern of a border style; the stand-in's styles (solid, double) draw continuous lines.</summary>
         public static float[] GetDashPattern(BorderDashStyle dashStyle) => new float[] { 1f };
+        /// <summary>The line style of a border style; the stand-in's styles (solid, double) draw continuous lines.</summary>
+        public static System.Drawing.Drawing2D.DashStyle ConvertDashStyle(BorderDashStyle dashStyle) => System.Drawing.Drawing2D.DashStyle.Solid;
+        public static void SetPenStyle(Pen pen, System.Drawing.Drawing2D.DashStyle dashStyle) => pen.DashStyle = dashStyle;
+
+        public PaddingInfo Padding { get; set; }
+        public System.Collections.Generic.List<Brick> Bricks { get; } = new System.Collections.Generic.List<Brick>();
+        /// <summary>The part of the brick's bounds inside its borders; the stand-in's bricks have none.</summary>
+        public virtual RectangleF GetClientRectangle(RectangleF bounds) => bounds;
     }
 
     public interface IGraphics
     {
         Graphics Graphics { get; }
+        void DrawString(string text, Font font, Brush brush, RectangleF bounds, StringFormat format);
     }
 
     /// <summary>Drawing on a GDI+ graphics for a printing system.</summary>
@@ -104,6 +117,8 @@ namespace DevExpress.XtraPrinting
     {
         public GdiGraphics(Graphics graphics, PrintingSystemBase printingSystem) { Graphics = graphics; }
         public Graphics Graphics { get; }
+        public void DrawString(string text, Font font, Brush brush, RectangleF bounds, StringFormat format) =>
+            Graphics.DrawString(text, font, brush, bounds, format);
         public void Dispose() => Graphics.Dispose();
     }
 }

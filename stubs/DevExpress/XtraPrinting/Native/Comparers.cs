@@ -20,5 +20,7 @@ namespace DevExpress.XtraPrinting.Native
         public PointF GetDivisiblePointF(PointF point, SizeF grid) => new PointF(
             grid.Width > 0 ? (float)Math.Round(point.X / grid.Width) * grid.Width : point.X,
             grid.Height > 0 ? (float)Math.Round(point.Y / grid.Height) * grid.Height : point.Y);
+        public static PointF GetDivisibleValue(PointF point, SizeF grid) => DefaultInstance.GetDivisiblePointF(point, grid);
+        public static float GetDivisibleValue(float value, float grid) => grid > 0 ? (float)Math.Round(value / grid) * grid : value;
     }
 }

@@ -10,6 +10,8 @@ namespace DevExpress.XtraPrinting.Native
     public static class RectHelper
     {
         public static PointF TopLeft(RectangleF r) => new PointF(r.Left, r.Top);
+        public static bool RectangleFIsEmpty(RectangleF r) => r.IsEmpty;
+        public static bool RectangleFIsEmptySize(RectangleF r) => r.Width == 0 || r.Height == 0;
         public static RectangleF DeflateRect(RectangleF r, float left, float top, float right, float bottom) =>
             RectangleF.FromLTRB(r.Left + left, r.Top + top, r.Right - right, r.Bottom - bottom);
         public static RectangleF OffsetRectF(RectangleF r, float dx, float dy) => new RectangleF(r.X + dx, r.Y + dy, r.Width, r.Height);

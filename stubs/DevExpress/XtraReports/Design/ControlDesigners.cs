@@ -73,6 +73,9 @@ namespace DevExpress.XtraReports.Design
         public static void RaiseComponentChanged(IComponentChangeService changeService, object component, string propertyName, object oldValue, object newValue) =>
             changeService?.OnComponentChanged(component, TypeDescriptor.GetProperties(component)[propertyName], oldValue, newValue);
 
+        public static void RaiseComponentChanged(IComponentChangeService changeService, object component, PropertyDescriptor property, object oldValue, object newValue) =>
+            changeService?.OnComponentChanged(component, property, oldValue, newValue);
+
         public static void RaiseCollectionChanging(object component, IComponentChangeService changeService) =>
             changeService?.OnComponentChanging(component, TypeDescriptor.GetProperties(component)["Controls"]);
 
@@ -92,6 +95,15 @@ namespace DevExpress.XtraReports.Design
 
         /// <summary>The text the designer's status bar shows for the control: its name.</summary>
         public virtual string GetStatus() => Component?.Site?.Name ?? string.Empty;
+
+        /// <summary>Puts the control into the parent at the screen rectangle, turned into the parent's coordinates.</summary>
+        public void MoveControl(XRControl parent, System.Drawing.RectangleF screenRect)
+        {
+            if (!(Component is XRControl control) || parent == null) return;
+            if (control.Parent != parent) parent.Controls.Add(control);
+            var bandViewSvc = GetService(typeof(IBandViewInfoService)) as IBandViewInfoService;
+            if (bandViewSvc != null) control.BoundsF = bandViewSvc.ScreenToControl(screenRect, parent);
+        }
     }
 
     public static class XRComponentDesignerBase
@@ -118,6 +130,12 @@ namespace DevExpress.XtraReports.Design
         public IDesignerHost DesignerHost => GetService(typeof(IDesignerHost)) as IDesignerHost;
         public T GetService<T>() where T : class => GetService(typeof(T)) as T;
         public XRControl XRControl => Component as XRControl;
+
+        /// <summary>Announce a change of the component's Controls collection.</summary>
+        public void OnCollectionChanging(object component) =>
+            XRControlDesignerBase.RaiseCollectionChanging(component, GetService(typeof(IComponentChangeService)) as IComponentChangeService);
+        public void OnCollectionChanged(object component) =>
+            XRControlDesignerBase.RaiseCollectionChanged(component, GetService(typeof(IComponentChangeService)) as IComponentChangeService);
         /// <summary>The component's name with its parents' names before it, separated by dots.</summary>
         protected static string GetComponentPath(IComponent component)
         {

@@ -81,6 +81,12 @@ namespace DevExpress.XtraReports.Native
 
         public void End() => editorService = null;
     }
+
+    /// <summary>A binding picker with the default pick manager.</summary>
+    public class TreeListPicker : DesignTreeListBindingPicker
+    {
+        public TreeListPicker() : base(new TreeListPickManager()) { }
+    }
 }
 
 namespace DevExpress.XtraReports.UI

@@ -22,6 +22,8 @@ namespace DevExpress.XtraReports.Design
         protected ITypeDescriptorContext Context { get; private set; }
         protected IWindowsFormsEditorService EditorService { get; private set; }
         public XRControl EditValue { get; protected set; }
+        /// <summary>Whether the tree starts with a "none" entry (the stand-in's tree has none).</summary>
+        public bool AddNoneNode { get; set; }
         /// <summary>Raised before a picked control becomes EditValue; a handler may cancel.</summary>
         public event CancelEventHandler EditValueChanging;
 
@@ -34,16 +36,17 @@ namespace DevExpress.XtraReports.Design
             treeView.Nodes.Clear();
             if (RootControl != null) AddNodes(treeView.Nodes, RootControl);
             treeView.ExpandAll();
+            treeView.Invalidate();
         }
 
         /// <summary>Fills the tree with the root control's controls; a click on one picks it.</summary>
         public void CaptureTreeList(XRControlTreeView treeView)
         {
             this.treeView = treeView;
-            treeView.NodeMouseClick += (s, e) => Pick(e.Node?.Tag as XRControl);
+            treeView.MouseClick += (s, e) => Pick(treeView.CalcHitInfo(e.Location).Node?.Tag as XRControl);
         }
 
-        private void AddNodes(System.Windows.Forms.TreeNodeCollection nodes, XRControl parent)
+        private void AddNodes(DevExpress.XtraTreeList.Nodes.TreeListNodes nodes, XRControl parent)
         {
             var items = new System.Collections.ArrayList(parent.Controls);
             FilterComponents(items);
@@ -52,9 +55,9 @@ namespace DevExpress.XtraReports.Design
             (comparer as IDisposable)?.Dispose();
             foreach (XRControl control in items)
             {
-                var node = nodes.Add(control.Name ?? control.GetType().Name);
-                node.Tag = control;
-                if (control == EditValue) treeView.SelectedNode = node;
+                var node = new DevExpress.XtraTreeList.Nodes.TreeListNode { Text = control.Name ?? control.GetType().Name, Tag = control };
+                nodes.Add(node);
+                if (control == EditValue) treeView.FocusedNode = node;
                 AddNodes(node.Nodes, control);
             }
         }

@@ -28,12 +28,6 @@ namespace DevExpress.XtraReports.Design
         public static bool CanModify(this IDesignerHost host) => host != null && !host.Loading;
     }
 
-    public static class XRAccessor
-    {
-        public static PropertyDescriptor GetPropertyDescriptor(object component, string propertyName) =>
-            TypeDescriptor.GetProperties(component)[propertyName];
-    }
-
     public static class UndoEngineExtention
     {
         /// <summary>Runs the action with the host's undo engine (if any) switched off.</summary>

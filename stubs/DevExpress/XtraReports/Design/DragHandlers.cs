@@ -15,10 +15,12 @@ namespace DevExpress.XtraReports.Design
     {
         protected IDesignerHost host;
         protected IBandViewInfoService bandViewSvc;
+        protected IMenuCommandServiceEx menuCommandService;
         public DragHandlerBase(IDesignerHost host)
         {
             this.host = host;
             bandViewSvc = host?.GetService(typeof(IBandViewInfoService)) as IBandViewInfoService;
+            menuCommandService = host?.GetService(typeof(IMenuCommandService)) as IMenuCommandServiceEx;
         }
 
         protected XtraReport RootReport => host?.RootComponent as XtraReport;

@@ -135,6 +135,8 @@ namespace DevExpress.XtraReports.UserDesigner
     /// <summary>A hook the host may register to adjust the expression and filter editors before they open.</summary>
     public class ReportExpressionEditorCustomizationService
     {
+        /// <summary>Called before the expression editor opens, to customize it; the base does nothing.</summary>
+        public virtual void BeforeRun(string expression, DevExpress.Data.Controls.ExpressionEditor.IExpressionEditorView view, DevExpress.Data.Controls.ExpressionEditor.ExpressionEditorContext context) { }
     }
 }
 

@@ -11,7 +11,7 @@ using DevExpress.XtraReports.UserDesigner;
 namespace DevExpress.XtraReports.Design
 {
     /// <summary>Keeps the added menu commands; invoking one runs it.</summary>
-    public abstract class XRMenuCommandServiceBase : IMenuCommandService, IMenuCommandServiceEx
+    public abstract class XRMenuCommandServiceBase : IMenuCommandService, IMenuCommandServiceEx, IXRMenuCommandService
     {
         private readonly List<MenuCommand> _commands = new List<MenuCommand>();
 

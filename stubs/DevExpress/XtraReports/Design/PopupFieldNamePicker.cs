@@ -1,75 +1,69 @@
 // Part of the DevExpress stand-in (see DESIGN.md, "Stand-ins"): written from the callers in this repo's
-// 006/007 pieces only. The drop-down list of a property editor that picks a field of a data source's
-// data member; a click or Enter picks the field and closes the drop-down.
+// 006/007 pieces only. The tree of a data source's fields that a property editor's drop-down or an
+// expression editor picks a field from; in a drop-down, a click or Enter picks the field and closes it.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
+using DevExpress.XtraPrinting.Native;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraReports.Design
 {
     [ToolboxItem(false)]
-    public class PopupFieldNamePicker : ListBox
+    public class PopupFieldNamePicker : TreeList
     {
         private IWindowsFormsEditorService editorService;
-        private readonly System.Collections.Generic.List<PropertyDescriptor> fields = new System.Collections.Generic.List<PropertyDescriptor>();
-        private DevExpress.XtraEditors.Controls.BorderStyles borderStyle;
 
-        public PopupFieldNamePicker()
-        {
-            base.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            IntegralHeight = false;
-        }
+        public PopupFieldNamePicker() { Columns.Add(new TreeListColumn()); }
 
         /// <summary>Whether the user picked a field since the last Start.</summary>
         public bool FieldNameSelected { get; private set; }
 
-        /// <summary>Lists the fields of the data member of the data source, with the current value selected.</summary>
-        public void Start(IServiceProvider provider, object dataSource, string dataMember, object value, object options)
-        {
-            editorService = provider?.GetService(typeof(IWindowsFormsEditorService)) as IWindowsFormsEditorService;
-            FieldNameSelected = false;
-            Items.Clear();
-            fields.Clear();
-            if (dataSource != null)
-                foreach (PropertyDescriptor field in ListBindingHelper.GetListItemProperties(dataSource, dataMember ?? string.Empty, null))
-                {
-                    fields.Add(field);
-                    Items.Add(field.Name);
-                }
-            SelectedIndex = value is string name ? Items.IndexOf(name) : -1;
-        }
-
         /// <summary>Whether the list starts with a "none" entry (the stand-in's list has none).</summary>
         public bool AddNoneNode { get; set; }
 
-        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+
+        public TreeListNode SelectedNode => FocusedNode;
+
+        /// <summary>Lists the fields of the data member of the data source, with the current value selected.</summary>
+        public void Start(IServiceProvider provider, object dataSource, string dataMember, object value, object options) =>
+            Start(new[] { new Pair<object, string>(dataSource, dataMember) }, provider, value as string);
+
+        /// <summary>Lists the fields of each data source's data member, with the named field selected.</summary>
+        public void Start(IEnumerable<Pair<object, string>> dataSources, IServiceProvider provider, string selectedField)
         {
-            get => borderStyle;
-            set { borderStyle = value; base.BorderStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+            editorService = provider?.GetService(typeof(IWindowsFormsEditorService)) as IWindowsFormsEditorService;
+            FieldNameSelected = false;
+            Nodes.Clear();
+            TreeListNode selected = null;
+            foreach (var pair in dataSources)
+            {
+                if (pair.First == null) continue;
+                foreach (PropertyDescriptor field in ListBindingHelper.GetListItemProperties(pair.First, pair.Second ?? string.Empty, null))
+                {
+                    var node = new DevExpress.XtraReports.Native.DataMemberListNodeBase(field, true) { Text = field.DisplayName, Tag = field.Name };
+                    Nodes.Add(node);
+                    if (field.Name == selectedField) selected = node;
+                }
+            }
+            FocusedNode = selected;
+            Invalidate();
         }
 
-        /// <summary>Raised when another field is selected; the node carries the field.</summary>
-        public event DevExpress.XtraTreeList.FocusedNodeChangedEventHandler FocusedNodeChanged;
-
-        /// <summary>The field under a point of the list.</summary>
-        public DevExpress.XtraTreeList.TreeListHitInfo CalcHitInfo(System.Drawing.Point point) =>
-            new DevExpress.XtraTreeList.TreeListHitInfo { Node = NodeAt(IndexFromPoint(point)) };
+        /// <summary>As above, with the binding's field (the last part of its data member) selected.</summary>
+        public void Start(IEnumerable<Pair<object, string>> dataSources, IServiceProvider provider, DevExpress.Data.Browsing.Design.DesignBinding binding) =>
+            Start(dataSources, provider, binding?.DataMember.Substring(binding.DataMember.LastIndexOf('.') + 1));
 
         /// <summary>The selected field's name.</summary>
-        public string GetSelectedDataMember() => SelectedItem as string;
-
-        protected override void OnSelectedIndexChanged(EventArgs e)
-        {
-            base.OnSelectedIndexChanged(e);
-            FocusedNodeChanged?.Invoke(this, new DevExpress.XtraTreeList.FocusedNodeChangedEventArgs(null, NodeAt(SelectedIndex)));
-        }
-
-        private DevExpress.XtraTreeList.Nodes.TreeListNode NodeAt(int index) =>
-            index >= 0 && index < fields.Count ? new DevExpress.XtraReports.Native.DataMemberListNodeBase(fields[index], true) : null;
+        public string GetSelectedDataMember() => FocusedNode?.Tag as string;
 
         /// <summary>The picked field name.</summary>
-        public string EndFieldNamePicker() => SelectedItem as string;
+        public string EndFieldNamePicker() => GetSelectedDataMember();
 
         protected override void OnClick(EventArgs e)
         {
@@ -85,7 +79,7 @@ namespace DevExpress.XtraReports.Design
 
         private void Pick()
         {
-            if (SelectedItem == null) return;
+            if (FocusedNode == null) return;
             FieldNameSelected = true;
             editorService?.CloseDropDown();
         }

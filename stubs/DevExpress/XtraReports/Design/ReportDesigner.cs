@@ -14,6 +14,8 @@ namespace DevExpress.XtraReports.Design
         public XtraReportBase ActiveReport => Component as XtraReportBase;
         public bool IsEUD => true;
         public XtraReport RootReport => Component as XtraReport;
+        /// <summary>The view the report is designed in.</summary>
+        public ReportFrame ReportFrame { get; set; }
         /// <summary>Copies the edited watermark into the report's own one.</summary>
         public void CopyWatermark(DevExpress.XtraPrinting.Drawing.Watermark source, DevExpress.XtraPrinting.Drawing.Watermark target) =>
             target.CopyFrom(source);

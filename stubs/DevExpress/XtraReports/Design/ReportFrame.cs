@@ -36,6 +36,12 @@ namespace DevExpress.XtraReports.Design
             HRuler.Invalidate();
         }
         public void UpdateVRuler() => VRuler.Invalidate();
+        public void UpdateRulers()
+        {
+            UpdateHRuler();
+            UpdateVRuler();
+        }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     }
 
     /// <summary>The panel the report's bands are drawn on.</summary>
@@ -52,5 +58,6 @@ namespace DevExpress.XtraReports.Design
         }
 
         public PointF ScreenToClient(Point screenPoint) => PointToClient(screenPoint);
+        public void Invalidate(RectangleF rect) => Invalidate(Rectangle.Ceiling(rect));
     }
 }

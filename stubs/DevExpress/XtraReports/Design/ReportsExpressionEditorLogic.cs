@@ -30,7 +30,7 @@ namespace DevExpress.XtraReports.Design.Editors.ExpressionEditor
     }
 }
 
-namespace DevExpress.XtraReports.Design.Native
+namespace DevExpress.XtraReports.Native
 {
     /// <summary>Checks that an expression is a boolean condition over a data member, calculated fields and parameters.</summary>
     public class ConditionBooleanTypeValidator

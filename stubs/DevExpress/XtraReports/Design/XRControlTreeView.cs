@@ -9,13 +9,12 @@ using DevExpress.XtraReports.UI;
 namespace DevExpress.XtraReports.Design
 {
     [ToolboxItem(false)]
-    public class XRControlTreeView : TreeView
+    public class XRControlTreeView : DevExpress.XtraTreeList.TreeList
     {
         public XRControlTreeView(IServiceProvider serviceProvider)
         {
             ServiceProvider = serviceProvider;
-            BorderStyle = BorderStyle.None;
-            HideSelection = false;
+            Columns.Add(new DevExpress.XtraTreeList.Columns.TreeListColumn());
         }
 
         public IServiceProvider ServiceProvider { get; }

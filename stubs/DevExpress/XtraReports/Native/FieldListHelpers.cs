@@ -11,6 +11,10 @@ namespace DevExpress.XtraReports.Native
     public interface IDisplayNamePropertyContainer
     {
         string GetDisplayName(string dataMember);
+        /// <summary>The expression with display names in place of real data member names.</summary>
+        string GetDisplayPropertyValue(string expression);
+        /// <summary>The expression with real data member names in place of display names.</summary>
+        string GetRealPropertyValue(string expression);
     }
 
     /// <summary>A field list node for one data member (a field, or a list with fields below it).</summary>
@@ -57,14 +61,23 @@ namespace DevExpress.XtraReports.Native.ExpressionEditor
     }
 }
 
-namespace DevExpress.Data
+namespace DevExpress.XtraReports.Native
 {
     public static class CriteriaFieldNameConverter
     {
         /// <summary>Escapes the characters a bracketed field name cannot hold as they are.</summary>
         public static string EscapeFieldName(string fieldName) =>
             fieldName?.Replace("\\", "\\\\").Replace("[", "\\[").Replace("]", "\\]");
+
+        /// <summary>The expression with display names for field names; the stand-in's fields have no other names, so as given.</summary>
+        public static string ToDisplayNames(DevExpress.XtraReports.UI.XtraReportBase report, string expression, bool useParameterDisplayNames) => expression;
+
+        /// <summary>The expression with field names for display names; the stand-in's fields have no other names, so as given.</summary>
+        public static string ToRealNames(DevExpress.XtraReports.UI.XtraReportBase report, string expression, bool useParameterDisplayNames) => expression;
     }
+
+    /// <summary>Converts an expression property's value (a string) to and from text.</summary>
+    public class ExpressionPropertyTypeConverter : System.ComponentModel.StringConverter { }
 }
 
 namespace DevExpress.Data.Browsing

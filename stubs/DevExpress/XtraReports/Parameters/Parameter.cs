@@ -33,5 +33,6 @@ namespace DevExpress.XtraReports.Parameters
     {
         public Parameter this[string name] => this.FirstOrDefault(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
         public void AddRange(Parameter[] parameters) { foreach (var p in parameters) Add(p); }
+        public Parameter GetByName(string name) => this[name];
     }
 }

@@ -10,5 +10,11 @@ namespace DevExpress.XtraReports.ReportGallery
         public string DisplayName { get; set; }
         /// <summary>Whether the item is a folder of other items.</summary>
         public bool IsContainer { get; set; }
+        /// <summary>What the item holds ("Report", "Control", "Style", "Component", or a "...Container" folder kind).</summary>
+        public string ItemKind { get; set; }
+        /// <summary>Whether the item is a top folder (one in no other folder).</summary>
+        public bool IsRootContainer => IsContainer && string.IsNullOrEmpty(SID);
+        /// <summary>Whether the item is the folder the other one lies in.</summary>
+        public bool IsParentOf(GalleryItem item) => item != null && item.SID == ID;
     }
 }

@@ -7,7 +7,7 @@ using System.ComponentModel;
 namespace DevExpress.XtraReports.UI
 {
     /// <summary>A component with a data source and data member; without its own source it uses its report's.</summary>
-    public class DataContainerComponent : Component, DevExpress.Data.IDataContainerBase2
+    public class DataContainerComponent : Component, DevExpress.Data.IDataContainerBase2, DevExpress.XtraReports.Native.IDisplayNamePropertyContainer
     {
         public object DataSource { get; set; }
         public string DataMember { get; set; }
@@ -16,10 +16,15 @@ namespace DevExpress.XtraReports.UI
 
         public object GetEffectiveDataSource() => DataSource ?? (Report == null ? null : DevExpress.XtraReports.Native.ReportHelper.GetEffectiveDataSource(Report));
         public string GetEffectiveDataMember() => DataSource != null || Report == null ? DataMember : Report.DataMember;
+
+        // The stand-in shows data members under their real names.
+        string DevExpress.XtraReports.Native.IDisplayNamePropertyContainer.GetDisplayName(string dataMember) => dataMember;
+        string DevExpress.XtraReports.Native.IDisplayNamePropertyContainer.GetDisplayPropertyValue(string expression) => expression;
+        string DevExpress.XtraReports.Native.IDisplayNamePropertyContainer.GetRealPropertyValue(string expression) => expression;
     }
 
     /// <summary>A report field computed from an expression over the report's data.</summary>
-    public class CalculatedField : DataContainerComponent
+    public class CalculatedField : DataContainerComponent, DevExpress.Data.ICalculatedField
     {
         public string Name { get; set; }
         public string Expression { get; set; }

@@ -32,10 +32,16 @@ namespace DevExpress.XtraReports.UI
         public object DataSource { get; set; }
         public string DataMember { get; set; }
         public string FormatString { get; set; }
+        /// <summary>The control whose DataBindings hold the binding.</summary>
+        public XRControl Control { get; internal set; }
+        public void Assign(object dataSource, string dataMember) { DataSource = dataSource; DataMember = dataMember; }
     }
 
     public class XRBindingCollection : Collection<XRBinding>
     {
+        internal XRControl Owner;
+        protected override void InsertItem(int index, XRBinding item) { item.Control = Owner; base.InsertItem(index, item); }
+        protected override void RemoveItem(int index) { this[index].Control = null; base.RemoveItem(index); }
         public XRBinding Add(string propertyName, object dataSource, string dataMember) => Add(propertyName, dataSource, dataMember, null);
 
         public XRBinding Add(string propertyName, object dataSource, string dataMember, string formatString)
@@ -131,6 +137,7 @@ namespace DevExpress.XtraReports.UI
         public XRControl()
         {
             Controls = new XRControlCollection(this);
+            DataBindings.Owner = this;
         }
 
         public string Name { get; set; }
@@ -212,6 +219,8 @@ namespace DevExpress.XtraReports.UI
         public Color BackColor { get => !_backColor.IsEmpty ? _backColor : FindStyle()?.BackColor ?? Color.Empty; set => _backColor = value; }
         /// <summary>The font the control is drawn with (its own or the inherited one).</summary>
         public Font GetEffectiveFont() => Font;
+        /// <summary>The colour the control's text is drawn with (its own or the inherited one).</summary>
+        public Color GetEffectiveForeColor() => ForeColor;
         [Browsable(false)] public bool IsDisposed { get; private set; }
         /// <summary>A disposed control leaves its parent.</summary>
         protected override void Dispose(bool disposing)
@@ -290,6 +299,8 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Whether the shown text comes from a data or expression binding.</summary>
         [Browsable(false)] public bool HasDisplayAnyBinding =>
             DataBindings.Any(b => b.PropertyName == "Text") || ExpressionBindings.Any(b => b.PropertyName == "Text");
+        public XRSummary Summary { get; } = new XRSummary();
+        [Browsable(false)] public bool HasSummary => Summary.Running != SummaryRunning.None;
     }
 
     public class XRPanel : XRControl
@@ -361,8 +372,8 @@ namespace DevExpress.XtraReports.UI
         public bool KeepTogether { get; set; }
         /// <summary>Whether the band's layout is suspended (SuspendLayout without ResumeLayout).</summary>
         [Browsable(false)] public bool Suspended { get; private set; }
-        public void SuspendLayout() => Suspended = true;
-        public void ResumeLayout() => Suspended = false;
+        public override void SuspendLayout() => Suspended = true;
+        public override void ResumeLayout() => Suspended = false;
         /// <summary>Where the band kind comes in the report's band order.</summary>
         public virtual int GetWeightingFactor() => (int)BandKind * 1000;
         /// <summary>The height the band may take for the wanted one: never negative.</summary>

@@ -59,6 +59,11 @@ namespace DevExpress.XtraReports.UI
     {
         /// <summary>The parts printed in the band: the stand-in draws the whole control as one part.</summary>
         public IEnumerable<XRControl> GetPrintableControlsForce(Band band) => new XRControl[] { this };
+        public Band StartBand { get; set; }
+        public Band EndBand { get; set; }
+        /// <summary>Where the control starts and ends, in its start and end band's coordinates.</summary>
+        public System.Drawing.PointF StartPointF { get; set; }
+        public System.Drawing.PointF EndPointF { get; set; }
     }
     public class XRCrossBandLine : XRCrossBandControl
     {
@@ -107,7 +112,7 @@ namespace DevExpress.XtraReports.UI
     }
 
     /// <summary>A rule that changes controls' appearance when its condition holds.</summary>
-    public class FormattingRule : Component, DevExpress.Data.IDataContainerBase2
+    public class FormattingRule : Component, DevExpress.Data.IDataContainerBase2, DevExpress.XtraReports.Native.IDisplayNamePropertyContainer
     {
         public string Name { get; set; }
         /// <summary>The boolean expression that says which rows the rule formats.</summary>
@@ -117,5 +122,10 @@ namespace DevExpress.XtraReports.UI
         [Browsable(false)] public FormattingRuleSheet Owner { get; internal set; }
         public object GetEffectiveDataSource() => DataSource ?? (Owner?.Report == null ? null : DevExpress.XtraReports.Native.ReportHelper.GetEffectiveDataSource(Owner.Report));
         public string GetEffectiveDataMember() => DataSource != null || Owner?.Report == null ? DataMember : Owner.Report.DataMember;
+
+        // The stand-in shows data members under their real names.
+        string DevExpress.XtraReports.Native.IDisplayNamePropertyContainer.GetDisplayName(string dataMember) => dataMember;
+        string DevExpress.XtraReports.Native.IDisplayNamePropertyContainer.GetDisplayPropertyValue(string expression) => expression;
+        string DevExpress.XtraReports.Native.IDisplayNamePropertyContainer.GetRealPropertyValue(string expression) => expression;
     }
 }

@@ -1,6 +1,7 @@
 using DevExpress.DataAccess.Native.ExpressionEditor;
 using DevExpress.DataAccess.UI.ExpressionEditor;
 using System;
+using System.ComponentModel;
 
 namespace DevExpress.XtraReports.Design.Editors.ExpressionEditor {
     using DevExpress.XtraReports.Native.ExpressionEditor;

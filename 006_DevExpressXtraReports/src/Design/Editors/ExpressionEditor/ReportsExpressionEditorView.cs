@@ -8,6 +8,7 @@ using DevExpress.XtraReports.Native;
 using DevExpress.XtraReports.Native.ExpressionEditor;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
+using System.ComponentModel;
 
 namespace DevExpress.XtraReports.Design.Editors.ExpressionEditor {
     using Keys = System.Windows.Forms.Keys;

@@ -86,6 +86,9 @@ namespace DevExpress.XtraReports.Design.Ruler
     public abstract class VRulerSection : RulerSection
     {
         protected VRulerSection(int workPlaceLength) : base(workPlaceLength) { }
+        /// <summary>Where the section's slider is drawn, and the band's nesting level.</summary>
+        public Rectangle SliderPlaceBounds { get; set; }
+        public int Level { get; set; }
     }
 
     public class RulerSectionCollection : List<RulerSection>

@@ -49,7 +49,8 @@ namespace DevExpress.XtraReports.Design.View
         public Rectangle BandBounds => Rectangle.Round(BandBoundsF);
         public RectangleF CaptionBounds => bandCaptionViewInfo?.Bounds ?? RectangleF.Empty;
         /// <summary>The caption and the band body together.</summary>
-        public Rectangle Bounds => Rectangle.Round(RectangleF.Union(CaptionBounds, BandBoundsF));
+        public Rectangle Bounds => Rectangle.Round(BoundsF);
+        public RectangleF BoundsF => RectangleF.Union(CaptionBounds, BandBoundsF);
         public virtual Rectangle BoundsWithChildren => Bounds;
         public RectangleF TextBounds => bandCaptionViewInfo?.TextBounds ?? RectangleF.Empty;
         public RectangleF ButtonBounds => bandCaptionViewInfo?.ButtonBounds ?? RectangleF.Empty;
@@ -79,7 +80,24 @@ namespace DevExpress.XtraReports.Design.View
     /// <summary>Paints a band view.</summary>
     public interface IBandViewPainter { }
 
-    public class BandViewPainter : BandViewPainterBase<BandViewInfo>, IBandViewPainter { }
+    public class BandViewPainter : BandViewPainterBase<BandViewInfo>, IBandViewPainter
+    {
+        protected readonly System.ComponentModel.Design.IDesignerHost designerHost;
+
+        public BandViewPainter(System.IServiceProvider serviceProvider, DevExpress.XtraPrinting.PrintingSystem printingSystem)
+        {
+            designerHost = serviceProvider?.GetService(typeof(System.ComponentModel.Design.IDesignerHost)) as System.ComponentModel.Design.IDesignerHost;
+            PrintingSystem = printingSystem;
+        }
+
+        public DevExpress.XtraPrinting.PrintingSystem PrintingSystem { get; }
+        /// <summary>The band being painted.</summary>
+        public Band Band { get; set; }
+        protected XtraReport Report => designerHost?.RootComponent as XtraReport;
+        protected DevExpress.XtraReports.Design.ZoomService ZoomService => DevExpress.XtraReports.Design.ZoomService.GetInstance(designerHost);
+        /// <summary>Draws the band's content; the stand-in's base draws none.</summary>
+        protected virtual void DrawContent(DevExpress.Utils.Drawing.IGraphicsCache cache) { }
+    }
 
     /// <summary>A band view printed in several columns: the part of the band outside the column.</summary>
     public interface IColumnBandViewInfo
@@ -109,6 +127,7 @@ namespace DevExpress.XtraReports.Design.View
     {
         public static Color BorderColor => SystemColors.ControlDark;
         public static Color MarginColor => SystemColors.ControlDarkDark;
+        public static Color ContourColor => SystemColors.ControlDark;
     }
 
     /// <summary>The caption strip of a band: its button, image and text parts and its whole bounds.</summary>

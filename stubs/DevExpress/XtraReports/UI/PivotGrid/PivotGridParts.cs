@@ -25,6 +25,7 @@ namespace DevExpress.XtraReports.UI.PivotGrid
     {
         public PivotArea Area { get; set; }
         [Browsable(false)] public object Data { get; set; }
+        public string Name { get; set; }
     }
 
     /// <summary>The data of a report's pivot grid.</summary>

@@ -165,6 +165,8 @@ namespace DevExpress.XtraTreeList
         public bool AllowExpandOnDblClick { get; set; } = true;
         public bool AutoChangeParent { get; set; } = true;
         public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool EnableFiltering { get; set; }
         public bool ResizeNodes { get; set; } = true;
     }
 
