@@ -5,7 +5,7 @@ using System.Drawing;
 
 namespace DevExpress.Utils
 {
-    public static class DXColor
+    public static partial class DXColor
     {
         public static bool IsTransparentOrEmpty(Color color) => color.IsEmpty || color.A == 0;
         public static Color FromArgb(int red, int green, int blue) => Color.FromArgb(red, green, blue);

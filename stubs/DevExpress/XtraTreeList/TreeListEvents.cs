@@ -5,12 +5,12 @@ using System;
 namespace DevExpress.XtraTreeList
 {
     /// <summary>Data of an event about one node of a tree list.</summary>
-    public class NodeEventArgs : EventArgs { }
+    public partial class NodeEventArgs : EventArgs { }
 
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
 
     /// <summary>Data of the event that lets a handler style one cell of a tree list.</summary>
-    public class GetCustomNodeCellStyleEventArgs : EventArgs { }
+    public partial class GetCustomNodeCellStyleEventArgs : EventArgs { }
 
     public delegate void GetCustomNodeCellStyleEventHandler(object sender, GetCustomNodeCellStyleEventArgs e);
 }

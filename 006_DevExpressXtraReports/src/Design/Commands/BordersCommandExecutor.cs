@@ -73,7 +73,7 @@ namespace DevExpress.XtraReports.Design.Commands {
 			}
 			return false;
 		}
-		bool GetRightToLeft(UI.XRControl xrControl) {
+		bool GetRightToLeft(DevExpress.XtraReports.UI.XRControl xrControl) {
 			if(xrControl.AffectBrickRightToLeft) {
 				ControlHierarchicalSupplier supplier = new ControlHierarchicalSupplier(xrControl);
 				ControlRightToLeftConsumer consumer = new ControlRightToLeftConsumer();

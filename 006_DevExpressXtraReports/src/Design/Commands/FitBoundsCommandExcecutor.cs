@@ -11,18 +11,18 @@ namespace DevExpress.XtraReports.Design.Commands {
 		public FitBoundsCommandExcecutor(IDesignerHost designerHost)
 			: base(designerHost) {
 		}
-		protected override void ModifyControl(UI.XRControl xrControl) {
+		protected override void ModifyControl(DevExpress.XtraReports.UI.XRControl xrControl) {
 			if(cmdID == FitCommands.FitBoundsToText) {
-				var xrLabel = xrControl as UI.XRLabel;
+				var xrLabel = xrControl as DevExpress.XtraReports.UI.XRLabel;
 				if(xrLabel != null && xrLabel.CanMeasureText) {
 					if(!xrLabel.HasDisplayAnyBinding &&
 						!Native.EmbeddedFieldsHelper.HasEmbeddedFieldNames(xrLabel))
-						xrLabel.BoundsF = UI.BestSizeEstimator.GetBoundsToFitText(xrLabel);
+						xrLabel.BoundsF = DevExpress.XtraReports.UI.BestSizeEstimator.GetBoundsToFitText(xrLabel);
 				}
 			}
 			else if(cmdID == FitCommands.FitBoundsToContainer) {
 				if(xrControl.Parent != null) {
-					xrControl.BoundsF = UI.BestSizeEstimator.GetBoundsToFitContainer(xrControl);
+					xrControl.BoundsF = DevExpress.XtraReports.UI.BestSizeEstimator.GetBoundsToFitContainer(xrControl);
 				}
 			}
 		}

@@ -5,12 +5,12 @@ namespace DevExpress.XtraReports.Design.Commands {
 		public FitTextToBoundsCommandExcecutor(IDesignerHost designerHost)
 			: base(designerHost) {
 		}
-		protected override void ModifyControl(UI.XRControl xrControl) {
-			var xrLabel = xrControl as UI.XRLabel;
+		protected override void ModifyControl(DevExpress.XtraReports.UI.XRControl xrControl) {
+			var xrLabel = xrControl as DevExpress.XtraReports.UI.XRLabel;
 			if(xrLabel != null && xrLabel.CanMeasureText && xrLabel.Controls.Count == 0) {
 				if(!xrLabel.HasDisplayAnyBinding &&
 						!Native.EmbeddedFieldsHelper.HasEmbeddedFieldNames(xrLabel))
-					xrLabel.Font = UI.BestSizeEstimator.GetFontToFitBounds(xrLabel);
+					xrLabel.Font = DevExpress.XtraReports.UI.BestSizeEstimator.GetFontToFitBounds(xrLabel);
 			}
 		}
 	}

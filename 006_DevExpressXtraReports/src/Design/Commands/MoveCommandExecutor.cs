@@ -50,11 +50,11 @@ namespace DevExpress.XtraReports.Design.Commands {
 			offset = GetCenterOffset();
 		}
 		protected override void ExecuteCore() {
-			UI.SnappingMode snappingMode = RootReport.SnappingMode;
+			DevExpress.XtraReports.UI.SnappingMode snappingMode = RootReport.SnappingMode;
 			if(selComponents.Count > 1) {
 				if((cmdID == StandardCommands.CenterHorizontally) ||
 					(cmdID == StandardCommands.CenterVertically)) {
-					RootReport.SnappingMode = UI.SnappingMode.None;
+					RootReport.SnappingMode = DevExpress.XtraReports.UI.SnappingMode.None;
 				}
 			}
 			base.ExecuteCore();
@@ -76,7 +76,7 @@ namespace DevExpress.XtraReports.Design.Commands {
 					tmpLocation.Y += offset.Y;
 					specified = RectangleSpecified.Y;
 				}
-				if((RootReport.SnappingMode & UI.SnappingMode.SnapToGrid) != 0) {
+				if((RootReport.SnappingMode & DevExpress.XtraReports.UI.SnappingMode.SnapToGrid) != 0) {
 					tmpLocation = xrControl.LocationParent.SnapPointToGrid(tmpLocation);
 					designer.SetLocation(tmpLocation, GridSize, RectangleSpecified.Location, true);
 				} else {

@@ -513,6 +513,6 @@ namespace DevExpress.XtraReports.UserDesigner.Native {
 
     public class ActivationService {
         public int ReportCount { get; set; }
-        public ReportDesigner ActiveDesigner { get; set; }
+        public DevExpress.XtraReports.Design.ReportDesigner ActiveDesigner { get; set; }
     }
 }

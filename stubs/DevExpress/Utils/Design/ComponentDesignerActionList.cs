@@ -29,9 +29,16 @@ namespace DevExpress.Utils.Design
 
         protected virtual void FillActionItemCollection(DesignerActionItemCollection actionItems) { }
 
+        /// <summary>Runs before each fill of the items.</summary>
+
+        protected virtual void BeforeFillActionItemCollection() { }
+
+        protected T GetService<T>() where T : class => GetService(typeof(T)) as T;
+
         public override DesignerActionItemCollection GetSortedActionItems()
         {
             var items = new DesignerActionItemCollection();
+            BeforeFillActionItemCollection();
             FillActionItemCollection(items);
             return items;
         }

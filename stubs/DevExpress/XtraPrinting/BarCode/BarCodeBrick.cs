@@ -50,7 +50,7 @@ namespace DevExpress.XtraPrinting
     }
 
     /// <summary>Padding in pixels at a resolution of 96 dpi.</summary>
-    public struct PaddingInfo
+    public partial struct PaddingInfo
     {
         public PaddingInfo(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
         public int Left { get; set; }

@@ -83,12 +83,12 @@ namespace DevExpress.XtraReports.Design
             changeService?.OnComponentChanged(component, TypeDescriptor.GetProperties(component)["Controls"], null, null);
     }
 
-    public class XRControlDesigner : XRControlDesignerBase
+    public partial class XRControlDesigner : XRControlDesignerBase
     {
         /// <summary>How the control may be moved and sized: freely, unless it is locked.</summary>
         public virtual System.Windows.Forms.Design.SelectionRules GetSelectionRules() =>
             Locked ? System.Windows.Forms.Design.SelectionRules.Locked | System.Windows.Forms.Design.SelectionRules.Visible
-                   : System.Windows.Forms.Design.SelectionRules.Moveable | System.Windows.Forms.Design.SelectionRules.AllSizeable | System.Windows.Forms.Design.SelectionRules.Visible;
+                   : GetSelectionRulesCore() | System.Windows.Forms.Design.SelectionRules.Visible;
 
         /// <summary>Whether the control can be turned by an angle; the stand-in's controls cannot.</summary>
         public static bool IsControlRotatable(XRControl control, IDesignerHost host) => false;
@@ -158,7 +158,7 @@ namespace DevExpress.XtraReports.Design
         }
     }
 
-    public class XRTextControlBaseDesigner : XRControlDesigner
+    public partial class XRTextControlBaseDesigner : XRControlDesigner
     {
         /// <summary>Ends in-place text editing; the stand-in designer starts none.</summary>
         public virtual void CommitInplaceEditor() { }
@@ -167,7 +167,7 @@ namespace DevExpress.XtraReports.Design
         public bool IsInplaceEditingMode => false;
     }
 
-    public class XRTextControlDesigner : XRTextControlBaseDesigner
+    public partial class XRTextControlDesigner : XRTextControlBaseDesigner
     {
         /// <summary>Starts in-place text editing; the stand-in designer has no in-place editor.</summary>
         public virtual void OnEditText(object sender, EventArgs e) { }

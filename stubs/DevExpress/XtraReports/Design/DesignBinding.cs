@@ -18,6 +18,9 @@ namespace DevExpress.Data.Browsing.Design
     {
         public static readonly DesignBinding Null = new DesignBinding(null, string.Empty);
 
+        public DesignBinding() : this(null, string.Empty) { }
+
+
         public DesignBinding(object dataSource, string dataMember)
         {
             DataSource = dataSource;

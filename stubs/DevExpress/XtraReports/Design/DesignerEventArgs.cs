@@ -6,7 +6,7 @@ namespace DevExpress.XtraReports.Design
 {
     public class MouseWheelZoomEventArgs : EventArgs { }
 
-    public class PropertyValueChangedEventArgs : EventArgs { }
+    public partial class PropertyValueChangedEventArgs : EventArgs { }
 
     /// <summary>Where the splitter being dragged is (screen coordinates) and where the mouse is.</summary>
     public class SplitEventArgs : EventArgs

@@ -17,6 +17,9 @@ namespace DevExpress.XtraReports.Design
     {
         public const string DataGridNewString = "(New)";
         public const string PivotGridFrame_Appearances_DescriptionText = nameof(PivotGridFrame_Appearances_DescriptionText);
+        public const string PivotGridFrame_Fields_ColumnsText = nameof(PivotGridFrame_Fields_ColumnsText);
+        public const string PivotGridFrame_Fields_DescriptionText1 = nameof(PivotGridFrame_Fields_DescriptionText1);
+        public const string PivotGridFrame_Fields_DescriptionText2 = nameof(PivotGridFrame_Fields_DescriptionText2);
     }
 
     /// <summary>An editor that ends with a filter string.</summary>

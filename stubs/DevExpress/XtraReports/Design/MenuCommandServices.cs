@@ -59,7 +59,7 @@ namespace DevExpress.XtraReports.Design
         public void Dispose() { _strip?.Dispose(); _strip = null; }
     }
 
-    public class SelectionMenu : XtraContextMenuBase
+    public partial class SelectionMenu : XtraContextMenuBase
     {
         public SelectionMenu(IDesignerHost host, MenuKind kind) { Host = host; Kind = kind; }
         public IDesignerHost Host { get; }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace DevExpress.XtraReports.Design
 {
     /// <summary>Shows a control's smart-tag popup.</summary>
-    public class XRSmartTagService
+    public partial class XRSmartTagService
     {
         public bool PopupIsVisible => PopupWindow != null && PopupWindow.Visible;
         public Form PopupWindow { get; protected set; }

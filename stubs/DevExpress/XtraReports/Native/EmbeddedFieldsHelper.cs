@@ -7,7 +7,7 @@ using DevExpress.XtraReports.UI;
 namespace DevExpress.XtraReports.Native
 {
     /// <summary>Field names written into a label's text in square brackets ("[Nombre]").</summary>
-    public static class EmbeddedFieldsHelper
+    public static partial class EmbeddedFieldsHelper
     {
         private static readonly Regex FieldName = new Regex(@"\[[^\[\]]+\]");
         public static bool HasEmbeddedFieldNames(XRLabel label) => label != null && FieldName.IsMatch(label.Text ?? string.Empty);

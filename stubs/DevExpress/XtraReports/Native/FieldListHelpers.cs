@@ -39,13 +39,7 @@ namespace DevExpress.XtraReports.Native
         public FieldNameHelper(string expression) { this.expression = expression; }
         /// <summary>The field's name at the position; the stand-in inserts the data member path as it is.</summary>
         public string GetFieldName(string dataMember, int position) => dataMember;
-    }
-
-    public static class MailMergeFieldInfo
-    {
-        public static string WrapColumnInfoInBrackets(string columnInfo) => "[" + columnInfo + "]";
-    }
-}
+    }}
 
 namespace DevExpress.XtraReports.Native.ExpressionEditor
 {

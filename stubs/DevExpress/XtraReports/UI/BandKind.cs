@@ -49,5 +49,6 @@ namespace DevExpress.XtraReports.UI
     public interface IMoveableBand
     {
         void Move(BandReorderDirection direction);
+        bool CanBeMoved(BandReorderDirection direction);
     }
 }

@@ -86,6 +86,7 @@ namespace DevExpress.XtraReports.UI
     {
         private readonly XRControl _owner;
         internal XRControlCollection(XRControl owner) { _owner = owner; }
+        internal XRControl Owner => _owner;
 
         public void AddRange(IEnumerable<XRControl> controls) { foreach (var c in controls.ToList()) Add(c); }
         public XRControl this[string name] => this.FirstOrDefault(c => c.Name == name);
@@ -290,7 +291,7 @@ namespace DevExpress.XtraReports.UI
         public override string ToString() => (Name ?? GetType().Name) + (string.IsNullOrEmpty(Text) ? "" : ": " + Text);
     }
 
-    public class XRLabel : XRControl
+    public partial class XRLabel : XRFieldEmbeddableControl
     {
         public bool AutoWidth { get; set; }
         public bool CanShrink { get; set; }
@@ -308,7 +309,7 @@ namespace DevExpress.XtraReports.UI
         public override bool CanAddControl(Type controlType, XRControl control) => !typeof(Band).IsAssignableFrom(controlType);
     }
 
-    public class XRPictureBox : XRControl
+    public partial class XRPictureBox : XRControl
     {
         public Image Image { get; set; }
     }
@@ -416,14 +417,16 @@ namespace DevExpress.XtraReports.UI
 
     public class BandCollection : XRTypedControlCollection<Band>
     {
-        internal BandCollection(XRControlCollection controls) : base(controls) { }
+        internal BandCollection(XRControlCollection controls) : base(controls) { Report = controls.Owner as XtraReportBase; }
+        /// <summary>The report (or detail report) whose bands these are.</summary>
+        public XtraReportBase Report { get; }
         public Band this[string name] => this.FirstOrDefault(b => b.Name == name);
         public Band this[BandKind kind] => this.FirstOrDefault(b => b.BandKind == kind);
         public T GetBandByType<T>() where T : Band => this.OfType<T>().FirstOrDefault();
     }
 
     /// <summary>A report or a detail report: bands printed once per row of DataSource / DataMember.</summary>
-    public class XtraReportBase : Band
+    public partial class XtraReportBase : Band
     {
         /// <summary>The report's own DataSource, else the nearest parent report's.</summary>
         public object GetEffectiveDataSource() => DevExpress.XtraReports.Native.ReportHelper.GetEffectiveDataSource(this);

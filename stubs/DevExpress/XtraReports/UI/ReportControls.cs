@@ -78,22 +78,11 @@ namespace DevExpress.XtraReports.UI
     /// <summary>The styles a report keeps.</summary>
     public class XRControlStyleSheet : System.Collections.ObjectModel.Collection<XRControlStyle> { }
 
-    public class XRControlStyle : Component
+    public partial class XRControlStyle : Component
     {
         string name;
         /// <summary>The style's name (its name in the designer's container when none is set).</summary>
         public string Name { get => name ?? Site?.Name; set => name = value; }
-        public Font Font { get; set; }
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
-        public Color BorderColor { get; set; }
-        public DevExpress.XtraPrinting.BorderSide Borders { get; set; }
-        public float BorderWidth { get; set; }
-        public DevExpress.XtraPrinting.BorderDashStyle BorderDashStyle { get; set; }
-        public ContentAlignment TextAlignment { get; set; }
-        public DevExpress.XtraPrinting.PaddingInfo Padding { get; set; }
-        /// <summary>Whether the style sets a back color of its own.</summary>
-        public bool IsSetBackColor => !BackColor.IsEmpty;
     }
 
     /// <summary>The report's styles by name.</summary>

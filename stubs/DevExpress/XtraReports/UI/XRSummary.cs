@@ -5,7 +5,7 @@ namespace DevExpress.XtraReports.UI
 {
     public enum SummaryRunning { None }
 
-    public class XRSummary
+    public partial class XRSummary
     {
         public SummaryRunning Running { get; set; }
     }

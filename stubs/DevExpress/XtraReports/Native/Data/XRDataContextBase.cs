@@ -9,7 +9,7 @@ using DevExpress.Data.Browsing;
 
 namespace DevExpress.XtraReports.Native.Data
 {
-    public class XRDataContextBase : IDisposable
+    public partial class XRDataContextBase : IDisposable
     {
         /// <summary>A browser of the member the path names; null (or, unless suppressed, an exception) when a part of it is missing.</summary>
         public DataBrowser GetDataBrowser(object dataSource, string dataMember, bool suppressException)
