@@ -120,3 +120,7 @@ namespace DevExpress.XtraReports.Data { }
 namespace DevExpress.XtraReports.Native.Widgets.Menu { }
 namespace DevExpress.XtraReports.Native.Widgets.Menu.Painters { }
 namespace DevExpress.Utils.Colors { }
+namespace DevExpress.DataAccess.UI.Design { }
+namespace DevExpress.DataAccess.Wizard.Native { }
+namespace DevExpress.Entity.ProjectModel { }
+namespace DevExpress.DataAccess.Native.EntityFramework { }

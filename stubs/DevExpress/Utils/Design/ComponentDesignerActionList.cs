@@ -46,6 +46,9 @@ namespace DevExpress.Utils.Design
 
     public static class EditorContextHelper
     {
+        /// <summary>Opens the property's editor for the component; the stand-in opens none.</summary>
+        public static void EditValue(IDesigner designer, object component, string propertyName) { }
+
         /// <summary>Sets the property through its descriptor, raising the designer's change notifications.</summary>
         public static void SetPropertyValue(ComponentDesigner designer, object component, string name, object val)
         {

@@ -14,6 +14,7 @@ namespace DevExpress.XtraReports.Design
         public XtraReportBase ActiveReport => Component as XtraReportBase;
         public bool IsEUD => true;
         public XtraReport RootReport => Component as XtraReport;
+        public NewParameterEditorForm CreateNewParameterEditorForm() => new NewParameterEditorForm();
         /// <summary>The view the report is designed in.</summary>
         public ReportFrame ReportFrame { get; set; }
         /// <summary>Copies the edited watermark into the report's own one.</summary>

@@ -40,7 +40,7 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public partial class XtraReport
+    public partial class XtraReport : DevExpress.XtraReports.Native.IExtensionsProvider
     {
         /// <summary>The report's controls that span several bands.</summary>
         public IEnumerable<XRCrossBandControl> CrossBandControls => Controls.OfType<XRCrossBandControl>();

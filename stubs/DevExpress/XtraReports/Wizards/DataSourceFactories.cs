@@ -29,5 +29,13 @@ namespace DevExpress.XtraReports.Wizards
                 dataMember = null;
             }
         }
+
+        /// <summary>Lets the service customize the data source wizard; a failing service changes nothing.</summary>
+        public static void CustomizeDataSourceWizardSafely(this IWizardCustomizationService service, DevExpress.DataAccess.UI.Wizard.IWizardCustomization<XtraReportModel> customization)
+        {
+            if (service == null) return;
+            try { service.CustomizeDataSourceWizard(customization); }
+            catch (Exception) { }
+        }
     }
 }

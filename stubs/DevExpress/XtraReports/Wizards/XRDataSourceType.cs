@@ -9,5 +9,8 @@ namespace DevExpress.XtraReports.Wizards
     {
         /// <summary>A report without data.</summary>
         public const DataSourceType NoData = DataSourceType.NoData;
+        /// <summary>Every kind of data source the wizard knows.</summary>
+        public static DevExpress.DataAccess.Wizard.Services.DataSourceTypes All =>
+            new DevExpress.DataAccess.Wizard.Services.DataSourceTypes((DataSourceType[])System.Enum.GetValues(typeof(DataSourceType)));
     }
 }

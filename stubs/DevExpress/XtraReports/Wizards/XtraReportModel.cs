@@ -3,9 +3,13 @@
 namespace DevExpress.XtraReports.Wizards
 {
     /// <summary>What the report wizard collects: the stand-in's wizard collects nothing yet.</summary>
-    public class XtraReportModel
+    public class XtraReportModel : DevExpress.DataAccess.Wizard.Model.IDataSourceModel
     {
+        /// <summary>The name the created data source gets.</summary>
+        public string DataSourceName { get; set; }
         public XtraReportModel() { }
+        /// <summary>The kind of data source chosen in the wizard.</summary>
+        public DevExpress.DataAccess.Wizard.Model.DataSourceType DataSourceType { get; set; }
         public XtraReportModel(XtraReportModel model) { }
     }
 }
