@@ -130,6 +130,8 @@ namespace DevExpress.Utils
         public bool AllowHtmlText { get; set; }
         public ToolTipType ToolTipType { get; set; }
         public static ToolTipController DefaultController { get; } = new ToolTipController();
+        /// <summary>Asks the control's owner for the tool tip of the object under the mouse.</summary>
+        public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
     }
 
     public class DefaultToolTipController : Component

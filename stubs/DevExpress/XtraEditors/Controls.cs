@@ -17,7 +17,31 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, DevExpress.XtraEditors.EditorButtonImageOptions imageOptions,
+            DevExpress.Utils.KeyShortcut shortcut, DevExpress.Utils.SerializableAppearanceObject appearance, DevExpress.Utils.SerializableAppearanceObject appearanceHovered,
+            DevExpress.Utils.SerializableAppearanceObject appearancePressed, DevExpress.Utils.SerializableAppearanceObject appearanceDisabled, string toolTip, object tag,
+            DevExpress.Utils.SuperToolTip superTip, DevExpress.Utils.ToolTipAnchor toolTipAnchor)
+        {
+            Kind = kind;
+            Caption = caption ?? string.Empty;
+            Width = width;
+            Enabled = enabled;
+            Visible = visible;
+            IsLeft = isLeft;
+            ImageOptions = imageOptions;
+            Shortcut = shortcut;
+            ToolTip = toolTip;
+            Tag = tag;
+            SuperTip = superTip;
+        }
         public ButtonPredefines Kind { get; set; }
+        public int Width { get; set; } = -1;
+        public bool IsLeft { get; set; }
+        public DevExpress.XtraEditors.EditorButtonImageOptions ImageOptions { get; set; } = new DevExpress.XtraEditors.EditorButtonImageOptions();
+        public System.Drawing.Image Image { get => ImageOptions?.Image; set { if (ImageOptions == null) ImageOptions = new DevExpress.XtraEditors.EditorButtonImageOptions(); ImageOptions.Image = value; } }
+        public DevExpress.Utils.KeyShortcut Shortcut { get; set; }
+        public string ToolTip { get; set; }
+        public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
         public string Caption { get; set; } = string.Empty;
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;

@@ -73,6 +73,8 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get; set; }
         public LabelImageOptions ImageOptions { get; } = new LabelImageOptions();
         public bool LineVisible { get; set; }
+        public LineLocation LineLocation { get; set; }
+        public LabelLineOrientation LineOrientation { get; set; }
         public LabelAutoSizeMode AutoSizeMode
         {
             get => _mode;

@@ -9,6 +9,7 @@ namespace DevExpress.XtraEditors.Controls
     public class ImageComboBoxItem
     {
         public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; ImageIndex = imageIndex; }
+        public ImageComboBoxItem(string description, int imageIndex) : this(description, null, imageIndex) { }
         public string Description { get; set; }
         public object Value { get; set; }
         public int ImageIndex { get; set; }
@@ -29,6 +30,5 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
         public object SmallImages { get; set; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 }

@@ -29,6 +29,11 @@ namespace DevExpress.XtraEditors
             ((System.Windows.Forms.ListBox)owner).Items.Add(value);
             if (value != null) imageIndexes[value] = imageIndex;
         }
+        public void Clear()
+        {
+            ((System.Windows.Forms.ListBox)owner).Items.Clear();
+            imageIndexes.Clear();
+        }
         public int GetImageIndex(object value) => value != null && imageIndexes.TryGetValue(value, out var i) ? i : -1;
     }
 }

@@ -24,6 +24,7 @@ namespace DevExpress.XtraEditors.Repository
         protected void OnPropertiesChanged() => PropertiesChanged?.Invoke(this, EventArgs.Empty);
         public string Name { get; set; }
         public object Tag { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();

@@ -11,5 +11,7 @@ namespace DevExpress.XtraEditors
         public static SettingsCompatibilityMode DefaultSettingsCompatibilityMode { get; set; }
         /// <summary>The stand-in has no advanced filter editor control.</summary>
         public static bool GetUseAdvancedFilterEditorControl() => false;
+        /// <summary>Whether editors use vector images by default; the stand-in draws none.</summary>
+        public static bool GetAllowDefaultSvgImages() => false;
     }
 }

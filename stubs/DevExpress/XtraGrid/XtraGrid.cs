@@ -106,9 +106,10 @@ namespace DevExpress.XtraGrid.Columns
         internal event EventHandler Changed;
         public bool AllowEdit { get => _allowEdit; set { _allowEdit = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public bool ReadOnly { get => _readOnly; set { _readOnly = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public bool AllowSort { get; set; } = true;
+        public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
         public bool AllowGroup { get; set; } = true;
         public bool AllowMove { get; set; } = true;
+        public bool AllowShowHide { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
         public bool FixedWidth { get; set; }
@@ -127,6 +128,7 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; }
         public string FieldName { get; set; } = string.Empty;
         public object Tag { get; set; }
+        public ColumnSortMode SortMode { get; set; }
         public ColumnView View { get; internal set; }
         internal Type FieldType { get; set; }
         internal bool IsBound { get; set; }
@@ -493,6 +495,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) => SetRowCellValue(rowHandle, column?.FieldName, value);
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
+        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
 
         public void MoveFirst() { if (RowCount > 0) Source.Position = 0; }
         public void MoveLast() { if (RowCount > 0) Source.Position = RowCount - 1; }
@@ -562,6 +565,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowVerticalLines { get; set; } = true;
         public bool RowAutoHeight { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
+        public DevExpress.XtraEditors.Controls.ShowButtonModeEnum ShowButtonMode { get; set; }
     }
 
     public class GridOptionsBehavior : GridOptionsBase
@@ -713,5 +717,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
         public bool InFilterPanel => HitTest == GridHitTest.FilterPanel || HitTest == GridHitTest.FilterPanelCloseButton;
         public bool IsValid => true;
+        /// <summary>A row of data (the stand-in's grid shows no group rows).</summary>
+        public bool InDataRow => InRow;
+        public bool InGroupRow => false;
     }
 }

@@ -40,6 +40,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNodes(TreeListNode owner) { Owner = owner; }
         public TreeListNode Owner { get; }
         public TreeListNode FirstNode => Count > 0 ? this[0] : null;
+        public TreeListNode LastNode => Count > 0 ? this[Count - 1] : null;
         public new void Add(TreeListNode node)
         {
             node.ParentNode = Owner;
@@ -60,6 +61,7 @@ namespace DevExpress.XtraTreeList.Columns
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
+        public DevExpress.XtraEditors.Controls.ShowButtonModeEnum ShowButtonMode { get; set; }
     }
 
     public class TreeListColumnCollection : List<TreeListColumn> { }
@@ -97,6 +99,7 @@ namespace DevExpress.XtraTreeList
         public bool MultiSelect { get; set; }
         public bool KeepSelectedOnClick { get; set; } = true;
         public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool InvertSelection { get; set; }
     }
 
     public enum FilterMode { Default, Extended }

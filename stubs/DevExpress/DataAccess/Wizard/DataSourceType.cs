@@ -6,6 +6,8 @@ namespace DevExpress.DataAccess.Wizard.Model
     public enum DataSourceType
     {
         /// <summary>No data source (a report without data).</summary>
-        NoData
+        NoData,
+        /// <summary>A data source of the XPO library (the wizard also uses it for a SQL data source's result schema).</summary>
+        Xpo
     }
 }

@@ -72,8 +72,21 @@ namespace DevExpress.DataAccess.Wizard
     /// <summary>Whether the wizard may create new connections, use the stored ones, or both.</summary>
     public enum OperationMode { Both }
 
+    /// <summary>Whether the wizard saves passwords with the connections.</summary>
+    public enum SensitiveInfoSavingBehavior { }
+
+    public class SqlWizardSettings { }
+
     /// <summary>Settings of the data source wizard.</summary>
-    public class DataSourceWizardSettings { }
+    public class DataSourceWizardSettings
+    {
+        public SqlWizardSettings SqlWizardSettings { get; set; }
+    }
+
+    public interface ISqlWizardSettingsProvider
+    {
+        SqlWizardSettings SqlWizardSettings { get; }
+    }
 }
 
 namespace DevExpress.DataAccess.Wizard.Services
@@ -101,8 +114,10 @@ namespace DevExpress.DataAccess.Sql
 {
     public interface IDBSchemaProvider { }
     public interface IDBSchemaProviderEx { }
+    public interface IResultSchemaProvider { }
     /// <summary>Decides whether a custom SQL query may run.</summary>
     public interface ICustomQueryValidator { }
+    public class DBSchema { }
     /// <summary>A stored database connection.</summary>
     public class SqlDataConnection { }
 }
@@ -111,6 +126,12 @@ namespace DevExpress.DataAccess.Excel
 {
     public interface IExcelSchemaProvider { }
     public class ExcelSchemaProvider : IExcelSchemaProvider { }
+}
+
+namespace DevExpress.DataAccess.UI.Sql
+{
+    /// <summary>A data provider the connection page lists.</summary>
+    public class ProviderLookupItem { }
 }
 
 namespace DevExpress.DataAccess.UI.Wizard

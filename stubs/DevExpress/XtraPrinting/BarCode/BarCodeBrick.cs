@@ -89,6 +89,18 @@ namespace DevExpress.XtraPrinting
     public static class GraphicsDpi
     {
         public const float Pixel = 96f;
+        /// <summary>Units per inch of a graphics unit (World and Display count as pixels).</summary>
+        public static float UnitToDpi(GraphicsUnit unit)
+        {
+            switch (unit)
+            {
+                case GraphicsUnit.Inch: return 1f;
+                case GraphicsUnit.Point: return 72f;
+                case GraphicsUnit.Document: return 300f;
+                case GraphicsUnit.Millimeter: return 25.4f;
+                default: return Pixel;
+            }
+        }
     }
 
     /// <summary>A brick that is drawn: its padding and child bricks, and pen helpers for border styles.</summary>

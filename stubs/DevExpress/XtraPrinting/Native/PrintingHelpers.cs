@@ -67,11 +67,31 @@ namespace DevExpress.XtraPrinting.Native
         public static bool GetAllowDefaultSvgImages() => false;
     }
 
+    public static class PSNativeMethods
+    {
+        public static bool IsNumericalType(Type type)
+        {
+            switch (Type.GetTypeCode(Nullable.GetUnderlyingType(type) ?? type))
+            {
+                case TypeCode.SByte: case TypeCode.Byte: case TypeCode.Int16: case TypeCode.UInt16: case TypeCode.Int32: case TypeCode.UInt32:
+                case TypeCode.Int64: case TypeCode.UInt64: case TypeCode.Single: case TypeCode.Double: case TypeCode.Decimal:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+        public static bool IsFloatType(Type type)
+        {
+            var code = Type.GetTypeCode(Nullable.GetUnderlyingType(type) ?? type);
+            return code == TypeCode.Single || code == TypeCode.Double || code == TypeCode.Decimal;
+        }
+    }
+
     public static class DisplayTypeNameHelper
     {
         /// <summary>The type's DisplayName attribute, else its name.</summary>
         /// <summary>The value's DisplayName attribute, else its name.</summary>
-        public static string GetDisplayTypeName(Enum value)
+        public static string GetDisplayTypeName(this Enum value)
         {
             var field = value.GetType().GetField(value.ToString());
             var attr = field == null ? null : (DisplayNameAttribute)Attribute.GetCustomAttribute(field, typeof(DisplayNameAttribute));

@@ -32,6 +32,8 @@ namespace DevExpress.XtraReports.Native
         }
         public object DataSource { get; }
         public string DataMember { get; }
+        /// <summary>Whether the node is a member of its data source (not the data source itself).</summary>
+        public bool IsDataMemberNode => !string.IsNullOrEmpty(DataMember);
     }
 
     /// <summary>Fills a data member picker's nodes from data sources' properties.</summary>
@@ -87,6 +89,8 @@ namespace DevExpress.XtraReports.Native
         public DataSourceNativeTreeListOptionsBehavior OptionsBehavior { get; } = new DataSourceNativeTreeListOptionsBehavior();
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public bool ShowParametersNode { get; set; }
+        /// <summary>The node being dragged, if any.</summary>
+        public TreeListNode DraggedNode { get; set; }
         /// <summary>The chosen node, when it is a data member's.</summary>
         public DataMemberListNode DataMemberNode => FocusedNode as DataMemberListNode;
 

@@ -13,6 +13,14 @@ namespace DevExpress.XtraReports.Wizards
 
     public static class WizardCustomizationServiceExtensions
     {
+        /// <summary>Lets the service customize the report wizard; a failing service changes nothing.</summary>
+        public static void CustomizeReportWizardSafely(this IWizardCustomizationService service, DevExpress.DataAccess.UI.Wizard.IWizardCustomization<XtraReportModel> tool)
+        {
+            if (service == null) return;
+            try { service.CustomizeReportWizard(tool); }
+            catch (Exception) { }
+        }
+
         /// <summary>Asks the service to create the data source; no data source when it cannot or fails.</summary>
         public static void CreateDataSourceSafely(this IWizardCustomizationService service, IDataSourceModel model, out object dataSource, out string dataMember)
         {

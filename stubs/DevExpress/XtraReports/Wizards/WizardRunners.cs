@@ -8,7 +8,11 @@ using DevExpress.LookAndFeel;
 namespace DevExpress.XtraReports.Wizards.Presenters
 {
     /// <summary>The report wizard's first page: which kind of report to make.</summary>
-    public class ChooseReportTypePage<TModel> where TModel : XtraReportModel { }
+    public class ChooseReportTypePage<TModel> where TModel : XtraReportModel
+    {
+        public ChooseReportTypePage(Views.IChooseReportTypePageView view, DevExpress.DataAccess.Wizard.Services.IConnectionStorageService connectionStorageService,
+            DevExpress.DataAccess.Wizard.Services.DataSourceTypes dataSourceTypes, IWizardRunnerContext context, DevExpress.Entity.ProjectModel.ISolutionTypesProvider solutionTypesProvider) { }
+    }
 }
 
 namespace DevExpress.DataAccess.Wizard.Presenters
@@ -19,7 +23,7 @@ namespace DevExpress.DataAccess.Wizard.Presenters
 
 namespace DevExpress.XtraReports.Wizards.Native
 {
-    public class XtraReportWizardRunnerContext : DevExpress.DataAccess.UI.Wizard.Native.DefaultWizardRunnerContext
+    public class XtraReportWizardRunnerContext : DevExpress.DataAccess.UI.Wizard.DefaultWizardRunnerContext
     {
         public XtraReportWizardRunnerContext(UserLookAndFeel lookAndFeel, IWin32Window owner) : base(lookAndFeel, owner) { }
     }

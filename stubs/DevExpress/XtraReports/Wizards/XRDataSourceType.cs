@@ -11,6 +11,9 @@ namespace DevExpress.XtraReports.Wizards
         public const DataSourceType NoData = DataSourceType.NoData;
         /// <summary>Every kind of data source the wizard knows.</summary>
         public static DevExpress.DataAccess.Wizard.Services.DataSourceTypes All =>
+            new DevExpress.DataAccess.Wizard.Services.DataSourceTypes(System.Linq.Enumerable.Where((DataSourceType[])System.Enum.GetValues(typeof(DataSourceType)), t => t != NoData));
+        /// <summary>All, and a report without data.</summary>
+        public static DevExpress.DataAccess.Wizard.Services.DataSourceTypes AllEx =>
             new DevExpress.DataAccess.Wizard.Services.DataSourceTypes((DataSourceType[])System.Enum.GetValues(typeof(DataSourceType)));
     }
 }

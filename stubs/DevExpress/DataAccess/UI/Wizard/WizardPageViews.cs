@@ -40,13 +40,13 @@ namespace DevExpress.DataAccess.Native.ObjectBinding
 namespace DevExpress.DataAccess.UI.Wizard.Views
 {
     /// <summary>Lists the constructors of the chosen type.</summary>
-    public class ChooseObjectConstructorPageView : UserControl
+    public class ChooseObjectConstructorPageView : UserControl, DevExpress.DataAccess.Wizard.Views.IChooseObjectConstructorPageView
     {
         protected virtual string GetCtorDisplayText(ParametersViewInfo info, string defaultValue) => defaultValue;
     }
 
     /// <summary>A gallery of the data source kinds the wizard offers.</summary>
-    public class ChooseDataSourceTypePageView : UserControl
+    public class ChooseDataSourceTypePageView : UserControl, DevExpress.DataAccess.Wizard.Views.IChooseDataSourceTypePageView
     {
         public ChooseDataSourceTypePageView() : this(new DataSourceTypes()) { }
         public ChooseDataSourceTypePageView(DataSourceTypes dataSourceTypes) { DataSourceTypes = dataSourceTypes; }

@@ -112,10 +112,10 @@ namespace DevExpress.DataAccess.UI.Localization
 namespace DevExpress.DataAccess.UI.Wizard
 {
     /// <summary>Runs a wizard from its start page in a context; the stand-in keeps the settings.</summary>
-    public class DataSourceWizardRunnerBase<TModel>
+    public class DataSourceWizardRunnerBase<TModel> : IDisposable
     {
         protected DataSourceWizardRunnerBase(Type startPage, UserLookAndFeel lookAndFeel, IWin32Window owner)
-            : this(startPage, new DevExpress.DataAccess.UI.Wizard.Native.DefaultWizardRunnerContext(lookAndFeel, owner)) { }
+            : this(startPage, new DefaultWizardRunnerContext(lookAndFeel, owner)) { }
         protected DataSourceWizardRunnerBase(Type startPage, IWizardRunnerContext context)
         {
             StartPage = startPage;
@@ -127,6 +127,20 @@ namespace DevExpress.DataAccess.UI.Wizard
         public Size WizardSize { get; set; }
         /// <summary>Whether Back goes through every page visited before (true) or the pages' own order.</summary>
         public bool ShouldMoveToTheEndOfHistory { get; set; } = true;
+        /// <summary>The model of the last run.</summary>
+        public TModel WizardModel { get; private set; }
+        /// <summary>
+        /// Runs the wizard for the client over the model: the client registers its parts in the wizard's
+        /// container. The stand-in's pages show nothing, so the wizard is never finished (false).
+        /// </summary>
+        public bool Run(IWizardClient client, TModel model, Action<IWizardCustomization<TModel>> customize)
+        {
+            WizardModel = model;
+            using (var container = new DevExpress.Utils.IoC.IntegrityContainer())
+                client?.RegisterDependencies(container);
+            return false;
+        }
+        public void Dispose() { }
     }
 
     public class DataSourceWizardRunner<TModel> : DataSourceWizardRunnerBase<TModel>
@@ -135,7 +149,7 @@ namespace DevExpress.DataAccess.UI.Wizard
     }
 }
 
-namespace DevExpress.DataAccess.UI.Wizard.Native
+namespace DevExpress.DataAccess.UI.Wizard
 {
     /// <summary>Runs a wizard in a skinned modal dialog over the owner; done when the wizard completes.</summary>
     public class DefaultWizardRunnerContext : IWizardRunnerContext

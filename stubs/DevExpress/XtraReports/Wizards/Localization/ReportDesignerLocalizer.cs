@@ -9,6 +9,9 @@ namespace DevExpress.XtraReports.Wizards.Localization
     {
         Wizard_WindowTitleReport,
         Wizard_MasterDetailAddGroupingLevel_Description,
+        Wizard_ConfigureReportTemplateQuery_Description,
+        Wizard_MapReportTemplateFields_Description,
+        Wizard_MapReportTemplateFieldsToStaticValues_Description,
     }
 
     public class ReportDesignerLocalizer : XtraLocalizer<ReportBoxDesignerStringId>

@@ -54,6 +54,7 @@ namespace DevExpress.DataAccess.UI.Wizard.Views
         protected SimpleButton buttonPrevious = new SimpleButton();
         protected LabelControl labelHeader = new LabelControl();
         protected LabelControl separatorTop = new LabelControl();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public virtual string HeaderDescription => string.Empty;
     }
 }
@@ -158,6 +159,8 @@ namespace DevExpress.XtraTreeList
         public bool ShowIndicator { get; set; } = true;
         public bool ShowRoot { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool ShowCheckBoxes { get; set; }
     }
 
     public class TreeListOptionsBehavior
@@ -168,6 +171,8 @@ namespace DevExpress.XtraTreeList
         public bool ReadOnly { get; set; }
         public bool EnableFiltering { get; set; }
         public bool ResizeNodes { get; set; } = true;
+        /// <summary>Whether checking a node checks its children (and sets its parents' states).</summary>
+        public bool AllowRecursiveNodeChecking { get; set; }
     }
 
     public class TreeListOptionsMenu
@@ -188,5 +193,6 @@ namespace DevExpress.XtraTreeList
         public bool AllowMove { get; set; } = true;
         public bool AllowMoveToCustomizationForm { get; set; } = true;
         public bool AllowSort { get; set; } = true;
+        public bool ReadOnly { get; set; }
     }
 }
