@@ -72,7 +72,7 @@ namespace DevExpress.DataAccess.Native
 
 namespace DevExpress.DataAccess.UI.Native
 {
-    /// <summary>Shows an exception in a message box over the owner.</summary>
+    /// <summary>The owner, look and feel and caption an exception would be shown with; the stand-in shows none.</summary>
     public class ExceptionHandler : IExceptionHandler
     {
         public ExceptionHandler(UserLookAndFeel lookAndFeel, IWin32Window owner, string caption)
@@ -86,7 +86,7 @@ namespace DevExpress.DataAccess.UI.Native
         public string Caption { get; }
     }
 
-    /// <summary>Shows the errors of loading data (or of a connection) over the owner.</summary>
+    /// <summary>The messages for errors of loading data (or of a connection); the stand-in shows none.</summary>
     public class LoaderExceptionHandler : ExceptionHandler
     {
         public LoaderExceptionHandler(IWin32Window owner, UserLookAndFeel lookAndFeel) : base(lookAndFeel, owner, null) { }
