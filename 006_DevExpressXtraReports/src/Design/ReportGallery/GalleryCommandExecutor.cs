@@ -23,13 +23,6 @@ using DevExpress.XtraEditors;
 using DevExpress.LookAndFeel;
 using DevExpress.DataAccess;
 namespace DevExpress.XtraReports.Design.ReportGallery {
-    interface IReportGalleryService {
-        void ChangeGallery(Action<Gallery> updateFunc);
-        void SetSelectedItem(string id);
-        void RenameGalleryItem(Action<Gallery> updateFunc);
-        IList<GalleryItem> GetGalleryItems();
-        GalleryItem GetSelectedItem();
-    }
     class GalleryCommandExecutor : CommandExecutorBase {
         const string fileFilter = "Report Gallery files (*.xml)|*.xml|All files (*.*)|*.*";
         public GalleryCommandExecutor(IDesignerHost host) : base(host) {

@@ -4,8 +4,9 @@ namespace DevExpress.XtraPrinting.Native
 {
     public static class UAlgoHelper
     {
-        /// <summary>Usage statistics of added controls; the stand-in collects none.</summary>
+        /// <summary>Usage statistics (added controls, smart-tag settings, gallery actions); the stand-in collects none.</summary>
         public static void SendAddControlData(object control, string source) { }
         public static void SendSetPropertyFromSmartTagData(object component, string propertyName) { }
+        public static void SendInteractionWithGalleryData(string action, string itemKind) { }
     }
 }

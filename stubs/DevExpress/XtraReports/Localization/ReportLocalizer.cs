@@ -88,6 +88,11 @@ namespace DevExpress.XtraReports.Localization
         UD_PropertyGridEmptyFavoritePropertiesText,
         UD_PropertyGridTooltipFavoriteProperties,
         UD_MenuItemBindingExpression,
+        ReportWizardCanNotLoadScheme,
+        ExtenderCaptionInfo,
+        RPConfirmUnsafeEntityAction,
+        MSG_VSR_Warning,
+        GalleryNewContainer,
     }
 
     public class ReportLocalizerBase

@@ -16,5 +16,9 @@ namespace DevExpress.XtraReports.ReportGallery
         public bool IsRootContainer => IsContainer && string.IsNullOrEmpty(SID);
         /// <summary>Whether the item is the folder the other one lies in.</summary>
         public bool IsParentOf(GalleryItem item) => item != null && item.SID == ID;
+        /// <summary>The data the item stores (a report item: its layout).</summary>
+        public byte[] Content { get; set; }
+        /// <summary>Whether the item is of one of the kinds.</summary>
+        public bool AnyKind(string[] kinds) => System.Array.IndexOf(kinds, ItemKind) >= 0;
     }
 }

@@ -2,6 +2,7 @@
 // 006/007 pieces only.
 // The gallery's item kinds and the folder kind each goes in, its saved tree state, reading a dragged item,
 // and the extension that keeps the gallery.
+using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraReports.ReportGallery;
@@ -11,14 +12,21 @@ namespace DevExpress.XtraReports.ReportGallery
     public static class ItemKind
     {
         /// <summary>The folder kinds: an item of kind K goes in a folder of kind K + "Container".</summary>
-        public static readonly string[] ContainerKinds = { "ReportContainer", "ControlContainer", "StyleContainer", "ComponentContainer" };
+        public static readonly string[] Containers = { "ReportContainer", "ControlContainer", "StyleContainer", "ComponentContainer" };
 
         public static bool TryGetContainerKind(string itemKind, out string containerKind)
         {
             containerKind = itemKind + "Container";
-            if (System.Array.IndexOf(ContainerKinds, containerKind) >= 0) return true;
+            if (System.Array.IndexOf(Containers, containerKind) >= 0) return true;
             containerKind = null;
             return false;
+        }
+
+        /// <summary>The ID of the top folder items of the kind go in (a top folder's ID is its kind), or null.</summary>
+        public static string GetContainerID(string itemKind)
+        {
+            string containerKind;
+            return TryGetContainerKind(itemKind, out containerKind) ? containerKind : null;
         }
     }
 
@@ -63,5 +71,9 @@ namespace DevExpress.XtraReports.Extensions
         public virtual void SaveGalleryState(GalleryState state) => this.state = state;
         /// <summary>The components stored in the item (none in the stand-in).</summary>
         public virtual object CreateComponent(GalleryItem item) => new object[0];
+        /// <summary>Whether the components can be stored as a gallery item (never in the stand-in).</summary>
+        public virtual bool CanCreateGalleryItem(IEnumerable components) => false;
+        /// <summary>The gallery item storing the components (none in the stand-in).</summary>
+        public virtual GalleryItem CreateGalleryItem(IEnumerable components) => null;
     }
 }
