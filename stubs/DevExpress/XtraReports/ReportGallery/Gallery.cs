@@ -15,7 +15,7 @@ namespace DevExpress.XtraReports.ReportGallery
         public static IEnumerable<GalleryItem> CreateRootItems()
         {
             foreach (string kind in ItemKind.Containers)
-                yield return new GalleryItem { ID = kind, DisplayName = kind, ItemKind = kind, IsContainer = true };
+                yield return new GalleryItem { ID = kind, DisplayName = kind, ItemKind = kind };
         }
 
         /// <summary>Replaces the gallery's items with the given ones.</summary>
