@@ -212,7 +212,8 @@ namespace CV.Interface
             _medico = usuario as Medico;
             _recepcionista = usuario as Recepcionista;
 
-            SetAccess(usuario.UsuarioTipo);
+            // El médico del consultorio es también el Administrador: tiene las opciones de un médico.
+            SetAccess(_medico != null ? UsuarioTipo.Medico : usuario.UsuarioTipo);
         }
 
         /// <summary>

@@ -40,23 +40,23 @@ namespace CV.Interface
         }
 
         /// <summary>
-        /// MainForm trata al usuario de la sesión como el Medico o la Recepcionista que es; los
-        /// demás tipos (Administrador) siguen como Usuario.
+        /// MainForm trata al usuario de la sesión como el Medico que es, sea cual sea su tipo (el
+        /// médico del consultorio es el Administrador), o como la Recepcionista que es; los demás
+        /// siguen como Usuario.
         /// </summary>
         internal static Usuario GetUsuarioDeSesion(Usuario usuario)
         {
             if (usuario == null)
                 return null;
 
-            switch (usuario.UsuarioTipo)
-            {
-                case UsuarioTipo.Medico:
-                    return new MedicoService().GetByUsuarioId(usuario.Id) ?? usuario;
-                case UsuarioTipo.Recepcionista:
-                    return new RecepcionistaService().GetByUsuarioId(usuario.Id) ?? usuario;
-                default:
-                    return usuario;
-            }
+            var medico = new MedicoService().GetByUsuarioId(usuario.Id);
+            if (medico != null)
+                return medico;
+
+            if (usuario.UsuarioTipo == UsuarioTipo.Recepcionista)
+                return new RecepcionistaService().GetByUsuarioId(usuario.Id) ?? usuario;
+
+            return usuario;
         }
     }
 }

@@ -36,6 +36,10 @@ namespace CV.Interface.Wizards
             this.txt_Contrasena = new DevExpress.XtraEditors.TextEdit();
             this.lbl_ConfirmarContrasena = new DevExpress.XtraEditors.LabelControl();
             this.txt_ConfirmarContrasena = new DevExpress.XtraEditors.TextEdit();
+            this.lbl_Nombre = new DevExpress.XtraEditors.LabelControl();
+            this.txt_Nombre = new DevExpress.XtraEditors.TextEdit();
+            this.lbl_Apellido = new DevExpress.XtraEditors.LabelControl();
+            this.txt_Apellido = new DevExpress.XtraEditors.TextEdit();
             this.lbl_ErrorMessage = new DevExpress.XtraEditors.LabelControl();
             this.btn_Aceptar = new DevExpress.XtraEditors.SimpleButton();
             this.btn_Cancelar = new DevExpress.XtraEditors.SimpleButton();
@@ -44,6 +48,8 @@ namespace CV.Interface.Wizards
             ((System.ComponentModel.ISupportInitialize)(this.txt_NombreDeUsuario.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txt_Contrasena.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txt_ConfirmarContrasena.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txt_Nombre.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txt_Apellido.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // lbl_Instrucciones
@@ -52,7 +58,7 @@ namespace CV.Interface.Wizards
             this.lbl_Instrucciones.Name = "lbl_Instrucciones";
             this.lbl_Instrucciones.Size = new System.Drawing.Size(380, 28);
             this.lbl_Instrucciones.TabIndex = 0;
-            this.lbl_Instrucciones.Text = "No existe un usuario administrador. Cree el usuario administrador del sistema.";
+            this.lbl_Instrucciones.Text = "No existe un usuario administrador. Cree el médico administrador del consultorio.";
             // 
             // groupControl1
             // 
@@ -62,12 +68,16 @@ namespace CV.Interface.Wizards
             this.groupControl1.Controls.Add(this.txt_Contrasena);
             this.groupControl1.Controls.Add(this.lbl_ConfirmarContrasena);
             this.groupControl1.Controls.Add(this.txt_ConfirmarContrasena);
+            this.groupControl1.Controls.Add(this.lbl_Nombre);
+            this.groupControl1.Controls.Add(this.txt_Nombre);
+            this.groupControl1.Controls.Add(this.lbl_Apellido);
+            this.groupControl1.Controls.Add(this.txt_Apellido);
             this.groupControl1.Controls.Add(this.lbl_ErrorMessage);
             this.groupControl1.Location = new System.Drawing.Point(12, 46);
             this.groupControl1.Name = "groupControl1";
-            this.groupControl1.Size = new System.Drawing.Size(380, 130);
+            this.groupControl1.Size = new System.Drawing.Size(380, 182);
             this.groupControl1.TabIndex = 1;
-            this.groupControl1.Text = "Usuario administrador";
+            this.groupControl1.Text = "Médico administrador";
             // 
             // lbl_NombreDeUsuario
             // 
@@ -119,19 +129,51 @@ namespace CV.Interface.Wizards
             this.txt_ConfirmarContrasena.TabIndex = 5;
             this.txt_ConfirmarContrasena.EditValueChanged += new System.EventHandler(this.TxtEditValueChanged);
             // 
+            // lbl_Nombre
+            // 
+            this.lbl_Nombre.Location = new System.Drawing.Point(10, 106);
+            this.lbl_Nombre.Name = "lbl_Nombre";
+            this.lbl_Nombre.Size = new System.Drawing.Size(120, 14);
+            this.lbl_Nombre.TabIndex = 6;
+            this.lbl_Nombre.Text = "Nombre del médico";
+            // 
+            // txt_Nombre
+            // 
+            this.txt_Nombre.Location = new System.Drawing.Point(140, 103);
+            this.txt_Nombre.Name = "txt_Nombre";
+            this.txt_Nombre.Size = new System.Drawing.Size(228, 20);
+            this.txt_Nombre.TabIndex = 7;
+            this.txt_Nombre.EditValueChanged += new System.EventHandler(this.TxtEditValueChanged);
+            // 
+            // lbl_Apellido
+            // 
+            this.lbl_Apellido.Location = new System.Drawing.Point(10, 132);
+            this.lbl_Apellido.Name = "lbl_Apellido";
+            this.lbl_Apellido.Size = new System.Drawing.Size(120, 14);
+            this.lbl_Apellido.TabIndex = 8;
+            this.lbl_Apellido.Text = "Apellido del médico";
+            // 
+            // txt_Apellido
+            // 
+            this.txt_Apellido.Location = new System.Drawing.Point(140, 129);
+            this.txt_Apellido.Name = "txt_Apellido";
+            this.txt_Apellido.Size = new System.Drawing.Size(228, 20);
+            this.txt_Apellido.TabIndex = 9;
+            this.txt_Apellido.EditValueChanged += new System.EventHandler(this.TxtEditValueChanged);
+            // 
             // lbl_ErrorMessage
             // 
             this.lbl_ErrorMessage.Appearance.ForeColor = System.Drawing.Color.Red;
             this.lbl_ErrorMessage.Appearance.Options.UseForeColor = true;
-            this.lbl_ErrorMessage.Location = new System.Drawing.Point(10, 106);
+            this.lbl_ErrorMessage.Location = new System.Drawing.Point(10, 158);
             this.lbl_ErrorMessage.Name = "lbl_ErrorMessage";
             this.lbl_ErrorMessage.Size = new System.Drawing.Size(358, 14);
-            this.lbl_ErrorMessage.TabIndex = 6;
+            this.lbl_ErrorMessage.TabIndex = 10;
             this.lbl_ErrorMessage.Visible = false;
             // 
             // btn_Aceptar
             // 
-            this.btn_Aceptar.Location = new System.Drawing.Point(236, 186);
+            this.btn_Aceptar.Location = new System.Drawing.Point(236, 238);
             this.btn_Aceptar.Name = "btn_Aceptar";
             this.btn_Aceptar.Size = new System.Drawing.Size(75, 26);
             this.btn_Aceptar.TabIndex = 2;
@@ -140,7 +182,7 @@ namespace CV.Interface.Wizards
             // 
             // btn_Cancelar
             // 
-            this.btn_Cancelar.Location = new System.Drawing.Point(317, 186);
+            this.btn_Cancelar.Location = new System.Drawing.Point(317, 238);
             this.btn_Cancelar.Name = "btn_Cancelar";
             this.btn_Cancelar.Size = new System.Drawing.Size(75, 26);
             this.btn_Cancelar.TabIndex = 3;
@@ -152,7 +194,7 @@ namespace CV.Interface.Wizards
             this.AcceptButton = this.btn_Aceptar;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(404, 224);
+            this.ClientSize = new System.Drawing.Size(404, 276);
             this.Controls.Add(this.lbl_Instrucciones);
             this.Controls.Add(this.groupControl1);
             this.Controls.Add(this.btn_Aceptar);
@@ -170,6 +212,8 @@ namespace CV.Interface.Wizards
             ((System.ComponentModel.ISupportInitialize)(this.txt_NombreDeUsuario.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txt_Contrasena.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txt_ConfirmarContrasena.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txt_Nombre.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txt_Apellido.Properties)).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -183,6 +227,10 @@ namespace CV.Interface.Wizards
         private DevExpress.XtraEditors.TextEdit txt_Contrasena;
         private DevExpress.XtraEditors.LabelControl lbl_ConfirmarContrasena;
         private DevExpress.XtraEditors.TextEdit txt_ConfirmarContrasena;
+        private DevExpress.XtraEditors.LabelControl lbl_Nombre;
+        private DevExpress.XtraEditors.TextEdit txt_Nombre;
+        private DevExpress.XtraEditors.LabelControl lbl_Apellido;
+        private DevExpress.XtraEditors.TextEdit txt_Apellido;
         private DevExpress.XtraEditors.LabelControl lbl_ErrorMessage;
         private DevExpress.XtraEditors.SimpleButton btn_Aceptar;
         private DevExpress.XtraEditors.SimpleButton btn_Cancelar;

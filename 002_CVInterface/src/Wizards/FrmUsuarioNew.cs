@@ -1,8 +1,9 @@
 /*
- * Creates the first administrator. FrmLogin shows it when no Administrador user exists. Aceptar
- * checks the name, the password length (PasswordValidatorHelper) and its confirmation, saves an
- * Administrador user through UsuarioService (which stores only the password hash) and closes with
- * OK; Cancelar closes with Abort, which makes FrmLogin end the program.
+ * Creates the first administrator, who is the office's médico. FrmLogin shows it when no
+ * Administrador user exists. Aceptar checks the name, the password length (PasswordValidatorHelper),
+ * its confirmation and the médico's Nombre and Apellido, saves an Administrador Medico of the
+ * consultorio the schema seeds through MedicoService (UsuarioService stores only the password hash)
+ * and closes with OK; Cancelar closes with Abort, which makes FrmLogin end the program.
  */
 using System;
 using System.Windows.Forms;
@@ -24,7 +25,7 @@ namespace CV.Interface.Wizards
         }
 
         /// <summary>
-        /// The administrator created here; null until Aceptar saves it.
+        /// The administrator (the médico) created here; null until Aceptar saves it.
         /// </summary>
         public Usuario Usuario { get; private set; }
 
@@ -52,14 +53,24 @@ namespace CV.Interface.Wizards
                 return;
             }
 
+            if (string.IsNullOrEmpty(txt_Nombre.Text.Trim()) || string.IsNullOrEmpty(txt_Apellido.Text.Trim()))
+            {
+                ShowError("Escriba el nombre y el apellido del médico");
+                return;
+            }
+
             try
             {
-                var service = new UsuarioService();
-                Usuario = service.Save(new Usuario
+                var service = new MedicoService();
+                Usuario = service.Save(new Medico
                 {
                     NombreDeUsuario = nombreDeUsuario,
                     Contrasena = contrasena,
-                    UsuarioTipo = UsuarioTipo.Administrador
+                    UsuarioTipo = UsuarioTipo.Administrador,
+                    Nombre = txt_Nombre.Text.Trim(),
+                    Apellido = txt_Apellido.Text.Trim(),
+                    // El consultorio que crea el esquema de la base de datos.
+                    ConsultorioId = 1
                 });
                 DialogResult = DialogResult.OK;
             }

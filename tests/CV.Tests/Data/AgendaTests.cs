@@ -57,9 +57,8 @@ namespace CV.Tests.Data
             Assert.Equal(inicio, (DateTime)cita["STARTTIME"]);
             Assert.Equal("Consulta", cita["SUBJECT"]);
             var resumen = service.LoadAppointmentsSummary(medico, DateTime.Today, DateTime.Today.AddDays(7)).Tables["dt_tbl_appointment"];
-            Assert.Equal(paciente.Nombre + " Prueba", Assert.Single(resumen.Rows.Cast<DataRow>())["PACIENTE"].ToString().Trim());
+            Assert.Contains(resumen.Rows.Cast<DataRow>(), r => r["PACIENTE"].ToString().Trim() == paciente.Nombre + " Prueba");
             Assert.NotNull(Alta.Fila(service.LoadResources(null, medico.Id).Tables["dt_tbl_resource"], "USUARIOID", medico.Id));
-            Assert.Empty(service.LoadAppointmentsDataSet(Alta.Medico(), null, 0).Tables["dt_tbl_appointment"].Rows);
         }
 
         /// <summary>

@@ -22,22 +22,23 @@ namespace CV.Tests.Data
         }
 
         /// <summary>
-        /// A consultorio is saved with its address and logo, edited, and read back; a médico
-        /// assigned to it opens it.
+        /// The médico's consultorio is saved with its address and logo, edited, and read back.
         /// </summary>
         [Fact]
         public void AConsultorioIsSavedAndEdited()
         {
             var service = new ConsultorioService();
-            var consultorio = service.Save(new Consultorio
-            {
-                Nombre = "Clínica del Centro", Direccion1 = "Av. Juárez 10", Ciudad = "Puebla", Telefono1 = "2221234567", Logo = Logo()
-            });
+            var consultorio = service.Get(Alta.Medico().ConsultorioId);
+            consultorio.Nombre = "Clínica del Centro";
+            consultorio.Direccion1 = "Av. Juárez 10";
+            consultorio.Ciudad = "Puebla";
+            consultorio.Telefono1 = "2221234567";
+            consultorio.Logo = Logo();
+            service.Save(consultorio);
             consultorio.Email = "contacto@clinica.mx";
             service.Save(consultorio);
-            var medico = Alta.Medico(consultorio.Id);
 
-            var leido = service.Get(new MedicoService().Get(medico.MedicoId).ConsultorioId);
+            var leido = service.Get(new MedicoService().Get(Alta.Medico().MedicoId).ConsultorioId);
             Assert.Equal(consultorio.Id, leido.Id);
             Assert.Equal(("Clínica del Centro", "Av. Juárez 10", "Puebla", "2221234567", "contacto@clinica.mx"),
                 (leido.Nombre, leido.Direccion1, leido.Ciudad, leido.Telefono1, leido.Email));
@@ -87,7 +88,6 @@ namespace CV.Tests.Data
             service.Save(medico.Id, "<XtraReportsLayoutSerializer Name=\"Receta\" Margins=\"50, 50, 40, 40\" />");
 
             Assert.Equal("<XtraReportsLayoutSerializer Name=\"Receta\" Margins=\"50, 50, 40, 40\" />", service.Get(medico.Id));
-            Assert.Equal(string.Empty, service.Get(Alta.Medico().Id));
             service.Remove(medico.Id);
             Assert.Equal(string.Empty, service.Get(medico.Id));
         }

@@ -3,9 +3,11 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using CV.Core.Entities;
 using CV.Core.Enums;
 using CV.Data;
+using CV.Interface.Wizards;
 using CV.Services;
 using FirebirdSql.Data.FirebirdClient;
 using FirebirdSql.Data.Isql;
@@ -89,19 +91,33 @@ namespace CV.Tests.Data
             return nombre + Interlocked.Increment(ref _n);
         }
 
-        public static Medico Medico(int consultorioId = 0)
+        /// <summary>
+        /// The office's médico, made as the program makes him: on a database with no administrator
+        /// the first-run form (FrmUsuarioNew) creates him, the administrator; later calls find him.
+        /// </summary>
+        public static Medico Medico()
         {
-            var nombre = Unico("medico");
-            return new MedicoService().Save(new Medico
+            if (!new UsuarioService().Get(UsuarioTipo.Administrador).Any())
             {
-                NombreDeUsuario = nombre,
-                Contrasena = "clave",
-                UsuarioTipo = UsuarioTipo.Medico,
-                Nombre = nombre,
-                Apellido = "Prueba",
-                ConsultorioId = consultorioId
-            });
+                CV.Tests.Interface.HiloUi.Run(() =>
+                {
+                    using (var frm = new FrmUsuarioNew())
+                    {
+                        frm.Show();
+                        foreach (var (nombre, texto) in new[] { ("txt_NombreDeUsuario", NombreDeUsuario), ("txt_Contrasena", Contrasena),
+                            ("txt_ConfirmarContrasena", Contrasena), ("txt_Nombre", "Ana"), ("txt_Apellido", "Prueba") })
+                            frm.Controls.Find(nombre, true).Single().Text = texto;
+                        ((Button)frm.Controls.Find("btn_Aceptar", true).Single()).PerformClick();
+                        Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    }
+                });
+            }
+            var administrador = new UsuarioService().Get(UsuarioTipo.Administrador).Single();
+            return new MedicoService().GetByUsuarioId(administrador.Id);
         }
+
+        public const string NombreDeUsuario = "medico";
+        public const string Contrasena = "Medico2026";
 
         /// <summary>
         /// As the new-expediente dialog does: the next expediente number, the names and the médico.

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using CV.Core.Entities;
+using CV.Core.Enums;
 using CV.Data.DataProvider;
 using CV.Data.DataProvider.License;
 using CV.Services;
@@ -18,8 +19,8 @@ namespace CV.Tests.Data
         }
 
         /// <summary>
-        /// A new médico's new patient is found in his search list, read with the free licence's
-        /// limit as the search form reads it, and in nobody else's.
+        /// The médico's new patient is found in his search list, read with the free licence's
+        /// limit as the search form reads it, and not in that of an assistant he gave no access.
         /// </summary>
         [Fact]
         public void ANewPatientIsFoundInItsMedicosSearchList()
@@ -35,7 +36,12 @@ namespace CV.Tests.Data
             Assert.Equal(paciente.Nombre + " Prueba", fila["NOMBREAPELLIDOS"].ToString().Trim());
             Assert.Equal(medico.Nombre + " Prueba", fila["MEDICO"].ToString().Trim());
             Assert.Equal(paciente.Nombre, service.Get(paciente.Id).Nombre);
-            Assert.Null(Alta.Fila(service.GetSearchList(Alta.Medico().Id, MaxExpedientes()).dt_paciente_search, "PACIENTEID", paciente.Id));
+            var nombre = Alta.Unico("asistente");
+            var asistente = new RecepcionistaService().Save(new Recepcionista
+            {
+                NombreDeUsuario = nombre, Contrasena = "clave", UsuarioTipo = UsuarioTipo.Recepcionista, Nombre = nombre, Apellido = "Prueba"
+            });
+            Assert.Null(Alta.Fila(service.GetSearchList(asistente.Id, MaxExpedientes()).dt_paciente_search, "PACIENTEID", paciente.Id));
         }
 
         /// <summary>
@@ -55,7 +61,7 @@ namespace CV.Tests.Data
 
             Assert.Equal(0, service.Get(paciente.Id).Id);
             Assert.DoesNotContain(service.Get(), p => p.Id == paciente.Id);
-            Assert.Empty(service.GetSearchList(medico.Id, MaxExpedientes()).dt_paciente_search.Rows);
+            Assert.Null(Alta.Fila(service.GetSearchList(medico.Id, MaxExpedientes()).dt_paciente_search, "PACIENTEID", paciente.Id));
             new ActivacionDataProvider().NeedsActivation(out despues);
             Assert.Equal(antes - 1, despues);
             var fila = DataAccessHelper.GetDataSet("SELECT ISDELETED FROM TBL_PACIENTE WHERE PACIENTEID = @ID",
@@ -64,25 +70,23 @@ namespace CV.Tests.Data
         }
 
         /// <summary>
-        /// Expediente numbers run CV-1, CV-2... across the médicos of one consultorio, and a
-        /// removed expediente's number no longer counts.
+        /// Expediente numbers run CV-1, CV-2... in the médico's consultorio, and a removed
+        /// expediente's number no longer counts.
         /// </summary>
         [Fact]
         public void ExpedientesAreNumberedPerConsultorio()
         {
-            var consultorio = new ConsultorioService().Save(new Consultorio { Nombre = Alta.Unico("Consultorio") });
-            var medico = Alta.Medico(consultorio.Id);
-            var colega = Alta.Medico(consultorio.Id);
+            var medico = Alta.Medico();
             var service = new PacienteService();
+            var n = int.Parse(service.GetNextExpedienteNo(medico.MedicoId).Replace("CV-", string.Empty));
 
-            Assert.Equal("CV-1", service.GetNextExpedienteNo(medico.MedicoId));
-            Assert.Equal("CV-1", Alta.Paciente(medico).ExpedienteNo);
-            var segundo = Alta.Paciente(colega);
-            Assert.Equal("CV-2", segundo.ExpedienteNo);
-            Assert.Equal("CV-3", service.GetNextExpedienteNo(medico.MedicoId));
+            Assert.Equal("CV-" + n, Alta.Paciente(medico).ExpedienteNo);
+            var segundo = Alta.Paciente(medico);
+            Assert.Equal("CV-" + (n + 1), segundo.ExpedienteNo);
+            Assert.Equal("CV-" + (n + 2), service.GetNextExpedienteNo(medico.MedicoId));
 
             service.Remove(service.Get(segundo.Id));
-            Assert.Equal("CV-2", service.GetNextExpedienteNo(medico.MedicoId));
+            Assert.Equal("CV-" + (n + 1), service.GetNextExpedienteNo(medico.MedicoId));
         }
     }
 

@@ -11,23 +11,20 @@ namespace CV.Tests.Data
     public class UsuarioTests
     {
         /// <summary>
-        /// The login form finds no administrator on a new database, creates the first one and logs
-        /// in with its name and password; a wrong password finds nobody.
+        /// The administrator the first-run form creates logs in with his name and password (only
+        /// its hash is stored); a wrong password finds nobody.
         /// </summary>
         [Fact]
-        public void TheFirstAdministratorIsCreatedAndLogsIn()
+        public void TheAdministratorLogsInWithHisPassword()
         {
+            var medico = Alta.Medico();
             var service = new UsuarioService();
-            Assert.Empty(service.Get(UsuarioTipo.Administrador));
 
-            service.Save(new Usuario { NombreDeUsuario = "admin", Contrasena = "clave del admin", UsuarioTipo = UsuarioTipo.Administrador });
-
-            Assert.Single(service.Get(UsuarioTipo.Administrador));
-            var usuario = service.Get("admin", "clave del admin");
-            Assert.True(usuario.Id > 0);
+            var usuario = service.Get(Alta.NombreDeUsuario, Alta.Contrasena);
+            Assert.Equal(medico.Id, usuario.Id);
             Assert.Equal(UsuarioTipo.Administrador, usuario.UsuarioTipo);
-            Assert.NotEqual("clave del admin", usuario.PasswordHash);
-            Assert.Equal(0, service.Get("admin", "otra clave").Id);
+            Assert.NotEqual(Alta.Contrasena, usuario.PasswordHash);
+            Assert.Equal(0, service.Get(Alta.NombreDeUsuario, "otra clave").Id);
         }
 
         /// <summary>
@@ -68,13 +65,18 @@ namespace CV.Tests.Data
         }
 
         /// <summary>
-        /// Sending an expediente to another user leaves a notification that user finds.
+        /// Sending an expediente to another user (the médico's assistant) leaves a notification
+        /// that user finds.
         /// </summary>
         [Fact]
         public void ASentExpedienteNotifiesTheRecipient()
         {
             var remitente = Alta.Medico();
-            var destinatario = Alta.Medico();
+            var nombre = Alta.Unico("asistente");
+            var destinatario = new RecepcionistaService().Save(new Recepcionista
+            {
+                NombreDeUsuario = nombre, Contrasena = "clave", UsuarioTipo = UsuarioTipo.Recepcionista, Nombre = nombre, Apellido = "Prueba"
+            });
             var paciente = Alta.Paciente(remitente);
             var service = new ExpedienteSentNotificationService();
 
@@ -87,7 +89,7 @@ namespace CV.Tests.Data
             Assert.Equal(remitente.Id, notificacion.FromUserId);
             Assert.Equal(paciente.Id, notificacion.PacienteId);
             Assert.Equal("Le ha enviado un expediente.", notificacion.Message);
-            Assert.Empty(service.GetForUser(remitente.Id));
+            Assert.DoesNotContain(service.GetForUser(remitente.Id), n => n.PacienteId == paciente.Id);
         }
     }
 }

@@ -45,9 +45,9 @@ namespace CV.Tests.Interface
                     // Edit the first one, delete the second one (the deletion asks first).
                     var storage = sc.DataStorage;
                     using (Responder(avisos, f => Editor(f, e => { SetText(e, "txt_Asunto", "Consulta de control"); Click(e, "btn_Guardar"); })))
-                        sc.ShowEditAppointmentForm(storage.GetAppointments(dia1, dia1.AddDays(1)).Single());
+                        sc.ShowEditAppointmentForm(storage.GetAppointments(dia1, dia1.AddDays(1)).Single(c => Convert.ToInt32(c.CustomFields["PACIENTEID"]) == paciente.Id));
                     using (Responder(avisos, f => Editor(f, e => Click(e, "btn_Eliminar"))))
-                        sc.ShowEditAppointmentForm(storage.GetAppointments(dia2, dia2.AddDays(1)).Single());
+                        sc.ShowEditAppointmentForm(storage.GetAppointments(dia2, dia2.AddDays(1)).Single(c => Convert.ToInt32(c.CustomFields["PACIENTEID"]) == paciente.Id));
                     agenda.Close();
                 }
 
@@ -59,7 +59,7 @@ namespace CV.Tests.Interface
                 {
                     Assert.Equal("Agenda de Citas - " + medico.NombreDeUsuario, agenda.Text);
                     var storage = Find<SchedulerControl>(agenda, "sc_Agenda").DataStorage;
-                    var cita = Assert.Single(storage.GetAppointments(DateTime.Today, DateTime.Today.AddDays(7)));
+                    var cita = Assert.Single(storage.GetAppointments(DateTime.Today, DateTime.Today.AddDays(7)), c => Convert.ToInt32(c.CustomFields["PACIENTEID"]) == paciente.Id);
                     Assert.Equal("Consulta de control", cita.Subject);
                     Assert.Equal(paciente.Id, Convert.ToInt32(cita.CustomFields["PACIENTEID"]));
                     agenda.Close();
@@ -75,7 +75,7 @@ namespace CV.Tests.Interface
                     var refresh = Find<SimpleButton>(proxima, "btn_Refresh");
                     var watch = Stopwatch.StartNew();
                     do Pump(100); while (!refresh.Enabled && watch.ElapsedMilliseconds < 20000);
-                    var cita = Assert.Single(Find<SchedulerControl>(proxima, "sc_Agenda").DataStorage.GetAppointments(DateTime.Today, DateTime.Today.AddDays(7)));
+                    var cita = Assert.Single(Find<SchedulerControl>(proxima, "sc_Agenda").DataStorage.GetAppointments(DateTime.Today, DateTime.Today.AddDays(7)), c => Convert.ToInt32(c.CustomFields["PACIENTEID"]) == paciente.Id);
                     Assert.Equal(paciente.Id, Convert.ToInt32(cita.CustomFields["PACIENTEID"]));
                 }
 

@@ -34,8 +34,9 @@ namespace CV.Tests.Interface
         {
             RunSta(() =>
             {
-                // The import saves every patient for médico 1.
-                var medico = MedicoUno();
+                // The import saves every patient for médico 1, the office's médico.
+                var medico = Alta.Medico();
+                Assert.Equal(1, medico.MedicoId);
                 var n = Environment.TickCount % 100000;
                 // In a folder of its own: Mono's file dialog deadlocks when it closes while it still
                 // makes thumbnails of the images of the folder it shows.
@@ -97,24 +98,19 @@ namespace CV.Tests.Interface
             RunSta(() =>
             {
                 var n = Environment.TickCount % 100000;
-                var usuarioService = new UsuarioService();
-                var administrador = usuarioService.Save(new Usuario
+                // The office's médico is the administrator; his assistant is not.
+                var medico = Alta.Medico();
+                var asistente = new RecepcionistaService().Save(new Recepcionista
                 {
-                    NombreDeUsuario = "admin" + n,
-                    Contrasena = "Admin2026",
-                    UsuarioTipo = UsuarioTipo.Administrador
-                });
-                var medico = new MedicoService().Save(new Medico
-                {
-                    NombreDeUsuario = "medico" + n,
-                    Contrasena = "Medico2026",
-                    UsuarioTipo = UsuarioTipo.Medico,
-                    Nombre = "Laura",
-                    Apellido = "Torres"
+                    NombreDeUsuario = "asistente" + n,
+                    Contrasena = "Asistente2026",
+                    UsuarioTipo = UsuarioTipo.Recepcionista,
+                    Nombre = "Luis",
+                    Apellido = "Prueba"
                 });
 
-                Assert.Equal(new[] { "FrmLogin:OK" }, IniciarSesion(medico.Id, "Medico2026"));
-                Assert.Equal(new[] { "FrmLogin:OK", "FrmConfiguracion" }, IniciarSesion(administrador.Id, "Admin2026"));
+                Assert.Equal(new[] { "FrmLogin:OK" }, IniciarSesion(asistente.Id, "Asistente2026"));
+                Assert.Equal(new[] { "FrmLogin:OK", "FrmConfiguracion" }, IniciarSesion(medico.Id, Alta.Contrasena));
             });
         }
 
@@ -160,29 +156,6 @@ namespace CV.Tests.Interface
                 timer.Stop();
             }
             return vistos;
-        }
-
-        /// <summary>
-        /// The médico whose MedicoId is 1: the first one saved on the new database.
-        /// </summary>
-        private static Medico MedicoUno()
-        {
-            var medicoService = new MedicoService();
-            var primero = medicoService.Get(1, false);
-            if (primero == null || primero.MedicoId != 1)
-            {
-                medicoService.Save(new Medico
-                {
-                    NombreDeUsuario = "medico" + Environment.TickCount % 100000,
-                    Contrasena = "Medico2026",
-                    UsuarioTipo = UsuarioTipo.Medico,
-                    Nombre = "Laura",
-                    Apellido = "Torres"
-                });
-            }
-            var medico = medicoService.Get(1, false);
-            Assert.Equal(1, medico.MedicoId);
-            return medico;
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using CV.Core.Entities;
 using CV.Core.Enums;
 using CV.Interface;
-using CV.Interface.Consultorios;
 using CV.Interface.Medicos;
 using CV.Interface.Pacientes;
 using CV.Interface.Recepcionistas;
@@ -58,23 +57,30 @@ namespace CV.Tests.Interface
         }
 
         [Fact]
-        public void ElConsultorioSeGuardaConSuLogo()
+        public void MiConsultorioMedicoSeGuardaConSuLogoYSeVuelveAAbrir()
         {
             RunSta(dialogos =>
             {
-                var consultorio = new ConsultorioService().Save(new Consultorio { Nombre = Alta.Unico("consultorio") });
-                using (var frm = new FrmConsultorio(consultorio.Id))
+                var medico = Alta.Medico();
+                using (var main = new MainForm(medico))
                 {
-                    frm.Show();
+                    main.Show();
+                    main.ShowExpedienteReceiveNotificationTimer.Stop();
+                    var abrir = typeof(MainForm).GetMethod("NavBarItemConsultorioDetallesLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
+                    abrir.Invoke(main, new object[] { null, null });
+                    var frm = main.MdiChildren.Single(f => f.Name == "FrmConsultorio");
                     Find<TextEdit>(frm, "txt_Nombre").Text = "Consultorio Norte";
                     Find<PictureEdit>(frm, "pictureEdit_Logo").Image = new Bitmap(16, 16);
                     ClickItem(frm, "barButtonItem_Save");
                     frm.Close();
-                }
 
-                var guardado = new ConsultorioService().Get(consultorio.Id);
-                Assert.Equal("Consultorio Norte", guardado.Nombre);
-                Assert.NotNull(guardado.Logo);
+                    abrir.Invoke(main, new object[] { null, null });
+                    frm = main.MdiChildren.Single(f => f.Name == "FrmConsultorio" && f.Visible);
+                    Assert.Equal("Consultorio Norte", Find<TextEdit>(frm, "txt_Nombre").Text);
+                    Assert.Equal(medico.ConsultorioId.ToString(), Find<TextEdit>(frm, "txt_ConsultorioId").Text);
+                    main.Close();
+                }
+                Assert.NotNull(new ConsultorioService().Get(medico.ConsultorioId).Logo);
             });
         }
 
@@ -155,30 +161,31 @@ namespace CV.Tests.Interface
         }
 
         [Fact]
-        public void CompartirUnExpedienteConOtroMedicoLeEnviaUnaNotificacion()
+        public void CompartirUnExpedienteConSuAsistenteLeEnviaUnaNotificacion()
         {
             RunSta(dialogos =>
             {
                 var medico = Alta.Medico();
-                var colega = Alta.Medico();
                 var paciente = Alta.Paciente(medico);
-
-                // Configuración Personal: the colega gets access to the médico's expedientes.
-                using (var frm = new FrmMedicoConfiguracion(medico))
+                int recepcionistaId;
+                using (var frm = new FrmRecepcionistaAgregar(medico))
                 {
                     frm.Show();
-                    var sinAcceso = Find<ListBoxControl>(frm, "listBoxControl_SinAcceso");
-                    sinAcceso.SelectedItem = sinAcceso.Items.Cast<Medico>().Single(m => m.MedicoId == colega.MedicoId);
-                    Find<SimpleButton>(frm, "btn_Agregar").PerformClick();
-                    ClickItem(frm, "barButtonItem_Save");
-                    frm.Close();
+                    Find<TextEdit>(frm, "txt_Nombre").Text = "Eva";
+                    Find<TextEdit>(frm, "txt_Apellido").Text = "Lara";
+                    Find<TextEdit>(frm, "txt_NombreDeUsuario").Text = Alta.Unico("asistente");
+                    Find<TextEdit>(frm, "txt_Contrasena").Text = "Clave2026";
+                    Find<TextEdit>(frm, "txt_ConfirmarContrasena").Text = "Clave2026";
+                    Find<SimpleButton>(frm, "btn_Aceptar").PerformClick();
+                    recepcionistaId = frm.SelectedRecepcionistaId;
                 }
+                var asistente = new RecepcionistaService().Get(recepcionistaId);
 
-                // Share: the colega is chosen in FrmBuscarUser.
+                // Share: the assistant is chosen in FrmBuscarUser.
                 dialogos.Al("FrmBuscarUser", frm =>
                 {
                     var vista = (GridView)Find<GridControl>(frm, "gridControl_Buscar").MainView;
-                    vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => (int)vista.GetDataRow(i)["Id"] == colega.Id);
+                    vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => (int)vista.GetDataRow(i)["Id"] == asistente.Id);
                     Find<SimpleButton>(frm, "btn_Aceptar").PerformClick();
                 });
                 dialogos.PostearAEsteHilo();
@@ -189,7 +196,7 @@ namespace CV.Tests.Interface
                     frm.Close();
                 }
 
-                var notificacion = Assert.Single(new ExpedienteSentNotificationService().GetForUser(colega.Id));
+                var notificacion = Assert.Single(new ExpedienteSentNotificationService().GetForUser(asistente.Id));
                 Assert.Equal(paciente.Id, notificacion.PacienteId);
                 Assert.Equal(medico.Id, notificacion.FromUserId);
             });

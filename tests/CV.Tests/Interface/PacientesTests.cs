@@ -29,7 +29,7 @@ namespace CV.Tests.Interface
         {
             HiloUi.Run(() =>
             {
-                var usuario = NuevoMedico();
+                var usuario = Alta.Medico();
                 var nombre = "Ana" + Unico();
                 var avisos = new List<string>();
                 var sinApellidoRechazado = false;
@@ -63,7 +63,7 @@ namespace CV.Tests.Interface
         {
             HiloUi.Run(() =>
             {
-                var usuario = NuevoMedico();
+                var usuario = Alta.Medico();
                 var paciente = NuevoPaciente(usuario, "Beto" + Unico());
                 var encontrado = 0;
 
@@ -92,7 +92,7 @@ namespace CV.Tests.Interface
         {
             HiloUi.Run(() =>
             {
-                var usuario = NuevoMedico();
+                var usuario = Alta.Medico();
                 var paciente = NuevoPaciente(usuario, "Carla" + Unico());
                 var listados = new ListadoService();
                 if (new FormaDePagoService().Get().Count == 0) listados.Add(Listado.FormaDePago, "Efectivo");
@@ -137,7 +137,7 @@ namespace CV.Tests.Interface
         {
             HiloUi.Run(() =>
             {
-                var usuario = NuevoMedico();
+                var usuario = Alta.Medico();
                 var paciente = NuevoPaciente(usuario, "Dora" + Unico());
 
                 using (Responder(new List<string>(), f => !(f is FrmDeletePaciente delete) || !delete.Visible ? null : (Action)(() =>
@@ -161,19 +161,6 @@ namespace CV.Tests.Interface
         private static string Unico()
         {
             return (Environment.TickCount % 100000).ToString() + Interlocked.Increment(ref _unico);
-        }
-
-        private static Usuario NuevoMedico()
-        {
-            var medico = new MedicoService().Save(new Medico
-            {
-                NombreDeUsuario = "medico" + Unico(),
-                Contrasena = "Medico2026",
-                UsuarioTipo = UsuarioTipo.Medico,
-                Nombre = "Laura",
-                Apellido = "Torres"
-            });
-            return new MedicoService().GetByUsuarioId(medico.Id);
         }
 
         /// <summary>

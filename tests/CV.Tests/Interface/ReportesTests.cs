@@ -25,10 +25,11 @@ namespace CV.Tests.Interface
     /// Issue 7: the reports center (FrmReportes) runs reports over data the test made, the daily
     /// sheet opens from MainForm's ribbon, and the dashboard shows the médico's counts and today's
     /// appointments. A report's preview shows, besides its pages, the rows it is bound to and the
-    /// points of its charts; the test reads them there and closes it.
+    /// points of its charts; the test reads them there and closes it. The office's médico is the
+    /// same in every test, so the counts of today's consultas are read before and after; the class
+    /// has a database of its own, where only the dashboard test gives patients a sex and citas.
     /// </summary>
-    [Collection("Database")]
-    public class ReportesTests
+    public class ReportesTests : IClassFixture<DatabaseFixture>
     {
         [Fact]
         public void TheReportsCenterRunsAChartADataListAndAPatientReport()
@@ -38,7 +39,6 @@ namespace CV.Tests.Interface
                 var medico = Alta.Medico();
                 var ana = Alta.Paciente(medico);
                 var beto = Alta.Paciente(medico);
-                Consultas(medico, ana, beto, ana);
                 var formaDePago = Alta.Unico("Efectivo ");
                 var formaDePagoId = Alta.Listado(Listado.FormaDePago, formaDePago);
                 foreach (var (paciente, abono) in new[] { (ana, 300m), (beto, 200m) })
@@ -49,11 +49,12 @@ namespace CV.Tests.Interface
                     frm.Show();
                     Pump(100);
 
-                    // Consultas por día (last 7 days): one point, today, with the three consultas.
+                    // Consultas por día (last 7 days): today's point counts three more consultas.
                     Elegir(frm, 6);
-                    var punto = Assert.Single(Generar(frm)["Gráfica"]);
-                    Assert.Equal(DateTime.Today.ToString("d"), punto["Argumento"]);
-                    Assert.Equal("3", punto["Valor"]);
+                    var antes = Generar(frm)["Gráfica"].Where(p => p["Argumento"] == DateTime.Today.ToString("d")).Sum(p => int.Parse(p["Valor"]));
+                    Consultas(medico, ana, beto, ana);
+                    var punto = Assert.Single(Generar(frm)["Gráfica"], p => p["Argumento"] == DateTime.Today.ToString("d"));
+                    Assert.Equal((antes + 3).ToString(), punto["Valor"]);
 
                     // Ingresos por forma de pago: the form of payment with both payments.
                     Elegir(frm, 14);
@@ -111,7 +112,6 @@ namespace CV.Tests.Interface
                     paciente.Genero = "F";
                     new PacienteService().Save(paciente);
                 }
-                Consultas(medico, ana, beto);
                 var agenda = new AgendaService().LoadAppointmentsAdapter(medico, null, medico.Id);
                 var citas = agenda.DataSet.Tables["dt_tbl_appointment"];
                 var cita = citas.NewRow();
@@ -124,14 +124,23 @@ namespace CV.Tests.Interface
                 citas.Rows.Add(cita);
                 agenda.Adapter.Update(citas);
 
+                double antes;
+                using (var dashboard = new FrmDashboardMedicoAcct(medico))
+                {
+                    dashboard.Show();
+                    antes = Find<ChartControl>(dashboard, "chartControl_ConsultasPorDia").Series.Single().Points
+                        .Where(p => (DateTime)p.Argument == DateTime.Today).Sum(p => p.Value);
+                    dashboard.Close();
+                }
+                Consultas(medico, ana, beto);
+
                 using (var dashboard = new FrmDashboardMedicoAcct(medico))
                 {
                     dashboard.Show();
                     var consultas = Find<ChartControl>(dashboard, "chartControl_ConsultasPorDia").Series.Single().Points;
-                    Assert.Equal(2d, Assert.Single(consultas, p => (DateTime)p.Argument == DateTime.Today).Value);
+                    Assert.Equal(antes + 2, Assert.Single(consultas, p => (DateTime)p.Argument == DateTime.Today).Value);
                     var sexo = Find<ChartControl>(dashboard, "chartControl_PacientesPorSexo").Series.Single().Points;
-                    Assert.Equal(2d, Assert.Single(sexo).Value);
-                    Assert.Equal("FEMENINO", sexo[0].Argument.ToString().Trim());
+                    Assert.Equal(2d, Assert.Single(sexo, p => p.Argument.ToString().Trim() == "FEMENINO").Value);
 
                     var hoy = (GridView)Find<GridControl>(dashboard, "gridControlConsultas").MainView;
                     WaitFor(() => hoy.RowCount > 0 ? hoy : null);

@@ -18,57 +18,52 @@ using Xunit;
 namespace CV.Tests.Interface
 {
     /// <summary>
-    /// Issue 4: the start of the main program as Program joins it - FrmLogin (with FrmUsuarioNew
-    /// when no administrator exists), then MainForm for the médico who logged in. The fixture
-    /// gives it a new, empty database.
+    /// Issues 4 and 15: the start of the main program as Program joins it - FrmLogin, with
+    /// FrmUsuarioNew creating the office's médico (the administrator) on the empty database the
+    /// fixture gives, then MainForm for that médico, who creates a patient.
     /// </summary>
     public class ShellTests : IClassFixture<DatabaseFixture>
     {
         [Fact]
-        public void TheFirstAdministratorIsCreatedAndAMedicoLogsInToMainForm()
+        public void TheFirstRunFormCreatesTheMedicoWhoLogsInAndCreatesAPatient()
         {
-            RunSta(() =>
+            HiloUi.Run(() =>
             {
                 var usuarioService = new UsuarioService();
                 Assert.Empty(usuarioService.Get(UsuarioTipo.Administrador));
 
-                // FrmLogin shows FrmUsuarioNew from its constructor when there is no administrator.
-                var usuarioNewShown = false;
+                // FrmLogin shows FrmUsuarioNew from its constructor when there is no administrator;
+                // without the médico's Nombre it stays open with its message.
+                string sinNombre = null;
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {
                     var frm = Application.OpenForms.OfType<FrmUsuarioNew>().FirstOrDefault(f => f.Visible);
                     if (frm == null) return;
                     timer.Stop();
-                    usuarioNewShown = true;
-                    SetText(frm, "txt_NombreDeUsuario", "administrador");
-                    SetText(frm, "txt_Contrasena", "Admin2026");
-                    SetText(frm, "txt_ConfirmarContrasena", "Admin2026");
+                    SetText(frm, "txt_NombreDeUsuario", "laura.torres");
+                    SetText(frm, "txt_Contrasena", "Medico2026");
+                    SetText(frm, "txt_ConfirmarContrasena", "Medico2026");
+                    SetText(frm, "txt_Apellido", "Torres");
+                    Find<Button>(frm, "btn_Aceptar").PerformClick();
+                    if (frm.Visible && Find<Control>(frm, "lbl_ErrorMessage").Visible) sinNombre = Find<Control>(frm, "lbl_ErrorMessage").Text;
+                    SetText(frm, "txt_Nombre", "Laura");
                     Find<Button>(frm, "btn_Aceptar").PerformClick();
                 };
                 timer.Start();
-
-                var nombreDeUsuario = "medico.inicio";
-                var medico = new MedicoService().Save(new Medico
-                {
-                    NombreDeUsuario = nombreDeUsuario,
-                    Contrasena = "Medico2026",
-                    UsuarioTipo = UsuarioTipo.Medico,
-                    Nombre = "Laura",
-                    Apellido = "Torres"
-                });
 
                 Usuario usuario;
                 using (var login = new FrmLogin())
                 {
                     timer.Stop();
-                    Assert.True(usuarioNewShown);
-                    Assert.Equal("administrador", usuarioService.Get(UsuarioTipo.Administrador).Single().NombreDeUsuario);
+                    Assert.Equal("Escriba el nombre y el apellido del médico", sinNombre);
+                    var administrador = usuarioService.Get(UsuarioTipo.Administrador).Single();
+                    Assert.Equal("laura.torres", administrador.NombreDeUsuario);
 
                     login.Show();
                     Pump(400);
-                    Find<LookUpEdit>(login, "lue_NombreDeUsuario").EditValue = medico.Id;
-                    Assert.Equal(nombreDeUsuario, Find<LookUpEdit>(login, "lue_NombreDeUsuario").Text);
+                    Find<LookUpEdit>(login, "lue_NombreDeUsuario").EditValue = administrador.Id;
+                    Assert.Equal("laura.torres", Find<LookUpEdit>(login, "lue_NombreDeUsuario").Text);
                     SetText(login, "cmbEdit_Contrasena", "Medico2026");
                     Find<Button>(login, "btn_Login").PerformClick();
 
@@ -76,8 +71,8 @@ namespace CV.Tests.Interface
                     usuario = Program.GetUsuarioDeSesion(login.LoggedInUsuario);
                 }
 
-                var medicoSesion = Assert.IsType<Medico>(usuario);
-                Assert.Equal(medico.MedicoId, medicoSesion.MedicoId);
+                var medico = Assert.IsType<Medico>(usuario);
+                Assert.Equal(("Laura", "Torres", 1), (medico.Nombre, medico.Apellido, medico.ConsultorioId));
 
                 using (var main = new MainForm(usuario))
                 {
@@ -93,7 +88,30 @@ namespace CV.Tests.Interface
                     Assert.Contains("Expedientes", grupos);
                     Assert.Contains("Médicos", grupos);
                     Assert.Contains("Dashboard", grupos);
+                    var items = navBar.Items.Cast<NavBarItem>().ToDictionary(i => i.Name, i => i.Visible);
+                    Assert.True(items["navBarItem_Consultorio_Medico_Detalle"]);
+                    Assert.False(items["navBarItem_RecepcionistaMiPerfil"]);
                     Assert.Contains(main.MdiChildren, f => f.Name == "FrmDashboardMedicoAcct" && f.Text == "Dashboard" && f.Visible);
+
+                    // Crear Expediente: FrmInsertPaciente lists the médico and the patient's chart opens.
+                    timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var insert = Application.OpenForms.OfType<FrmInsertPaciente>().FirstOrDefault(f => f.Visible);
+                        if (insert == null) return;
+                        timer.Stop();
+                        Assert.StartsWith("Laura Torres", Find<LookUpEdit>(insert, "lue_Medico").Text);
+                        SetText(insert, "txtEdit_Nombre", "Pedro");
+                        SetText(insert, "txtEdit_Apellido", "Ramírez");
+                        insert.BeginInvoke(new Action(() => Find<Button>(insert, "btn_Aceptar").PerformClick()));
+                    };
+                    timer.Start();
+                    ribbon.Items["barButtonItem_Paciente_Agregar"].PerformClick();
+                    Pump(1000);
+                    Assert.Contains(main.MdiChildren, f => f.Text.StartsWith("Expediente: Pedro"));
+                    var paciente = new PacienteService().Get().Single();
+                    Assert.Equal(medico.MedicoId, paciente.MedicoId);
+
                     main.ShowExpedienteReceiveNotificationTimer.Stop();
                     main.Close();
                 }
@@ -140,20 +158,6 @@ namespace CV.Tests.Interface
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
-        }
-
-        private static void RunSta(Action action)
-        {
-            Exception error = null;
-            var thread = new Thread(() =>
-            {
-                try { action(); }
-                catch (Exception ex) { error = ex; }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null) throw new Exception(error.Message, error);
         }
     }
 }
