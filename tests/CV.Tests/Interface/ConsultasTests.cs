@@ -26,6 +26,8 @@ namespace CV.Tests.Interface
     /// Issue 5, consultas half: a new consulta is filled in FrmConsultaBasica (opened from the
     /// patient's chart inside MainForm), saved and read back; its summary and receta previews show
     /// its data; a receta layout saved from the receta designer is the one the receta then uses.
+    /// Issue 16: the consulta's enfermedades, medicamentos, estudios and vacunas come from the
+    /// catalogues the database ships with.
     /// Modal windows are answered by a timer: message boxes with OK, the others by the test's handler.
     /// </summary>
     [Collection("Database")]
@@ -39,17 +41,13 @@ namespace CV.Tests.Interface
                 var medico = Alta.Medico();
                 var usuario = new MedicoService().GetByUsuarioId(medico.Id);
                 var paciente = Alta.Paciente(medico);
-                var medicamento = new MedicamentoService().Save(new Medicamento { MedicamentoNombre = Alta.Unico("Amoxicilina "), Presentacion = "Cápsulas" });
-                var laboratorio = new LaboratorioService().Save(new Laboratorio { Descripcion = Alta.Unico("Biometría hemática "), Notas = string.Empty });
                 var parametro = Alta.Listado(Listado.Parametro, Alta.Unico("Glucosa "));
-                var cieId = Alta.Unico("J0");
-                new CV.Data.DataProvider.CieDataProvider().Add(new Cie { CieId = cieId, Codigo = cieId, Descripcion = "Faringitis aguda" });
 
                 using (var main = new MainForm(usuario))
                 using (Responder(f =>
                 {
                     if (!(f is FrmEnfermedades enfermedad) || !enfermedad.Visible) return false;
-                    Find<LookUpEdit>(enfermedad, "lue_Cie").EditValue = cieId;
+                    Elegir(enfermedad, "lue_Cie", "Faringitis aguda, no especificada");
                     Find<LookUpEdit>(enfermedad, "lue_Severidad").EditValue = "Leve";
                     Find<Button>(enfermedad, "btn_Aceptar").PerformClick();
                     return true;
@@ -71,14 +69,21 @@ namespace CV.Tests.Interface
                     Find<SpinEdit>(form, "spinEdit_PresionDiastolica").EditValue = 80m;
                     Find<Control>(form, "memoEdit_Diagnostico").Text = "Faringitis";
                     Tab(form, "xtp_Evaluacion");
-                    Find<LookUpEdit>(form, "lue_Medicamento").EditValue = medicamento.Id;
-                    Find<Control>(form, "textEdit_Dosis").Text = "1 cada 8 horas";
-                    Find<Button>(form, "btn_AgregarMedicamento").PerformClick();
+                    foreach (var medicamento in new[] { "Ibuprofeno", "Loratadina" })
+                    {
+                        Elegir(form, "lue_Medicamento", medicamento);
+                        Find<Control>(form, "textEdit_Dosis").Text = "1 cada 8 horas";
+                        Find<Button>(form, "btn_AgregarMedicamento").PerformClick();
+                    }
                     Find<Control>(form, "memoEdit_Terapeutica").Text = "Reposo y líquidos";
                     Tab(form, "xtp_Estudios");
                     var estudios = Find<Control>(form, "ctrlConsultaEstudiosLaboratorio");
-                    Find<LookUpEdit>(estudios, "lue_Laboratorio").EditValue = laboratorio.Id;
+                    Elegir(estudios, "lue_Laboratorio", "Examen general de orina");
                     Find<Button>(estudios, "btn_Agregar").PerformClick();
+                    Tab(form, "xtp_Vacunas");
+                    var vacunas = Find<Control>(form, "ctrlConsultaVacunas");
+                    Elegir(vacunas, "lue_Vacuna", "Influenza estacional");
+                    Find<Button>(vacunas, "btn_Agregar").PerformClick();
                     Tab(form, "xtp_Parametros");
                     var parametros = Find<Control>(form, "ctrl_Consulta_Parametros1");
                     Find<LookUpEdit>(parametros, "lue_Parametro").EditValue = parametro;
@@ -100,10 +105,11 @@ namespace CV.Tests.Interface
                         Assert.Equal(70m, Find<SpinEdit>(reopened, "spinEdit_Peso").EditValue);
                         Assert.Equal("22.86", Find<Control>(reopened, "textEdit_Imc").Text);
                         Assert.Equal("Reposo y líquidos", Find<Control>(reopened, "memoEdit_Terapeutica").Text);
-                        Assert.Equal(medicamento.MedicamentoNombre, Filas(reopened, "gridControl_Medicamentos").Single()["MEDICAMENTO"]);
-                        Assert.Equal(laboratorio.Descripcion, Filas(reopened, "gridControl_Laboratorios").Single()["ESTUDIO"]);
+                        Assert.Equal(new[] { "Ibuprofeno", "Loratadina" }, Filas(reopened, "gridControl_Medicamentos").Select(r => r["MEDICAMENTO"]));
+                        Assert.Equal("Examen general de orina", Filas(reopened, "gridControl_Laboratorios").Single()["ESTUDIO"]);
+                        Assert.Equal("Influenza estacional", Filas(reopened, "gridControl_Vacunas").Single()["VACUNA"]);
                         Assert.Equal("95 mg/dl", Filas(reopened, "gc_Parametros").Single()["ParametroValue"]);
-                        Assert.Equal("Faringitis aguda", Filas(reopened, "gridControl_Enfermedades").Single()["ENFERMEDAD"]);
+                        Assert.Equal("Faringitis aguda, no especificada", Filas(reopened, "gridControl_Enfermedades").Single()["ENFERMEDAD"]);
                     }
                     var leida = new ConsultaBasicaService().Get(consultaId);
                     Assert.Equal((120, 80, "Faringitis"), (leida.PresionSistolica, leida.PresionDiastolica, leida.Diagnostico));
@@ -182,6 +188,16 @@ namespace CV.Tests.Interface
         }
 
         #region Helpers
+        /// <summary>
+        /// Picks the entry of a catalogue's list by its text, as the user picks it.
+        /// </summary>
+        private static void Elegir(Control parent, string lista, string texto)
+        {
+            var lookUp = Find<LookUpEdit>(parent, lista);
+            lookUp.ItemIndex = lookUp.FindStringExact(texto);
+            Assert.Equal(texto, lookUp.Text);
+        }
+
         /// <summary>
         /// A consulta with a diagnosis and a receta, saved as FrmConsultaBasica saves it.
         /// </summary>
