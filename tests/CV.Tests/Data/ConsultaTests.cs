@@ -60,18 +60,19 @@ namespace CV.Tests.Data
         }
 
         /// <summary>
-        /// Charges (with their IVA line) and payments go to the patient's ledger; the balance is
-        /// payments minus charges, as the chart's Estado de cuenta shows it, and a removed movement
-        /// leaves it.
+        /// Charges (of a type, with their concepto on the IVA line) and payments go to the patient's
+        /// ledger; the balance is payments minus charges, as the chart's Estado de cuenta shows it,
+        /// and a removed movement leaves it.
         /// </summary>
         [Fact]
         public void ChargesAndPaymentsGiveTheBalance()
         {
             var paciente = Alta.Paciente(Alta.Medico());
+            var tipo = Alta.Listado(Listado.CargoTipo, Alta.Unico("Consulta "));
             var concepto = Alta.Listado(Listado.CargoConcepto, Alta.Unico("Consulta general "));
             var efectivo = Alta.Listado(Listado.FormaDePago, Alta.Unico("Efectivo "));
             var service = new LedgerService();
-            var cargo = new Ledger { PacienteId = paciente.Id, ConceptoId = concepto, Fecha = DateTime.Today, Debito = 580m, Observaciones = "Consulta" };
+            var cargo = new Ledger { PacienteId = paciente.Id, ConceptoId = tipo, Fecha = DateTime.Today, Debito = 580m, Observaciones = "Consulta" };
             cargo.CargoLineas.Add(new CargoLinea { NoLinea = 1, ConceptoId = concepto, BaseAmount = 500m, IvaPercent = 16m, IvaAmount = 80m, Total = 580m });
             service.Save(cargo);
             service.Save(new Ledger { PacienteId = paciente.Id, FormaPagoId = efectivo, Fecha = DateTime.Today, Credito = 300m, Observaciones = "Abono" });
@@ -82,9 +83,10 @@ namespace CV.Tests.Data
             Assert.Equal(-280m, movimientos.Sum(x => x.Credito) - movimientos.Sum(x => x.Debito));
             var leido = movimientos.Single(x => x.Debito > 0);
             Assert.Equal(DateTime.Today, leido.Fecha.Date);
-            Assert.Equal(concepto, service.GetCargoConcepto(leido.ConceptoId).Id);
+            Assert.Equal(tipo, service.GetCargoCategoria(leido.ConceptoId).Id);
             Assert.Equal(efectivo, service.GetFormaDePago(movimientos.Single(x => x.Credito > 0).FormaPagoId).Id);
-            Assert.Equal(580m, Assert.Single(new CV.Data.DataProvider.CargoLineaDataProvider().GetByLedgerId(leido.Id)).Total);
+            var linea = Assert.Single(new CV.Data.DataProvider.CargoLineaDataProvider().GetByLedgerId(leido.Id));
+            Assert.Equal((concepto, 580m), (service.GetCargoConcepto(linea.ConceptoId).Id, linea.Total));
         }
     }
 }

@@ -31,7 +31,7 @@ namespace CV.Tests.Data
             _consulta.Diagnostico = "Hipertensión arterial";
             consultaService.Save(_consulta);
             var concepto = Alta.Listado(Listado.CargoConcepto, Alta.Unico("Consulta "));
-            var cargo = new Ledger { PacienteId = _paciente.Id, ConsultaId = _consulta.Id, ConceptoId = concepto, Fecha = DateTime.Today, Debito = 450m, Observaciones = "Consulta" };
+            var cargo = new Ledger { PacienteId = _paciente.Id, ConsultaId = _consulta.Id, ConceptoId = Alta.Listado(Listado.CargoTipo, Alta.Unico("Consulta ")), Fecha = DateTime.Today, Debito = 450m, Observaciones = "Consulta" };
             cargo.CargoLineas.Add(new CargoLinea { NoLinea = 1, ConceptoId = concepto, BaseAmount = 450m, Total = 450m });
             new LedgerService().Save(cargo);
         }

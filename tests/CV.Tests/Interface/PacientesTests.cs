@@ -110,6 +110,7 @@ namespace CV.Tests.Interface
                     Find<Button>(heredo, "btn_Agregar").PerformClick();
 
                     Mostrar(chart, "xtraTabPage_EstadoDeCuenta");
+                    Find<LookUpEdit>(chart, "lue_CargoTipo").ItemIndex = 0;
                     Find<LookUpEdit>(chart, "lue_Concepto").EditValue = concepto.Id;
                     Find<CalcEdit>(chart, "calcEdit_Importe").EditValue = 500m;
                     Find<Button>(chart, "btn_AgregarCargo").PerformClick();

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using CV.Core.Entities;
 using CV.Core.Enums;
 using CV.Interface;
+using CV.Interface.Controls.Pacientes;
 using CV.Interface.Dashboard;
 using CV.Services;
 using CV.Services.Models.Reports;
@@ -28,6 +29,7 @@ namespace CV.Tests.Interface
     /// points of its charts; the test reads them there and closes it. The office's médico is the
     /// same in every test, so the counts of today's consultas are read before and after; the class
     /// has a database of its own, where only the dashboard test gives patients a sex and citas.
+    /// Issue 16: charges keep their type for the reports.
     /// </summary>
     public class ReportesTests : IClassFixture<DatabaseFixture>
     {
@@ -147,6 +149,50 @@ namespace CV.Tests.Interface
                     Assert.Equal(beto.Id, Convert.ToInt32(hoy.GetRowCellValue(0, "PACIENTEID")));
                     Assert.Equal("Revisión", hoy.GetRowCellValue(0, "SUBJECT"));
                     dashboard.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void ChargesOfTwoTypesShowUnderThoseTypesInTheReports()
+        {
+            RunSta(() =>
+            {
+                var medico = Alta.Medico();
+                var paciente = Alta.Paciente(medico);
+                var concepto = Alta.Unico("Consulta general ");
+                var conceptoId = Alta.Listado(Listado.CargoConcepto, concepto);
+                var tipos = new[] { Alta.Unico("Curación "), Alta.Unico("Cirugía ") };
+                var tipoIds = tipos.Select(t => Alta.Listado(Listado.CargoTipo, t)).ToList();
+
+                // The chart's Estado de cuenta: a charge of each type, saved and read again.
+                using (var ledger = new CtrlPacienteLedger())
+                {
+                    ledger.LoadControl(paciente);
+                    foreach (var (tipoId, importe) in new[] { (tipoIds[0], 600m), (tipoIds[1], 1200m) })
+                    {
+                        Find<LookUpEdit>(ledger, "lue_CargoTipo").EditValue = tipoId;
+                        Find<LookUpEdit>(ledger, "lue_Concepto").EditValue = conceptoId;
+                        Find<CalcEdit>(ledger, "calcEdit_Importe").EditValue = importe;
+                        Assert.True(ledger.AgregarCargo());
+                    }
+                    ledger.Save();
+                    var filas = ((System.Data.DataTable)Find<GridControl>(ledger, "gridControl_Ledger").DataSource).Rows.Cast<System.Data.DataRow>();
+                    Assert.Equal(tipos.Select(t => (t, concepto)).OrderBy(f => f), filas.Select(f => ((string)f["TIPO"], (string)f["CONCEPTO"])).OrderBy(f => f));
+                }
+
+                using (var frm = new FrmReportes(medico, medico.MedicoId))
+                {
+                    frm.Show();
+                    Pump(100);
+                    Elegir(frm, 15);
+                    var categorias = Generar(frm)["Datos: Datos"].Where(f => tipos.Contains(f["TipoDeCargo"]));
+                    Assert.Equal(new[] { (tipos[1], 1200m), (tipos[0], 600m) }, categorias.Select(f => (f["TipoDeCargo"], decimal.Parse(f["Amount"]))));
+
+                    Elegir(frm, 2);
+                    Find<TextEdit>(frm, "txt_Buscar").Text = paciente.Nombre;
+                    var estado = Generar(frm)["Datos: RP_CARGO_ESTADO"];
+                    Assert.Equal(new[] { (tipos[0], 600m), (tipos[1], 1200m) }, estado.Select(f => (f["CONCEPTO"], decimal.Parse(f["DEBITO"]))));
                 }
             });
         }

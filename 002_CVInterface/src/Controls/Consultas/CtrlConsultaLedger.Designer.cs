@@ -20,6 +20,8 @@ namespace CV.Interface.Controls.Consultas
             this.groupControl_Cargos = new DevExpress.XtraEditors.GroupControl();
             this.labelControl_Concepto = new DevExpress.XtraEditors.LabelControl();
             this.lue_Concepto = new DevExpress.XtraEditors.LookUpEdit();
+            this.labelControl_CargoTipo = new DevExpress.XtraEditors.LabelControl();
+            this.lue_CargoTipo = new DevExpress.XtraEditors.LookUpEdit();
             this.labelControl_Importe = new DevExpress.XtraEditors.LabelControl();
             this.calcEdit_Importe = new DevExpress.XtraEditors.CalcEdit();
             this.labelControl_Observaciones = new DevExpress.XtraEditors.LabelControl();
@@ -44,6 +46,8 @@ namespace CV.Interface.Controls.Consultas
             this.groupControl_Cargos.Controls.Add(this.labelControl_Importe);
             this.groupControl_Cargos.Controls.Add(this.lue_Concepto);
             this.groupControl_Cargos.Controls.Add(this.labelControl_Concepto);
+            this.groupControl_Cargos.Controls.Add(this.lue_CargoTipo);
+            this.groupControl_Cargos.Controls.Add(this.labelControl_CargoTipo);
             this.groupControl_Cargos.Location = new System.Drawing.Point(8, 8);
             this.groupControl_Cargos.Name = "groupControl_Cargos";
             this.groupControl_Cargos.Size = new System.Drawing.Size(700, 330);
@@ -64,6 +68,21 @@ namespace CV.Interface.Controls.Consultas
             this.lue_Concepto.Properties.NullText = "";
             this.lue_Concepto.Size = new System.Drawing.Size(200, 20);
             this.lue_Concepto.TabIndex = 0;
+            // 
+            // labelControl_CargoTipo
+            // 
+            this.labelControl_CargoTipo.Location = new System.Drawing.Point(10, 53);
+            this.labelControl_CargoTipo.Name = "labelControl_CargoTipo";
+            this.labelControl_CargoTipo.Size = new System.Drawing.Size(55, 13);
+            this.labelControl_CargoTipo.Text = "Tipo";
+            // 
+            // lue_CargoTipo
+            // 
+            this.lue_CargoTipo.Location = new System.Drawing.Point(70, 50);
+            this.lue_CargoTipo.Name = "lue_CargoTipo";
+            this.lue_CargoTipo.Properties.NullText = "";
+            this.lue_CargoTipo.Size = new System.Drawing.Size(200, 20);
+            this.lue_CargoTipo.TabIndex = 6;
             // 
             // labelControl_Importe
             // 
@@ -97,12 +116,12 @@ namespace CV.Interface.Controls.Consultas
             // 
             // gridControl_Cargos
             // 
-            this.gridControl_Cargos.Location = new System.Drawing.Point(10, 52);
+            this.gridControl_Cargos.Location = new System.Drawing.Point(10, 76);
             this.gridControl_Cargos.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridView_Cargos});
             this.gridControl_Cargos.Name = "gridControl_Cargos";
             this.gridControl_Cargos.MainView = this.gridView_Cargos;
-            this.gridControl_Cargos.Size = new System.Drawing.Size(554, 246);
+            this.gridControl_Cargos.Size = new System.Drawing.Size(554, 222);
             this.gridControl_Cargos.TabIndex = 3;
             // 
             // gridView_Cargos
@@ -154,6 +173,8 @@ namespace CV.Interface.Controls.Consultas
         private DevExpress.XtraEditors.GroupControl groupControl_Cargos;
         private DevExpress.XtraEditors.LabelControl labelControl_Concepto;
         private DevExpress.XtraEditors.LookUpEdit lue_Concepto;
+        private DevExpress.XtraEditors.LabelControl labelControl_CargoTipo;
+        private DevExpress.XtraEditors.LookUpEdit lue_CargoTipo;
         private DevExpress.XtraEditors.LabelControl labelControl_Importe;
         private DevExpress.XtraEditors.CalcEdit calcEdit_Importe;
         private DevExpress.XtraEditors.LabelControl labelControl_Observaciones;

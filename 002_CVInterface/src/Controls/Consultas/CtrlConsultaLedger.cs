@@ -1,8 +1,9 @@
 /*
  * Cargos por Consulta tab of FrmConsultaBasica: the charges made in the consulta, kept in the
- * patient's ledger (Ledger rows with the consulta's id). A charge records a concept and its amount
- * as one CargoLinea, with the total as the ledger's Debito. New charges and removals wait in the
- * list until Save writes them through LedgerService; the total shown already counts them.
+ * patient's ledger (Ledger rows with the consulta's id). A charge records its type (Tipos de Cargo)
+ * as the ledger's ConceptoId, which the reports group by, and its concept and amount as one
+ * CargoLinea, with the total as the ledger's Debito. New charges and removals wait in the list
+ * until Save writes them through LedgerService; the total shown already counts them.
  */
 using System;
 using System.Collections.Generic;
@@ -22,6 +23,7 @@ namespace CV.Interface.Controls.Consultas
         private Consulta _consulta;
         private readonly LedgerService _ledgerService;
         private Dictionary<int, string> _conceptos = new Dictionary<int, string>();
+        private Dictionary<int, string> _tipos = new Dictionary<int, string>();
 
         /// <summary>
         /// Stored charges plus the pending ones (Id 0); removed stored ones stay with IsDeleted
@@ -70,6 +72,14 @@ namespace CV.Interface.Controls.Consultas
             lue_Concepto.Properties.ValueMember = "Id";
             lue_Concepto.Properties.DisplayMember = "Descripcion";
             lue_Concepto.Properties.Columns.Add(new LookUpColumnInfo("Descripcion", 100, "Concepto"));
+
+            var tipos = new CargoCategoriaDataProvider().Get();
+            _tipos = tipos.ToDictionary(x => x.Id, x => x.Descripcion);
+            lue_CargoTipo.Properties.Columns.Clear();
+            lue_CargoTipo.Properties.DataSource = tipos;
+            lue_CargoTipo.Properties.ValueMember = "Id";
+            lue_CargoTipo.Properties.DisplayMember = "Descripcion";
+            lue_CargoTipo.Properties.Columns.Add(new LookUpColumnInfo("Descripcion", 100, "Tipo de Cargo"));
         }
 
         private void ShowLedger()
@@ -77,6 +87,7 @@ namespace CV.Interface.Controls.Consultas
             var table = new DataTable("CARGOS");
             table.Columns.Add("INDICE", typeof(int));
             table.Columns.Add("FECHA", typeof(string));
+            table.Columns.Add("TIPO", typeof(string));
             table.Columns.Add("CONCEPTO", typeof(string));
             table.Columns.Add("IMPORTE", typeof(decimal));
             table.Columns.Add("OBSERVACIONES", typeof(string));
@@ -87,10 +98,12 @@ namespace CV.Interface.Controls.Consultas
                 var ledger = _ledgers[i];
                 if (ledger.IsDeleted != 0) continue;
 
-                string concepto;
+                string tipo, concepto;
+                var linea = ledger.CargoLineas.FirstOrDefault();
                 table.Rows.Add(i,
                                Data.Functions.IsDefaultDate(ledger.Fecha) ? string.Empty : ledger.Fecha.ToShortDateString(),
-                               _conceptos.TryGetValue(ledger.ConceptoId, out concepto) ? concepto : "Cargo",
+                               _tipos.TryGetValue(ledger.ConceptoId, out tipo) ? tipo : string.Empty,
+                               linea != null && _conceptos.TryGetValue(linea.ConceptoId, out concepto) ? concepto : "Cargo",
                                ledger.Debito,
                                ledger.Observaciones);
                 total += ledger.Debito;
@@ -105,6 +118,7 @@ namespace CV.Interface.Controls.Consultas
 
         private void ClearCargo()
         {
+            lue_CargoTipo.EditValue = null;
             lue_Concepto.EditValue = null;
             calcEdit_Importe.EditValue = null;
             textEdit_Observaciones.Text = string.Empty;
@@ -142,12 +156,13 @@ namespace CV.Interface.Controls.Consultas
         #region Cargos
         private void AgregarCargo()
         {
-            int conceptoId;
+            int conceptoId, tipoId;
             var importe = calcEdit_Importe.EditValue == null ? 0m : Convert.ToDecimal(calcEdit_Importe.EditValue);
 
-            if (lue_Concepto.EditValue == null || !int.TryParse(lue_Concepto.EditValue.ToString(), out conceptoId) || conceptoId <= 0 || importe <= 0)
+            if (lue_CargoTipo.EditValue == null || !int.TryParse(lue_CargoTipo.EditValue.ToString(), out tipoId) || tipoId <= 0
+                || lue_Concepto.EditValue == null || !int.TryParse(lue_Concepto.EditValue.ToString(), out conceptoId) || conceptoId <= 0 || importe <= 0)
             {
-                XtraMessageBox.Show("Seleccione el concepto y escriba el importe del cargo.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                XtraMessageBox.Show("Seleccione el tipo de cargo y el concepto, y escriba el importe del cargo.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -155,7 +170,7 @@ namespace CV.Interface.Controls.Consultas
             {
                 PacienteId = _consulta.PacienteId,
                 ConsultaId = _consulta.Id,
-                ConceptoId = conceptoId,
+                ConceptoId = tipoId,
                 Fecha = DateTime.Today,
                 Debito = importe,
                 Observaciones = textEdit_Observaciones.Text.Trim()

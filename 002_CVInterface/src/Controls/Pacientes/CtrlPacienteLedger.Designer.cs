@@ -21,6 +21,8 @@ namespace CV.Interface.Controls.Pacientes
             this.groupControl_Cargo = new DevExpress.XtraEditors.GroupControl();
             this.label_Concepto = new DevExpress.XtraEditors.LabelControl();
             this.lue_Concepto = new DevExpress.XtraEditors.LookUpEdit();
+            this.label_CargoTipo = new DevExpress.XtraEditors.LabelControl();
+            this.lue_CargoTipo = new DevExpress.XtraEditors.LookUpEdit();
             this.label_Importe = new DevExpress.XtraEditors.LabelControl();
             this.calcEdit_Importe = new DevExpress.XtraEditors.CalcEdit();
             this.label_IvaPercent = new DevExpress.XtraEditors.LabelControl();
@@ -53,6 +55,7 @@ namespace CV.Interface.Controls.Pacientes
             ((System.ComponentModel.ISupportInitialize)(this.groupControl_Cargo)).BeginInit();
             this.groupControl_Cargo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.lue_Concepto.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lue_CargoTipo.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.calcEdit_Importe.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.spinEdit_IvaPercent.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEdit_FechaCargo.Properties)).BeginInit();
@@ -92,6 +95,8 @@ namespace CV.Interface.Controls.Pacientes
             this.groupControl_Cargo.Controls.Add(this.dateEdit_FechaCargo);
             this.groupControl_Cargo.Controls.Add(this.label_ObservacionesCargo);
             this.groupControl_Cargo.Controls.Add(this.textEdit_ObservacionesCargo);
+            this.groupControl_Cargo.Controls.Add(this.label_CargoTipo);
+            this.groupControl_Cargo.Controls.Add(this.lue_CargoTipo);
             this.groupControl_Cargo.Controls.Add(this.btn_AgregarCargo);
             this.groupControl_Pago.Controls.Add(this.label_FormaDePago);
             this.groupControl_Pago.Controls.Add(this.lue_FormaDePago);
@@ -192,6 +197,21 @@ namespace CV.Interface.Controls.Pacientes
             this.textEdit_ObservacionesCargo.Properties.MaxLength = 200;
             this.textEdit_ObservacionesCargo.Size = new System.Drawing.Size(300, 20);
             this.textEdit_ObservacionesCargo.TabIndex = 9;
+            // 
+            // label_CargoTipo
+            // 
+            this.label_CargoTipo.Location = new System.Drawing.Point(10, 127);
+            this.label_CargoTipo.Name = "label_CargoTipo";
+            this.label_CargoTipo.Size = new System.Drawing.Size(94, 13);
+            this.label_CargoTipo.TabIndex = 11;
+            this.label_CargoTipo.Text = "Tipo de cargo";
+            // 
+            // lue_CargoTipo
+            // 
+            this.lue_CargoTipo.Location = new System.Drawing.Point(110, 124);
+            this.lue_CargoTipo.Name = "lue_CargoTipo";
+            this.lue_CargoTipo.Size = new System.Drawing.Size(170, 20);
+            this.lue_CargoTipo.TabIndex = 12;
             // 
             // btn_AgregarCargo
             // 
@@ -360,6 +380,7 @@ namespace CV.Interface.Controls.Pacientes
             ((System.ComponentModel.ISupportInitialize)(this.groupControl_Cargo)).EndInit();
             this.groupControl_Cargo.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.lue_Concepto.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lue_CargoTipo.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.calcEdit_Importe.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.spinEdit_IvaPercent.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEdit_FechaCargo.Properties)).EndInit();
@@ -383,6 +404,8 @@ namespace CV.Interface.Controls.Pacientes
         private DevExpress.XtraEditors.GroupControl groupControl_Cargo;
         private DevExpress.XtraEditors.LabelControl label_Concepto;
         private DevExpress.XtraEditors.LookUpEdit lue_Concepto;
+        private DevExpress.XtraEditors.LabelControl label_CargoTipo;
+        private DevExpress.XtraEditors.LookUpEdit lue_CargoTipo;
         private DevExpress.XtraEditors.LabelControl label_Importe;
         private DevExpress.XtraEditors.CalcEdit calcEdit_Importe;
         private DevExpress.XtraEditors.LabelControl label_IvaPercent;

@@ -1,7 +1,8 @@
 /*
  * Estado de cuenta tab of the patient chart: the patient's charges and payments (Ledger rows).
- * A charge records a concept and its amount plus IVA as one CargoLinea, with the total as the
- * ledger's Debito; a payment records the amount as Credito with its forma de pago. The balance is
+ * A charge records its type (Tipos de Cargo) as the ledger's ConceptoId, which the reports group
+ * by, and its concept and amount plus IVA as one CargoLinea, with the total as the ledger's
+ * Debito; a payment records the amount as Credito with its forma de pago. The balance is
  * payments minus charges, so a negative balance is what the patient owes (as in the report of
  * patients with debts). New movements and removals wait in the list until the chart's Save, which
  * writes them through LedgerService; the balance shown already counts them.
@@ -34,6 +35,7 @@ namespace CV.Interface.Controls.Pacientes
         /// </summary>
         private List<Ledger> _ledgers = new List<Ledger>();
         private Dictionary<int, string> _conceptos = new Dictionary<int, string>();
+        private Dictionary<int, string> _tipos = new Dictionary<int, string>();
         private Dictionary<int, string> _formasDePago = new Dictionary<int, string>();
 
         public CtrlPacienteLedger()
@@ -62,6 +64,14 @@ namespace CV.Interface.Controls.Pacientes
             lue_Concepto.Properties.DisplayMember = "Descripcion";
             lue_Concepto.Properties.Columns.Add(new LookUpColumnInfo("Descripcion", 100, "Concepto"));
 
+            var tipos = new CargoCategoriaDataProvider().Get();
+            _tipos = tipos.ToDictionary(x => x.Id, x => x.Descripcion);
+            lue_CargoTipo.Properties.Columns.Clear();
+            lue_CargoTipo.Properties.DataSource = tipos;
+            lue_CargoTipo.Properties.ValueMember = "Id";
+            lue_CargoTipo.Properties.DisplayMember = "Descripcion";
+            lue_CargoTipo.Properties.Columns.Add(new LookUpColumnInfo("Descripcion", 100, "Tipo de Cargo"));
+
             var formasDePago = new FormaDePagoService().Get();
             _formasDePago = formasDePago.ToDictionary(x => x.Id, x => x.Descripcion);
             lue_FormaDePago.Properties.Columns.Clear();
@@ -88,6 +98,7 @@ namespace CV.Interface.Controls.Pacientes
             var table = new DataTable("LEDGER");
             table.Columns.Add("INDICE", typeof(int));
             table.Columns.Add("FECHA", typeof(string));
+            table.Columns.Add("TIPO", typeof(string));
             table.Columns.Add("CONCEPTO", typeof(string));
             table.Columns.Add("CARGO", typeof(decimal));
             table.Columns.Add("PAGO", typeof(decimal));
@@ -104,6 +115,7 @@ namespace CV.Interface.Controls.Pacientes
                 var ledger = item.ledger;
                 table.Rows.Add(item.indice,
                                Functions.IsDefaultDate(ledger.Fecha) ? string.Empty : ledger.Fecha.ToShortDateString(),
+                               _tipos.TryGetValue(ledger.ConceptoId, out var tipo) ? tipo : string.Empty,
                                GetDescripcion(ledger),
                                ledger.Debito,
                                ledger.Credito,
@@ -130,7 +142,8 @@ namespace CV.Interface.Controls.Pacientes
             {
                 return _formasDePago.TryGetValue(ledger.FormaPagoId, out descripcion) ? "Pago - " + descripcion : "Pago";
             }
-            return _conceptos.TryGetValue(ledger.ConceptoId, out descripcion) ? descripcion : "Cargo";
+            var linea = ledger.CargoLineas.FirstOrDefault();
+            return linea != null && _conceptos.TryGetValue(linea.ConceptoId, out descripcion) ? descripcion : "Cargo";
         }
 
         /// <summary>
@@ -152,12 +165,13 @@ namespace CV.Interface.Controls.Pacientes
 
         public bool AgregarCargo()
         {
+            var tipoId = GetLookUpId(lue_CargoTipo);
             var conceptoId = GetLookUpId(lue_Concepto);
             var importe = calcEdit_Importe.Value;
 
-            if (conceptoId <= 0 || importe <= 0)
+            if (tipoId <= 0 || conceptoId <= 0 || importe <= 0)
             {
-                XtraMessageBox.Show("Seleccione el concepto y escriba el importe del cargo.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                XtraMessageBox.Show("Seleccione el tipo de cargo y el concepto, y escriba el importe del cargo.", "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
 
@@ -169,7 +183,7 @@ namespace CV.Interface.Controls.Pacientes
             var ledger = new Ledger
             {
                 PacienteId = _paciente.Id,
-                ConceptoId = conceptoId,
+                ConceptoId = tipoId,
                 Fecha = fecha,
                 Debito = total,
                 Observaciones = textEdit_ObservacionesCargo.Text ?? string.Empty
@@ -219,6 +233,7 @@ namespace CV.Interface.Controls.Pacientes
 
         private void ClearCargo()
         {
+            lue_CargoTipo.EditValue = null;
             lue_Concepto.EditValue = null;
             calcEdit_Importe.EditValue = null;
             spinEdit_IvaPercent.EditValue = null;

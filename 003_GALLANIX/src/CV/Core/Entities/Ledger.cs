@@ -24,7 +24,7 @@ namespace CV.Core.Entities
         public int ConsultaId { get; set; }
 
         /// <summary>
-        /// Concepto
+        /// Tipo de cargo (LK_CARGO_TIPO); el concepto va en sus lineas de cargo
         /// </summary>
         public int ConceptoId { get; set; }
 
