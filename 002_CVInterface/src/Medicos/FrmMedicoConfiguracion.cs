@@ -874,9 +874,11 @@ namespace CV.Interface.Medicos
 
       recetaTypeTable.Rows[0][0] = RecetaTypeEnum.Basic.ToString().ToUpper();
       recetaTypeTable.Rows[1][0] = RecetaTypeEnum.Advanced.ToString().ToUpper();
+      recetaTypeTable.Rows[2][0] = RecetaTypeEnum.Html.ToString().ToUpper();
 
       recetaTypeTable.Rows[0][1] = "Receta Básica (tipo documento Word)";
       recetaTypeTable.Rows[1][1] = "Receta Avanzada";
+      recetaTypeTable.Rows[2][1] = "Receta Html (página web)";
 
       dataset.Tables.Add(recetaTypeTable);
       return dataset;

@@ -9,6 +9,7 @@ using CV.Core.Entities;
 using CV.Core.Enums;
 using CV.Interface;
 using CV.Interface.Consultas;
+using CV.Interface.Medicos;
 using CV.Interface.Pacientes;
 using CV.Interface.Receta;
 using CV.Interface.ReportDesigner;
@@ -27,7 +28,7 @@ namespace CV.Tests.Interface
     /// patient's chart inside MainForm), saved and read back; its summary and receta previews show
     /// its data; a receta layout saved from the receta designer is the one the receta then uses.
     /// Issue 16: the consulta's enfermedades, medicamentos, estudios and vacunas come from the
-    /// catalogues the database ships with.
+    /// catalogues the database ships with; the Html receta chosen in Configuración Personal opens.
     /// Modal windows are answered by a timer: message boxes with OK, the others by the test's handler.
     /// </summary>
     [Collection("Database")]
@@ -184,6 +185,50 @@ namespace CV.Tests.Interface
                 Assert.Contains("Prescripción", texto);
                 Assert.Contains("Paracetamol 500 mg", texto);
                 Assert.DoesNotContain("Rx", texto.Split('\n').Select(l => l.Trim()));
+            });
+        }
+
+        [Fact]
+        public void WithTheHtmlRecetaChosenRecetaMedicaOpensTheHtmlEditor()
+        {
+            RunSta(() =>
+            {
+                var medico = Alta.Medico();
+                var usuario = new MedicoService().GetByUsuarioId(medico.Id);
+                var paciente = Alta.Paciente(medico);
+                var consulta = NuevaConsulta(usuario, paciente, "Rinitis alérgica", "Evitar alérgenos");
+                var loratadina = new MedicamentoService().Get().First(m => m.MedicamentoNombre == "Loratadina");
+                new ConsultaMedicamentoService().Save(new ConsultaMedicamento { ConsultaId = consulta.Id, Medicamento = loratadina, Dosis = "1 cada 24 horas" });
+                string html;
+
+                using (Responder(f => false))
+                {
+                    try
+                    {
+                        using (var configuracion = new FrmMedicoConfiguracion(usuario))
+                        {
+                            configuracion.Show();
+                            Elegir(configuracion, "lookUpEdit_RecetaType", "Receta Html (página web)");
+                            Ribbon(configuracion).Items["barButtonItem_Save"].PerformClick();
+                        }
+                        using (var form = new FrmConsultaBasica(usuario, paciente, consulta.Id))
+                        {
+                            form.Show();
+                            Ribbon(form).Items["barButtonItem_Receta"].PerformClick();
+                            var editor = WaitFor(() => Application.OpenForms.OfType<FrmRecetaEditor>().FirstOrDefault());
+                            html = editor.Html;
+                            editor.Close();
+                        }
+                    }
+                    finally
+                    {
+                        // The other tests of the collection print the receta the usual way.
+                        new ConfigurationUsuarioService().Remove(usuario.Id, ConfigUsuarioCategoria.RecetaType);
+                    }
+                }
+
+                Assert.Contains(paciente.Nombre, html);
+                Assert.Contains("Loratadina - 1 cada 24 horas", html);
             });
         }
 
