@@ -1,9 +1,12 @@
 /*
  * Centro de Reportes: lista las categorías de reportes y los reportes de la categoría elegida
- * (IReportService = DevExpressReportService), muestra los filtros que pide cada reporte (paciente o
- * todos los pacientes del médico; periodo) y genera el reporte elegido con RunReport.
+ * (de DevExpressReportService y de DynamicReportService, el de la Gestión Diaria en CSV), muestra
+ * los filtros que pide cada reporte (paciente o todos los pacientes del médico; periodo) y genera
+ * el reporte elegido con RunReport del servicio que maneja su tipo. Un reporte que se escribe en
+ * un archivo pide dónde guardarlo (cancelar no escribe nada) y avisa qué archivo escribió.
  */
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -22,7 +25,8 @@ namespace CV.Interface
         #region Attributes
         private readonly Usuario _usuario;
         private readonly int _medicoId;
-        private readonly IReportService _reportService;
+        private readonly IList<IReportService> _reportServices;
+        private readonly Dictionary<int, ReportType> _tipoDeCategoria = new Dictionary<int, ReportType>();
         private readonly PacienteService _pacienteService;
         private ReportCriteriaModel _filterSettings;
         private bool _pacientesLoaded;
@@ -35,7 +39,12 @@ namespace CV.Interface
 
             _usuario = usuario;
             _medicoId = medicoId;
-            _reportService = new DevExpressReportService();
+            _reportServices = new List<IReportService> { new DevExpressReportService(), new DynamicReportService(usuario.Id) };
+            foreach (var reportService in _reportServices)
+            {
+                reportService.BeforeOutput += ReportServiceBeforeOutput;
+                reportService.AfterOutput += ReportServiceAfterOutput;
+            }
             _pacienteService = new PacienteService();
 
             LoadForm();
@@ -51,7 +60,33 @@ namespace CV.Interface
 
             listBox_Categorias.DisplayMember = "Category";
             listBox_Categorias.ValueMember = "Id";
-            listBox_Categorias.DataSource = _reportService.GetCategorias().ToList();
+            var categorias = new List<ReportCategoryModel>();
+            foreach (ReportType tipo in Enum.GetValues(typeof(ReportType)))
+            {
+                foreach (var categoria in GetReportService(tipo).GetCategorias())
+                {
+                    _tipoDeCategoria[categoria.Id] = tipo;
+                    categorias.Add(categoria);
+                }
+            }
+            listBox_Categorias.DataSource = categorias;
+        }
+
+        /// <summary>
+        /// El servicio que maneja el tipo de reporte dado.
+        /// </summary>
+        private IReportService GetReportService(ReportType tipo)
+        {
+            return _reportServices.First(x => x.CanHandle(tipo));
+        }
+
+        /// <summary>
+        /// El servicio que maneja el tipo de los reportes de la categoría elegida.
+        /// </summary>
+        private IReportService GetReportService()
+        {
+            var categoria = (ReportCategoryModel)listBox_Categorias.SelectedItem;
+            return GetReportService(_tipoDeCategoria[categoria.Id]);
         }
 
         private void LoadReportes()
@@ -63,7 +98,7 @@ namespace CV.Interface
             listBox_Reportes.ValueMember = "Id";
 
             if (categoria != null)
-                listBox_Reportes.DataSource = _reportService.GetByCategoriaId(categoria.Id).ToList();
+                listBox_Reportes.DataSource = GetReportService().GetByCategoriaId(categoria.Id).ToList();
 
             LoadFilterSettings();
         }
@@ -82,7 +117,7 @@ namespace CV.Interface
                 return;
             }
 
-            _filterSettings = _reportService.GetFilterSettings(reporte.Id);
+            _filterSettings = GetReportService().GetFilterSettings(reporte.Id);
 
             lbl_Descripcion.Text = reporte.Description;
 
@@ -187,7 +222,7 @@ namespace CV.Interface
 
             try
             {
-                _reportService.RunReport(request);
+                GetReportService().RunReport(request);
             }
             finally
             {
@@ -225,6 +260,25 @@ namespace CV.Interface
         private void BtnCerrarClick(object sender, EventArgs e)
         {
             Close();
+        }
+
+        private void ReportServiceBeforeOutput(object sender, BeforeOutputEventArgs e)
+        {
+            using (var dialog = new SaveFileDialog
+            {
+                Filter = "Archivo CSV (*.csv)|*.csv",
+                FileName = e.FileName,
+                InitialDirectory = e.InitialDirectory
+            })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    e.OutputPath = dialog.FileName;
+            }
+        }
+
+        private void ReportServiceAfterOutput(object sender, AfterOutputEventArgs e)
+        {
+            XtraMessageBox.Show(string.Format("El reporte ha sido guardado en el archivo:\n\n{0}", e.OutputFile), Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         #endregion
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -29,7 +30,7 @@ namespace CV.Tests.Interface
     /// points of its charts; the test reads them there and closes it. The office's médico is the
     /// same in every test, so the counts of today's consultas are read before and after; the class
     /// has a database of its own, where only the dashboard test gives patients a sex and citas.
-    /// Issue 16: charges keep their type for the reports.
+    /// Issue 16: charges keep their type for the reports; the Gestión Diaria writes its CSV file.
     /// </summary>
     public class ReportesTests : IClassFixture<DatabaseFixture>
     {
@@ -194,6 +195,52 @@ namespace CV.Tests.Interface
                     var estado = Generar(frm)["Datos: RP_CARGO_ESTADO"];
                     Assert.Equal(new[] { (tipos[0], 600m), (tipos[1], 1200m) }, estado.Select(f => (f["CONCEPTO"], decimal.Parse(f["DEBITO"]))));
                 }
+            });
+        }
+
+        [Fact]
+        public void TheGestionDiariaIsOfferedAndWritesTheDaysConsultasToTheFileChosen()
+        {
+            RunSta(() =>
+            {
+                var medico = Alta.Medico();
+                var ana = Alta.Paciente(medico);
+                Consultas(medico, ana);
+                // The save dialog opens in the folder the médico saved his last report to: one of
+                // its own, without images (Mono's dialog may hang making their thumbnails).
+                var carpeta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Alta.Unico("gestion"))).FullName;
+                new ConfigurationUsuarioService().Save(new ConfigUsuario { UsuarioId = medico.Id, CategoriaId = ConfigUsuarioCategoria.ReportsOutputPath, Valor = carpeta });
+                var avisos = new List<string>();
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    {
+                        if (form.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
+                            ((Button)form.AcceptButton).PerformClick();
+                        else if (form.GetType().Name == "MessageBoxForm")
+                        {
+                            avisos.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                            form.DialogResult = DialogResult.OK;
+                        }
+                    }
+                };
+
+                using (var frm = new FrmReportes(medico, medico.MedicoId))
+                {
+                    frm.Show();
+                    Pump(100);
+                    Elegir(frm, 100);
+                    timer.Start();
+                    Find<Button>(frm, "btn_Generar").PerformClick();
+                    timer.Stop();
+                }
+
+                var archivo = Assert.Single(Directory.GetFiles(carpeta));
+                Assert.Contains(archivo, Assert.Single(avisos));
+                var csv = File.ReadAllText(archivo);
+                Directory.Delete(carpeta, true);
+                Assert.Contains(ana.ExpedienteNo, csv);
             });
         }
 
