@@ -20,7 +20,7 @@ namespace CV.Interface
         static void Main()
         {
             var cvConfigurationManager = new CvConfigurationManager();
-            string sCultura = cvConfigurationManager.Get(CvConfigurationKey.PrimaryCulture);
+            string sCultura = cvConfigurationManager.Get(CvConfigurationKey.CULTURE);
             Thread.CurrentThread.CurrentCulture = new CultureInfo(sCultura);
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(sCultura);
             if (OSFeature.Feature.IsPresent(OSFeature.Themes))

@@ -7,8 +7,11 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using CV.Core;
 using CV.Core.Entities;
 using CV.Core.Enums;
+using CV.Data;
+using CV.Data.Extensions;
 using CV.Interface.PopUps;
 using CV.Manager;
 using CV.Manager.Controls;
@@ -24,6 +27,7 @@ namespace CV.Tests.Interface
     /// Issue 10: the configuration tool (Configuracion.exe) - its login lets only the administrator
     /// in to FrmConfiguracion, and FrmConfiguracion's CtrlImportPacientes adds the patients of a CSV
     /// file. Modal windows are answered by a timer. The fixture gives it a new, empty database.
+    /// Issue 17: its country.
     /// </summary>
     public class ConfiguracionToolTests : IClassFixture<DatabaseFixture>
     {
@@ -111,6 +115,39 @@ namespace CV.Tests.Interface
 
                 Assert.Equal(new[] { "FrmLogin:OK" }, IniciarSesion(asistente.Id, "Asistente2026"));
                 Assert.Equal(new[] { "FrmLogin:OK", "FrmConfiguracion" }, IniciarSesion(medico.Id, Alta.Contrasena));
+            });
+        }
+
+        /// <summary>
+        /// Issue 17: with no country saved the programs run in es-MX, so dates are day-first; the
+        /// country chosen in FrmConfiguracion is saved where both programs and DateHelper read it.
+        /// </summary>
+        [Fact]
+        public void TheCountryChosenSetsTheCultureOfDates()
+        {
+            RunSta(() =>
+            {
+                var fecha = new DateTime(2026, 3, 4);
+                var configuracion = new CvConfigurationManager();
+                configuracion.Set(CvConfigurationKey.CULTURE, string.Empty);
+                try
+                {
+                    Assert.Equal("04/03/2026", fecha.ToRealLocalizeShortDate());
+                    using (var frm = new FrmConfiguracion(false))
+                    {
+                        frm.Show();
+                        var pais = Find<LookUpEdit>(frm, "lkp_Pais");
+                        Assert.Equal("México", pais.Text);
+                        pais.SelectedIndex = pais.FindStringExact("Colombia");
+                        Find<SimpleButton>(frm, "btn_Guardar").PerformClick();
+                        frm.Close();
+                    }
+                    Assert.Equal("4/03/2026", fecha.ToRealLocalizeShortDate());
+                }
+                finally
+                {
+                    configuracion.Set(CvConfigurationKey.CULTURE, "es-MX");
+                }
             });
         }
 

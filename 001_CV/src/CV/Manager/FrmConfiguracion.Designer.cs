@@ -30,12 +30,15 @@ namespace CV.Manager
             this.btn_Guardar = new DevExpress.XtraEditors.SimpleButton();
             this.lbl_Estado = new DevExpress.XtraEditors.LabelControl();
             this.btn_Cerrar = new DevExpress.XtraEditors.SimpleButton();
+            this.lbl_Pais = new DevExpress.XtraEditors.LabelControl();
+            this.lkp_Pais = new DevExpress.XtraEditors.LookUpEdit();
             ((System.ComponentModel.ISupportInitialize)(this.tab_Configuracion)).BeginInit();
             this.tab_Configuracion.SuspendLayout();
             this.tabPage_Conexion.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.rg_ModoDeTrabajo.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txt_Servidor.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txt_RutaDeInstalacion.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lkp_Pais.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // tab_Configuracion
@@ -60,6 +63,8 @@ namespace CV.Manager
             this.tabPage_Conexion.Controls.Add(this.btn_ProbarConexion);
             this.tabPage_Conexion.Controls.Add(this.btn_Guardar);
             this.tabPage_Conexion.Controls.Add(this.lbl_Estado);
+            this.tabPage_Conexion.Controls.Add(this.lbl_Pais);
+            this.tabPage_Conexion.Controls.Add(this.lkp_Pais);
             this.tabPage_Conexion.Name = "tabPage_Conexion";
             this.tabPage_Conexion.Size = new System.Drawing.Size(620, 390);
             this.tabPage_Conexion.Text = "Conexión";
@@ -145,6 +150,21 @@ namespace CV.Manager
             this.lbl_Estado.Size = new System.Drawing.Size(380, 30);
             this.lbl_Estado.TabIndex = 8;
             // 
+            // lbl_Pais
+            // 
+            this.lbl_Pais.Location = new System.Drawing.Point(420, 16);
+            this.lbl_Pais.Name = "lbl_Pais";
+            this.lbl_Pais.Size = new System.Drawing.Size(180, 13);
+            this.lbl_Pais.TabIndex = 9;
+            this.lbl_Pais.Text = "País (fechas y moneda):";
+            // 
+            // lkp_Pais
+            // 
+            this.lkp_Pais.Location = new System.Drawing.Point(420, 35);
+            this.lkp_Pais.Name = "lkp_Pais";
+            this.lkp_Pais.Size = new System.Drawing.Size(180, 20);
+            this.lkp_Pais.TabIndex = 10;
+            // 
             // btn_Cerrar
             // 
             this.btn_Cerrar.Location = new System.Drawing.Point(536, 434);
@@ -172,6 +192,7 @@ namespace CV.Manager
             ((System.ComponentModel.ISupportInitialize)(this.rg_ModoDeTrabajo.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txt_Servidor.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txt_RutaDeInstalacion.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lkp_Pais.Properties)).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -190,5 +211,7 @@ namespace CV.Manager
         private DevExpress.XtraEditors.SimpleButton btn_Guardar;
         private DevExpress.XtraEditors.LabelControl lbl_Estado;
         private DevExpress.XtraEditors.SimpleButton btn_Cerrar;
+        private DevExpress.XtraEditors.LabelControl lbl_Pais;
+        private DevExpress.XtraEditors.LookUpEdit lkp_Pais;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using CV.Core;
 using CV.Core.Services.Branding;
 using CV.Data;
 using CV.Manager.Controls;
@@ -51,6 +52,10 @@ namespace CV.Manager
             rg_ModoDeTrabajo.EditValue = _cvSecurity.GetWorkMode();
             txt_Servidor.Text = CvSecurity.GetServerName();
             txt_RutaDeInstalacion.Text = _cvSecurity.GetInstallPath();
+            lkp_Pais.Properties.ValueMember = "Culture";
+            lkp_Pais.Properties.DisplayMember = "Name";
+            lkp_Pais.Properties.DataSource = Functions.GetLocalizationList();
+            lkp_Pais.EditValue = Program.CvConfigurationManager.Get(CvConfigurationKey.CULTURE);
             ModoDeTrabajoChanged();
         }
 
@@ -89,6 +94,8 @@ namespace CV.Manager
                 _cvSecurity.SetServerName(txt_Servidor.Text.Trim());
                 _cvSecurity.SetInstallPath(txt_RutaDeInstalacion.Text.Trim());
             }
+            // Ambos programas toman el país (su cultura) al iniciar.
+            if (lkp_Pais.EditValue != null) Program.CvConfigurationManager.Set(CvConfigurationKey.CULTURE, lkp_Pais.EditValue.ToString());
 
             lbl_Estado.Text = _startInSafeMode
                                   ? "Configuración guardada. Reinicie el programa para conectarse."

@@ -36,7 +36,7 @@ namespace CV.Manager
             lookAndFeel.UseWindowsXPTheme = false;
             lookAndFeel.SkinName = "Caramel";
 
-            string sCultura = CvConfigurationManager.Get(CvConfigurationKey.PrimaryCulture);
+            string sCultura = CvConfigurationManager.Get(CvConfigurationKey.CULTURE);
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(sCultura);
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(sCultura);
             if (OSFeature.Feature.IsPresent(OSFeature.Themes))

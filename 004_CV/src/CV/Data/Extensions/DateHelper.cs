@@ -23,7 +23,7 @@ namespace CV.Data.Extensions
         public static string ToLocalizeShortDate(this DateTime dt)
         {
             var configManager = new CvConfigurationManager();
-            var cutlure = configManager.Get(CvConfigurationKey.CurrentCulture);
+            var cutlure = configManager.Get(CvConfigurationKey.CULTURE);
 
             return dt.ToString("dd/MM/yyyy", new CultureInfo(cutlure, false));
         }
@@ -35,7 +35,7 @@ namespace CV.Data.Extensions
         {
             var configManager = new CvConfigurationManager();
             
-            var culture = new CultureInfo(configManager.Get(CvConfigurationKey.CurrentCulture), false);
+            var culture = new CultureInfo(configManager.Get(CvConfigurationKey.CULTURE), false);
 
             return dt.ToString(culture.DateTimeFormat.ShortDatePattern);
         }
@@ -47,7 +47,7 @@ namespace CV.Data.Extensions
         {
             var configManager = new CvConfigurationManager();
 
-            var culture = new CultureInfo(configManager.Get(CvConfigurationKey.CurrentCulture), false);
+            var culture = new CultureInfo(configManager.Get(CvConfigurationKey.CULTURE), false);
 
             return dt.ToString(culture);
         }
@@ -56,7 +56,7 @@ namespace CV.Data.Extensions
         public static string ToWrittenShortDate(this DateTime dt)
         {
             var configManager = new CvConfigurationManager();
-            var cutlure = configManager.Get(CvConfigurationKey.CurrentCulture);
+            var cutlure = configManager.Get(CvConfigurationKey.CULTURE);
 
             return dt.ToString("dd MMMM yyyy", new CultureInfo(cutlure, false));
         }
