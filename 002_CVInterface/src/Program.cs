@@ -7,6 +7,7 @@ using CV.Core.Entities;
 using CV.Core.Enums;
 using CV.Data;
 using CV.Interface.PopUps;
+using CV.Interface.Wizards;
 using CV.Services;
 
 namespace CV.Interface
@@ -28,6 +29,12 @@ namespace CV.Interface
                 Application.EnableVisualStyles();
             }
 
+            if (MostrarAsistenteDeActualizacion())
+            {
+                using (var frmUpgradeWizard = new FrmUpgradeWizard(FrmUpgradeWizard.ActionWhenFinishEnum.GoToLogin))
+                    frmUpgradeWizard.ShowDialog();
+            }
+
             var frmLogin = new FrmLogin();
             if (frmLogin.ShowDialog() != DialogResult.OK)
                 return;
@@ -37,6 +44,18 @@ namespace CV.Interface
                 return;
 
             Application.Run(new MainForm(usuario));
+        }
+
+        /// <summary>
+        /// El asistente de actualización se muestra antes del login mientras haya la carpeta de una
+        /// versión anterior junto a la del programa y la configuración no diga UpgradedSuccessfully
+        /// (el asistente lo guarda al terminar, o cuando el usuario responde que ya lo hizo antes).
+        /// </summary>
+        internal static bool MostrarAsistenteDeActualizacion()
+        {
+            bool actualizado;
+            bool.TryParse(new CvConfigurationManager().Get(CvConfigurationKey.UpgradedSuccessfully), out actualizado);
+            return !actualizado && new UpdateMajorService().GetMajorPreviousVersionInstalled().Count > 0;
         }
 
         /// <summary>

@@ -1,10 +1,13 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using CV.Core;
 using CV.Core.Entities;
 using CV.Core.Enums;
+using CV.Data;
 using CV.Interface;
 using CV.Interface.PopUps;
 using CV.Interface.Wizards;
@@ -20,7 +23,8 @@ namespace CV.Tests.Interface
     /// <summary>
     /// Issues 4 and 15: the start of the main program as Program joins it - FrmLogin, with
     /// FrmUsuarioNew creating the office's médico (the administrator) on the empty database the
-    /// fixture gives, then MainForm for that médico, who creates a patient.
+    /// fixture gives, then MainForm for that médico, who creates a patient; and issue 17: the
+    /// upgrade wizard before the login.
     /// </summary>
     public class ShellTests : IClassFixture<DatabaseFixture>
     {
@@ -138,6 +142,40 @@ namespace CV.Tests.Interface
                     Assert.IsType<Recepcionista>(Program.GetUsuarioDeSesion(login.LoggedInUsuario));
                 }
             });
+        }
+
+        /// <summary>
+        /// Issue 17: the start shows the upgrade wizard before the login while a previous version's
+        /// folder stands beside the program's and the settings do not say UpgradedSuccessfully (the
+        /// wizard saves it when it ends). The program runs from a copy of this folder named as an
+        /// installation, in an AppDomain of its own.
+        /// </summary>
+        [Fact]
+        public void TheUpgradeWizardIsShownBesideAPreviousVersionUntilItHasEnded()
+        {
+            var raiz = Path.Combine(Path.GetTempPath(), "actualizar" + Environment.TickCount % 100000);
+            var programa = Directory.CreateDirectory(Path.Combine(raiz, "Consultorio Virtual v7.0")).FullName;
+            Directory.CreateDirectory(Path.Combine(raiz, "Consultorio Virtual v6.0", "Data"));
+            foreach (var archivo in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+                File.Copy(archivo, Path.Combine(programa, Path.GetFileName(archivo)));
+            var dominio = AppDomain.CreateDomain("v7.0", null, new AppDomainSetup { ApplicationBase = programa });
+            try
+            {
+                dominio.DoCallBack(IniciarJuntoAVersionAnterior);
+                Assert.Equal(new[] { true, false }, (bool[])dominio.GetData("asistente"));
+            }
+            finally
+            {
+                AppDomain.Unload(dominio);
+                Directory.Delete(raiz, true);
+            }
+        }
+
+        private static void IniciarJuntoAVersionAnterior()
+        {
+            var antes = Program.MostrarAsistenteDeActualizacion();
+            new CvConfigurationManager().Set(CvConfigurationKey.UpgradedSuccessfully, "True");
+            AppDomain.CurrentDomain.SetData("asistente", new[] { antes, Program.MostrarAsistenteDeActualizacion() });
         }
 
         private static T Find<T>(Control parent, string name) where T : Control

@@ -530,6 +530,8 @@ namespace CV.Data.DataProvider
         {
             var subDirectory = new DirectoryInfo(path + UpdateProcessedLocation);
             var parentDirectory = new DirectoryInfo(path + UpdateLocation);
+            // Sin scripts procesados no hay nada que regresar.
+            if (!subDirectory.Exists) return;
             CvSecurity.CopyAll(subDirectory, parentDirectory, true, null, true);
         }
 
