@@ -131,7 +131,7 @@ namespace CV.Data
                             break;
                         case WorkMode.Network:
                             source = GetServerName();
-                            database = Path.Combine(installPath, "Data\\MiConsultorio.fdb");
+                            database = Path.Combine(installPath.TrimEnd('\\'), "Data", "MiConsultorio.fdb");
                             fbConnection.DataSource = source;
                             fbConnection.Database = $"{source}:{database}";
                             break;
