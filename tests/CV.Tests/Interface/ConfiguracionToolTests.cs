@@ -27,7 +27,7 @@ namespace CV.Tests.Interface
     /// Issue 10: the configuration tool (Configuracion.exe) - its login lets only the administrator
     /// in to FrmConfiguracion, and FrmConfiguracion's CtrlImportPacientes adds the patients of a CSV
     /// file. Modal windows are answered by a timer. The fixture gives it a new, empty database.
-    /// Issue 17: its country.
+    /// Issue 17: its country and its recovery from an unreachable server.
     /// </summary>
     public class ConfiguracionToolTests : IClassFixture<DatabaseFixture>
     {
@@ -148,6 +148,58 @@ namespace CV.Tests.Interface
                 {
                     configuracion.Set(CvConfigurationKey.CULTURE, "es-MX");
                 }
+            });
+        }
+
+        /// <summary>
+        /// Issue 17: when the server of network mode cannot be reached, Configuracion.exe's start
+        /// offers the local database (answered Yes here) and reaches the login instead of failing in
+        /// the licence check, which reads the database.
+        /// </summary>
+        [Fact]
+        public void WithAnUnreachableServerTheToolOffersTheLocalDatabase()
+        {
+            RunSta(() =>
+            {
+                // The login offers FrmUsuarioNew first on a database without its médico.
+                Alta.Medico();
+                var cvSecurity = new CvSecurity();
+                var servidor = CvSecurity.GetServerName();
+                cvSecurity.SetWorkMode(CvSecurity.WorkMode.Network);
+                cvSecurity.SetServerName("servidor-inexistente");
+                var vistos = new List<string>();
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    {
+                        var si = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                        if (form.GetType().Name == "MessageBoxForm" && si != null)
+                        {
+                            vistos.Add(form.Text + ":Yes");
+                            si.PerformClick();
+                        }
+                        else if (form is FrmLogin && !vistos.Contains("FrmLogin"))
+                        {
+                            vistos.Add("FrmLogin");
+                            form.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    typeof(FrmConfiguracion).Assembly.GetType("CV.Manager.Program")
+                        .GetMethod("LoadWithOutSplash", BindingFlags.Static | BindingFlags.NonPublic)
+                        .Invoke(null, null);
+                }
+                finally
+                {
+                    timer.Stop();
+                    cvSecurity.SetServerName(servidor);
+                    cvSecurity.SetWorkMode(CvSecurity.WorkMode.Local);
+                }
+                Assert.Equal(new[] { "Error:Yes", "FrmLogin" }, vistos);
             });
         }
 

@@ -65,15 +65,15 @@ namespace CV.Manager
             Splasher.Pause(1500);
             Splasher.Status = "Configurando Tema...";
             Splasher.Pause(1500);
-            Splasher.Status = "Verificando licencia...";
-            Splasher.Pause(1500);
-            //Perform Stuff like license validation  inside this block
-            ValidateLicense();
             Splasher.Status = "Verificando conectividad...";
             Splasher.Pause(1500);
             var bCanConnectToDb = IsDbConnectionAvailable(true);
             if (bCanConnectToDb)
             {
+                Splasher.Status = "Verificando licencia...";
+                Splasher.Pause(1500);
+                //Perform Stuff like license validation  inside this block
+                ValidateLicense();
                 Splasher.Status = "Inicializando sistema...";
                 Splasher.Pause(1500);
                 Splasher.Close();
@@ -84,11 +84,11 @@ namespace CV.Manager
         private static void LoadWithOutSplash()
         {
             
-            //Perform Stuff like license validation  inside this block
-            ValidateLicense();
             var bCanConnectToDb = IsDbConnectionAvailable(false);
             if (bCanConnectToDb)
             {
+                //Perform Stuff like license validation  inside this block
+                ValidateLicense();
                 StartProgram(false);
             }
         }
