@@ -120,6 +120,8 @@ namespace CV.Interface
             lst_Elementos.DataSource = table;
 
             lst_Elementos.SelectedIndex = -1;
+            // Al ligar la lista se selecciona su primer elemento, que llena la descripción.
+            txt_Descripcion.Text = string.Empty;
             if (selectId != null && table != null)
             {
                 for (var i = 0; i < table.Rows.Count; i++)
