@@ -120,6 +120,18 @@ namespace CV.Tests.Data
         public const string Contrasena = "Medico2026";
 
         /// <summary>
+        /// An assistant, user name and Nombre alike, with the password "clave".
+        /// </summary>
+        public static Recepcionista Recepcionista()
+        {
+            var nombre = Unico("asistente");
+            return new RecepcionistaService().Save(new Recepcionista
+            {
+                NombreDeUsuario = nombre, Contrasena = "clave", UsuarioTipo = UsuarioTipo.Recepcionista, Nombre = nombre, Apellido = "Prueba"
+            });
+        }
+
+        /// <summary>
         /// As the new-expediente dialog does: the next expediente number, the names and the médico.
         /// </summary>
         public static Paciente Paciente(Medico medico)

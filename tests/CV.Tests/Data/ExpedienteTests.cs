@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using CV.Core.Entities;
-using CV.Core.Enums;
 using CV.Data.DataProvider;
 using CV.Data.DataProvider.License;
 using CV.Services;
@@ -36,11 +35,7 @@ namespace CV.Tests.Data
             Assert.Equal(paciente.Nombre + " Prueba", fila["NOMBREAPELLIDOS"].ToString().Trim());
             Assert.Equal(medico.Nombre + " Prueba", fila["MEDICO"].ToString().Trim());
             Assert.Equal(paciente.Nombre, service.Get(paciente.Id).Nombre);
-            var nombre = Alta.Unico("asistente");
-            var asistente = new RecepcionistaService().Save(new Recepcionista
-            {
-                NombreDeUsuario = nombre, Contrasena = "clave", UsuarioTipo = UsuarioTipo.Recepcionista, Nombre = nombre, Apellido = "Prueba"
-            });
+            var asistente = Alta.Recepcionista();
             Assert.Null(Alta.Fila(service.GetSearchList(asistente.Id, MaxExpedientes()).dt_paciente_search, "PACIENTEID", paciente.Id));
         }
 

@@ -37,12 +37,8 @@ namespace CV.Tests.Data
         {
             var medico = Alta.Medico();
             var paciente = Alta.Paciente(medico);
-            var nombre = Alta.Unico("asistente");
             var recepcionistaService = new RecepcionistaService();
-            var recepcionista = recepcionistaService.Save(new Recepcionista
-            {
-                NombreDeUsuario = nombre, Contrasena = "clave", UsuarioTipo = UsuarioTipo.Recepcionista, Nombre = nombre, Apellido = "Prueba"
-            });
+            var recepcionista = Alta.Recepcionista();
             var usuarioService = new UsuarioService();
             Assert.False(usuarioService.UsuarioHasAccessToMedicosExpedientes(recepcionista.Id, medico.MedicoId));
 
@@ -51,7 +47,7 @@ namespace CV.Tests.Data
                 .Single(m => m.Id == (int)AccessControlModule.AccessControlModulesEnum.Agenda);
             new ModuloAccesoService().Save(new ModuloAcceso { Usuario = recepcionista, Modulo = agenda, Medico = medico });
 
-            Assert.Equal(recepcionista.Id, usuarioService.Get(nombre, "clave").Id);
+            Assert.Equal(recepcionista.Id, usuarioService.Get(recepcionista.NombreDeUsuario, "clave").Id);
             Assert.True(usuarioService.UsuarioHasAccessToMedicosExpedientes(recepcionista.Id, medico.MedicoId));
             Assert.NotNull(Alta.Fila(recepcionistaService.GetMedicoLista(recepcionista.RecepcionistaId).Tables[0], "MEDICOID", medico.MedicoId));
             Assert.NotNull(Alta.Fila(new MedicoService().GetRecepcionistaLista(medico.MedicoId).Tables[0], "RECEPCIONISTAID", recepcionista.RecepcionistaId));
@@ -72,11 +68,7 @@ namespace CV.Tests.Data
         public void ASentExpedienteNotifiesTheRecipient()
         {
             var remitente = Alta.Medico();
-            var nombre = Alta.Unico("asistente");
-            var destinatario = new RecepcionistaService().Save(new Recepcionista
-            {
-                NombreDeUsuario = nombre, Contrasena = "clave", UsuarioTipo = UsuarioTipo.Recepcionista, Nombre = nombre, Apellido = "Prueba"
-            });
+            var destinatario = Alta.Recepcionista();
             var paciente = Alta.Paciente(remitente);
             var service = new ExpedienteSentNotificationService();
 

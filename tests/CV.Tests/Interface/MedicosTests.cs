@@ -90,19 +90,7 @@ namespace CV.Tests.Interface
             RunSta(dialogos =>
             {
                 var medico = Alta.Medico();
-                int recepcionistaId;
-                using (var frm = new FrmRecepcionistaAgregar(medico))
-                {
-                    frm.Show();
-                    Find<TextEdit>(frm, "txt_Nombre").Text = "Ana";
-                    Find<TextEdit>(frm, "txt_Apellido").Text = "Ruiz";
-                    Find<TextEdit>(frm, "txt_NombreDeUsuario").Text = Alta.Unico("asistente");
-                    Find<TextEdit>(frm, "txt_Contrasena").Text = "Clave2026";
-                    Find<TextEdit>(frm, "txt_ConfirmarContrasena").Text = "Clave2026";
-                    Find<SimpleButton>(frm, "btn_Aceptar").PerformClick();
-                    Assert.Equal(DialogResult.OK, frm.DialogResult);
-                    recepcionistaId = frm.SelectedRecepcionistaId;
-                }
+                var recepcionistaId = AgregarAsistente(medico, "Ana", "Ruiz");
 
                 using (var frm = new FrmMedicoRecepcionistaPerfil(medico, recepcionistaId, true))
                 {
@@ -167,18 +155,7 @@ namespace CV.Tests.Interface
             {
                 var medico = Alta.Medico();
                 var paciente = Alta.Paciente(medico);
-                int recepcionistaId;
-                using (var frm = new FrmRecepcionistaAgregar(medico))
-                {
-                    frm.Show();
-                    Find<TextEdit>(frm, "txt_Nombre").Text = "Eva";
-                    Find<TextEdit>(frm, "txt_Apellido").Text = "Lara";
-                    Find<TextEdit>(frm, "txt_NombreDeUsuario").Text = Alta.Unico("asistente");
-                    Find<TextEdit>(frm, "txt_Contrasena").Text = "Clave2026";
-                    Find<TextEdit>(frm, "txt_ConfirmarContrasena").Text = "Clave2026";
-                    Find<SimpleButton>(frm, "btn_Aceptar").PerformClick();
-                    recepcionistaId = frm.SelectedRecepcionistaId;
-                }
+                var recepcionistaId = AgregarAsistente(medico, "Eva", "Lara");
                 var asistente = new RecepcionistaService().Get(recepcionistaId);
 
                 // Share: the assistant is chosen in FrmBuscarUser.
@@ -252,6 +229,26 @@ namespace CV.Tests.Interface
             public override void Post(SendOrPostCallback d, object state) => _control.BeginInvoke(d, state);
             public override void Send(SendOrPostCallback d, object state) => _control.Invoke(d, state);
             public override SynchronizationContext CreateCopy() => this;
+        }
+
+        /// <summary>
+        /// Agregar (assistant): a new assistant through FrmRecepcionistaAgregar; returns its
+        /// RecepcionistaId.
+        /// </summary>
+        private static int AgregarAsistente(Medico medico, string nombre, string apellido)
+        {
+            using (var frm = new FrmRecepcionistaAgregar(medico))
+            {
+                frm.Show();
+                Find<TextEdit>(frm, "txt_Nombre").Text = nombre;
+                Find<TextEdit>(frm, "txt_Apellido").Text = apellido;
+                Find<TextEdit>(frm, "txt_NombreDeUsuario").Text = Alta.Unico("asistente");
+                Find<TextEdit>(frm, "txt_Contrasena").Text = "Clave2026";
+                Find<TextEdit>(frm, "txt_ConfirmarContrasena").Text = "Clave2026";
+                Find<SimpleButton>(frm, "btn_Aceptar").PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                return frm.SelectedRecepcionistaId;
+            }
         }
 
         private static void ClickItem(Form form, string name)
