@@ -121,6 +121,18 @@ namespace CV.Interface.Classes
             }
         }
 
+        /// <summary>
+        /// Liga la lista (elementos con Id y Descripcion) al LookUpEdit, con una sola columna visible.
+        /// </summary>
+        public static void LoadLookUp(LookUpEdit lookUpEdit, object dataSource, string caption)
+        {
+            lookUpEdit.Properties.Columns.Clear();
+            lookUpEdit.Properties.DataSource = dataSource;
+            lookUpEdit.Properties.ValueMember = "Id";
+            lookUpEdit.Properties.DisplayMember = "Descripcion";
+            lookUpEdit.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Descripcion", 100, caption));
+        }
+
         public static DateTime? GetDateFromDateTimeEdit(DateEdit dateEdit)
         {
             DateTime? retVal = null;

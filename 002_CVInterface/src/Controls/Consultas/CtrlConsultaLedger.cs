@@ -12,9 +12,9 @@ using System.Linq;
 using System.Windows.Forms;
 using CV.Core.Entities;
 using CV.Data.DataProvider;
+using CV.Interface.Classes;
 using CV.Services;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 
 namespace CV.Interface.Controls.Consultas
 {
@@ -67,19 +67,11 @@ namespace CV.Interface.Controls.Consultas
         {
             var conceptos = new CargoConceptoDataProvider().Get();
             _conceptos = conceptos.ToDictionary(x => x.Id, x => x.Descripcion);
-            lue_Concepto.Properties.Columns.Clear();
-            lue_Concepto.Properties.DataSource = conceptos;
-            lue_Concepto.Properties.ValueMember = "Id";
-            lue_Concepto.Properties.DisplayMember = "Descripcion";
-            lue_Concepto.Properties.Columns.Add(new LookUpColumnInfo("Descripcion", 100, "Concepto"));
+            Functions.LoadLookUp(lue_Concepto, conceptos, "Concepto");
 
             var tipos = new CargoCategoriaDataProvider().Get();
             _tipos = tipos.ToDictionary(x => x.Id, x => x.Descripcion);
-            lue_CargoTipo.Properties.Columns.Clear();
-            lue_CargoTipo.Properties.DataSource = tipos;
-            lue_CargoTipo.Properties.ValueMember = "Id";
-            lue_CargoTipo.Properties.DisplayMember = "Descripcion";
-            lue_CargoTipo.Properties.Columns.Add(new LookUpColumnInfo("Descripcion", 100, "Tipo de Cargo"));
+            Functions.LoadLookUp(lue_CargoTipo, tipos, "Tipo de Cargo");
         }
 
         private void ShowLedger()

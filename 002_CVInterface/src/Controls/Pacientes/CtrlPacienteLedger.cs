@@ -17,7 +17,6 @@ using CV.Data.DataProvider;
 using CV.Interface.Classes;
 using CV.Services;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 
 namespace CV.Interface.Controls.Pacientes
 {
@@ -58,27 +57,15 @@ namespace CV.Interface.Controls.Pacientes
         {
             var conceptos = new CargoConceptoDataProvider().Get();
             _conceptos = conceptos.ToDictionary(x => x.Id, x => x.Descripcion);
-            lue_Concepto.Properties.Columns.Clear();
-            lue_Concepto.Properties.DataSource = conceptos;
-            lue_Concepto.Properties.ValueMember = "Id";
-            lue_Concepto.Properties.DisplayMember = "Descripcion";
-            lue_Concepto.Properties.Columns.Add(new LookUpColumnInfo("Descripcion", 100, "Concepto"));
+            Functions.LoadLookUp(lue_Concepto, conceptos, "Concepto");
 
             var tipos = new CargoCategoriaDataProvider().Get();
             _tipos = tipos.ToDictionary(x => x.Id, x => x.Descripcion);
-            lue_CargoTipo.Properties.Columns.Clear();
-            lue_CargoTipo.Properties.DataSource = tipos;
-            lue_CargoTipo.Properties.ValueMember = "Id";
-            lue_CargoTipo.Properties.DisplayMember = "Descripcion";
-            lue_CargoTipo.Properties.Columns.Add(new LookUpColumnInfo("Descripcion", 100, "Tipo de Cargo"));
+            Functions.LoadLookUp(lue_CargoTipo, tipos, "Tipo de Cargo");
 
             var formasDePago = new FormaDePagoService().Get();
             _formasDePago = formasDePago.ToDictionary(x => x.Id, x => x.Descripcion);
-            lue_FormaDePago.Properties.Columns.Clear();
-            lue_FormaDePago.Properties.DataSource = formasDePago;
-            lue_FormaDePago.Properties.ValueMember = "Id";
-            lue_FormaDePago.Properties.DisplayMember = "Descripcion";
-            lue_FormaDePago.Properties.Columns.Add(new LookUpColumnInfo("Descripcion", 100, "Forma de Pago"));
+            Functions.LoadLookUp(lue_FormaDePago, formasDePago, "Forma de Pago");
         }
         #endregion
 
