@@ -374,6 +374,7 @@ namespace CV.Services
             var previousSaPassword = previousConfigurationManager.Get(configurationKeyDefaultPassword);
             var previousNotificationThresholdMinutes = previousConfigurationManager.Get(configurationKeySecurityEnabled);
 
+            _configurationManager = new CvConfigurationManager();
             _configurationManager.Set(configurationKeySerialNumber, previousSerialNumber);
             _configurationManager.Set(configurationKeyDataToConnect, previousDataSourceToConnect);
             _configurationManager.Set(configurationKeyDefaultPassword, previousSaPassword);
@@ -388,8 +389,8 @@ namespace CV.Services
 
         private readonly ISecurityService _securityService;
         /// <summary>
-        /// This field is not readonly because UpgradeVersion replaces it with a new instance before
-        /// writing the success key.
+        /// This field is not readonly because UpdateConfigFile and UpgradeVersion replace it with a
+        /// new instance before writing to the current configuration.
         /// </summary>
         private ICvConfigurationManager _configurationManager;
         private readonly IUpdateService _updateService;

@@ -7,11 +7,13 @@ using System.Windows.Forms;
 using CV.Core;
 using CV.Core.Entities;
 using CV.Core.Enums;
+using CV.Core.Services.Branding;
 using CV.Data;
 using CV.Interface;
 using CV.Interface.PopUps;
 using CV.Interface.Wizards;
 using CV.Services;
+using CV.Services.Interfaces;
 using CV.Tests.Data;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -24,7 +26,7 @@ namespace CV.Tests.Interface
     /// Issues 4 and 15: the start of the main program as Program joins it - FrmLogin, with
     /// FrmUsuarioNew creating the office's médico (the administrator) on the empty database the
     /// fixture gives, then MainForm for that médico, who creates a patient; and issue 17: the
-    /// upgrade wizard before the login.
+    /// upgrade wizard before the login, and issue 21: the settings the upgrade carries over.
     /// </summary>
     public class ShellTests : IClassFixture<DatabaseFixture>
     {
@@ -153,29 +155,70 @@ namespace CV.Tests.Interface
         [Fact]
         public void TheUpgradeWizardIsShownBesideAPreviousVersionUntilItHasEnded()
         {
-            var raiz = Path.Combine(Path.GetTempPath(), "actualizar" + Environment.TickCount % 100000);
-            var programa = Directory.CreateDirectory(Path.Combine(raiz, "Consultorio Virtual v7.0")).FullName;
-            Directory.CreateDirectory(Path.Combine(raiz, "Consultorio Virtual v6.0", "Data"));
-            foreach (var archivo in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
-                File.Copy(archivo, Path.Combine(programa, Path.GetFileName(archivo)));
-            var dominio = AppDomain.CreateDomain("v7.0", null, new AppDomainSetup { ApplicationBase = programa });
-            try
-            {
-                dominio.DoCallBack(IniciarJuntoAVersionAnterior);
-                Assert.Equal(new[] { true, false }, (bool[])dominio.GetData("asistente"));
-            }
-            finally
-            {
-                AppDomain.Unload(dominio);
-                Directory.Delete(raiz, true);
-            }
+            Assert.Equal(new[] { true, false }, (bool[])JuntoAVersionAnterior(IniciarJuntoAVersionAnterior, null));
         }
 
         private static void IniciarJuntoAVersionAnterior()
         {
             var antes = Program.MostrarAsistenteDeActualizacion();
             new CvConfigurationManager().Set(CvConfigurationKey.UpgradedSuccessfully, "True");
-            AppDomain.CurrentDomain.SetData("asistente", new[] { antes, Program.MostrarAsistenteDeActualizacion() });
+            AppDomain.CurrentDomain.SetData("resultado", new[] { antes, Program.MostrarAsistenteDeActualizacion() });
+        }
+
+        /// <summary>
+        /// Issue 21: the upgrade, as the wizard runs it, writes the four settings it reads from the
+        /// previous version's file into the new version's.
+        /// </summary>
+        [Fact]
+        public void TheUpgradeCarriesThePreviousVersionsSettingsIntoTheNewOnes()
+        {
+            var anteriores = string.Concat(ClavesCopiadas.Select((clave, i) =>
+                $"<add key=\"{clave.ToString().ToUpper()}\" value=\"{ValoresAnteriores[i]}\" />"));
+            Assert.Equal(ValoresAnteriores, (string[])JuntoAVersionAnterior(ActualizarDesdeLaVersion6,
+                $"<configuration><appSettings>{anteriores}</appSettings></configuration>"));
+        }
+
+        private static readonly CvConfigurationKey[] ClavesCopiadas =
+        {
+            CvConfigurationKey.ComputerSerialNumber, CvConfigurationKey.DataSourceToConnect_ForLocalProd,
+            CvConfigurationKey.SaPasswordForLocalProd, CvConfigurationKey.NotificationThresholdMinutes
+        };
+
+        private static readonly string[] ValoresAnteriores = { "SERIE-6", "servidor6", "clave6", "45" };
+
+        private static void ActualizarDesdeLaVersion6()
+        {
+            IUpdateMajorService actualizacion = new UpdateMajorService();
+            actualizacion.UpgradeVersion(6);
+            var nueva = new CvConfigurationManager();
+            AppDomain.CurrentDomain.SetData("resultado", ClavesCopiadas.Select(nueva.Get).ToArray());
+        }
+
+        /// <summary>
+        /// Runs the program from a copy of this folder named as an installation, in an AppDomain of
+        /// its own, beside a "v6.0" folder with Data/ and the given settings file, if any, and returns what
+        /// the call left as "resultado".
+        /// </summary>
+        private static object JuntoAVersionAnterior(CrossAppDomainDelegate llamada, string configuracionAnterior)
+        {
+            var raiz = Path.Combine(Path.GetTempPath(), "actualizar" + Environment.TickCount % 100000);
+            var programa = Directory.CreateDirectory(Path.Combine(raiz, "Consultorio Virtual v7.0")).FullName;
+            var anterior = Directory.CreateDirectory(Path.Combine(raiz, "Consultorio Virtual v6.0", "Data")).Parent.FullName;
+            if (configuracionAnterior != null)
+                File.WriteAllText(Path.Combine(anterior, StealthBrandingService.ProductName + " 6.exe.Config"), configuracionAnterior);
+            foreach (var archivo in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+                File.Copy(archivo, Path.Combine(programa, Path.GetFileName(archivo)));
+            var dominio = AppDomain.CreateDomain("v7.0", null, new AppDomainSetup { ApplicationBase = programa });
+            try
+            {
+                dominio.DoCallBack(llamada);
+                return dominio.GetData("resultado");
+            }
+            finally
+            {
+                AppDomain.Unload(dominio);
+                Directory.Delete(raiz, true);
+            }
         }
 
         private static T Find<T>(Control parent, string name) where T : Control
