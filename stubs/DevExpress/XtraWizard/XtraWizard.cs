@@ -172,17 +172,17 @@ namespace DevExpress.XtraWizard
             set
             {
                 if (value < 0 || value >= Pages.Count || value == _index) return;
-                var prev = SelectedPage;
-                var dir = value > _index ? Direction.Forward : Direction.Backward;
-                _index = value;
-                ShowSelected();
-                SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(prev, SelectedPage, dir));
+                MoveTo(value, value > _index ? Direction.Forward : Direction.Backward);
             }
         }
 
         private void Move(Direction direction)
         {
-            int target = _index + (direction == Direction.Forward ? 1 : -1);
+            MoveTo(_index + (direction == Direction.Forward ? 1 : -1), direction);
+        }
+
+        private void MoveTo(int target, Direction direction)
+        {
             if (target < 0 || target >= Pages.Count) return;
             var args = new WizardPageChangingEventArgs(SelectedPage, Pages[target], direction);
             SelectedPageChanging?.Invoke(this, args);
