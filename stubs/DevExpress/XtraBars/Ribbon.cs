@@ -449,12 +449,35 @@ namespace DevExpress.XtraBars.Ribbon
         protected override void OnMdiChildActivate(EventArgs e)
         {
             base.OnMdiChildActivate(e);
+            MergeActiveChild(ActiveMdiChild);
+        }
+
+        /// <summary>
+        /// Merges the child's ribbon, or unmerges when it has none. A merged child's ribbon is
+        /// unmerged when that child closes, and the ribbon of the MDI child that stays on top is
+        /// merged in its place.
+        /// </summary>
+        private void MergeActiveChild(Form child)
+        {
             var ribbon = Ribbon;
             if (ribbon == null || ribbon.MdiMergeStyle == RibbonMdiMergeStyle.Never) return;
-            var child = ActiveMdiChild;
             var childRibbon = child == null ? null : (child as RibbonForm)?.Ribbon ?? FindRibbon(child);
-            if (childRibbon != null && !child.IsDisposed && !child.Disposing) ribbon.MergeRibbon(childRibbon);
-            else ribbon.UnMergeRibbon();
+            if (childRibbon == null || child.IsDisposed || child.Disposing) { ribbon.UnMergeRibbon(); return; }
+            child.FormClosed -= MergedChildClosed;
+            child.FormClosed += MergedChildClosed;
+            ribbon.MergeRibbon(childRibbon);
+        }
+
+        private void MergedChildClosed(object sender, FormClosedEventArgs e)
+        {
+            var closed = (Form)sender;
+            closed.FormClosed -= MergedChildClosed;
+            Form next = null;
+            foreach (Control c in Controls)
+                if (c is MdiClient client)
+                    foreach (Control f in client.Controls)
+                        if (next == null && f != closed && f is Form form && form.Visible && !form.IsDisposed) next = form;
+            MergeActiveChild(next);
         }
 
         private static RibbonControl FindRibbon(Control parent)

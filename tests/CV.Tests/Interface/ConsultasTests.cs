@@ -29,6 +29,7 @@ namespace CV.Tests.Interface
     /// its data; a receta layout saved from the receta designer is the one the receta then uses.
     /// Issue 16: the consulta's enfermedades, medicamentos, estudios and vacunas come from the
     /// catalogues the database ships with; the Html receta chosen in Configuración Personal opens.
+    /// Issue 21: a closed consulta takes its ribbon out of MainForm's.
     /// Modal windows are answered by a timer: message boxes with OK, the others by the test's handler.
     /// </summary>
     [Collection("Database")]
@@ -93,10 +94,13 @@ namespace CV.Tests.Interface
                     Tab(form, "xtra_Enfermedades");
                     Find<Button>(Find<Control>(form, "ctrl_Consulta_Enfermedad_Lista1"), "btn_Agregar").PerformClick();
 
+                    var paginasDeLaConsulta = Ribbon(form).Pages.ToList();
                     Ribbon(form).Items["barButtonItem_Save"].PerformClick();
                     form.Close();
                     Pump(100);
                     Assert.DoesNotContain(form, main.MdiChildren);
+                    // Issue 21: its ribbon pages, and their Guardar, left MainForm's ribbon with it.
+                    Assert.Empty(paginasDeLaConsulta.Intersect(main.Ribbon.MergedPages));
                     // The chart's list of consultas was read again and shows the saved one.
                     Assert.Equal("Dolor de garganta", Find<Control>(chart, "memoEdit_Motivo").Text);
 
