@@ -374,12 +374,22 @@ namespace DevExpress.XtraEditors
     public abstract class DateEditBase : DateTimePicker
     {
         private object _editValue; private bool _setting;
-        private readonly DateTimePickerFormat _shownFormat; private readonly string _shownCustom;
+        private readonly string _shownPattern;
 
+        /// <summary>
+        /// The picker keeps a custom format, blank while empty, since Mono recreates its handle
+        /// (losing the focus) on every change of Format.
+        /// </summary>
         protected DateEditBase(DateTimePickerFormat format, string custom)
         {
-            _shownFormat = format; _shownCustom = custom;
+            var patterns = CultureInfo.CurrentCulture.DateTimeFormat;
+            _shownPattern = custom ?? (format == DateTimePickerFormat.Time ? patterns.LongTimePattern
+                : format == DateTimePickerFormat.Long ? patterns.LongDatePattern : patterns.ShortDatePattern);
             ShowNull();
+            // Mono's picker raises no CloseUp, and no ValueChanged when the day already shown is
+            // picked; its calendar, kept in a private field, still raises DateSelected.
+            if (typeof(DateTimePicker).GetField("month_calendar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) is MonthCalendar calendar)
+                calendar.DateSelected += (s, e) => TakeValue();
         }
 
         public IStyleController StyleController { get; set; }
@@ -428,7 +438,7 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnEditValueChanged(EventArgs e) { EditValueChanged?.Invoke(this, e); RepositoryProperties?.RaiseEditValueChanged(this); }
 
-        private void ShowNull() { _setting = true; try { Format = DateTimePickerFormat.Custom; CustomFormat = " "; } finally { _setting = false; } }
+        private void ShowNull() { _setting = true; try { Format = DateTimePickerFormat.Custom; CustomFormat = " "; } finally { _setting = false; } Invalidate(); }
 
         private void Show()
         {
@@ -436,12 +446,26 @@ namespace DevExpress.XtraEditors
             _setting = true;
             try
             {
-                Format = _shownFormat;
-                if (_shownCustom != null) CustomFormat = _shownCustom;
+                ShowParts();
                 if (d < MinDate) d = MinDate; if (d > MaxDate) d = MaxDate;
                 Value = d;
             }
             finally { _setting = false; }
+        }
+
+        private void ShowParts() { CustomFormat = _shownPattern; Invalidate(); }
+
+        /// <summary>An empty box shows its date parts while focused, so that a date can be typed in.</summary>
+        protected override void OnGotFocus(EventArgs e)
+        {
+            if (_editValue == null) { ShowParts(); Update(); }
+            base.OnGotFocus(e);
+        }
+
+        protected override void OnLostFocus(EventArgs e)
+        {
+            base.OnLostFocus(e);
+            if (_editValue == null) ShowNull();
         }
 
         protected override void OnValueChanged(EventArgs e)
