@@ -112,7 +112,7 @@ namespace CV.Services
 
             #region Update specific keys on the AppSettings file
 
-            // Settings are copied after the files, through the manager created in the constructor.
+            // Settings are copied after the files, into the current configuration.
             UpdateConfigFile(previousVersionPath, fromMajorVersion);
 
             #endregion
