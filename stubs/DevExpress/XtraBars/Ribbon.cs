@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -472,12 +473,8 @@ namespace DevExpress.XtraBars.Ribbon
         {
             var closed = (Form)sender;
             closed.FormClosed -= MergedChildClosed;
-            Form next = null;
-            foreach (Control c in Controls)
-                if (c is MdiClient client)
-                    foreach (Control f in client.Controls)
-                        if (next == null && f != closed && f is Form form && form.Visible && !form.IsDisposed) next = form;
-            MergeActiveChild(next);
+            MergeActiveChild(Controls.OfType<MdiClient>().SelectMany(client => client.Controls.OfType<Form>())
+                .FirstOrDefault(form => form != closed && form.Visible && !form.IsDisposed));
         }
 
         private static RibbonControl FindRibbon(Control parent)

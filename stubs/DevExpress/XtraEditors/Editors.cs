@@ -424,14 +424,7 @@ namespace DevExpress.XtraEditors
         {
             get
             {
-                if (!(_editValue is DateTime d)) return string.Empty;
-                switch (Format)
-                {
-                    case DateTimePickerFormat.Long: return d.ToLongDateString();
-                    case DateTimePickerFormat.Time: return d.ToLongTimeString();
-                    case DateTimePickerFormat.Custom: return string.IsNullOrWhiteSpace(CustomFormat) ? d.ToShortDateString() : d.ToString(CustomFormat);
-                    default: return d.ToShortDateString();
-                }
+                return _editValue is DateTime d ? d.ToString(_shownPattern) : string.Empty;
             }
             set { if (string.IsNullOrWhiteSpace(value)) EditValue = null; else EditValue = value; }
         }
