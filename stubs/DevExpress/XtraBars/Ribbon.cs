@@ -454,25 +454,25 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         /// <summary>
-        /// Merges the child's ribbon, or unmerges when it has none. A merged child's ribbon is
-        /// unmerged when that child closes, and the ribbon of the MDI child that stays on top is
-        /// merged in its place.
+        /// Merges the child's ribbon, or unmerges when it has none. When an active child closes,
+        /// or is disposed without FormClosed (as Mono does on a Close() from within FormClosing),
+        /// the ribbon of the MDI child that stays on top is merged in its place.
         /// </summary>
         private void MergeActiveChild(Form child)
         {
             var ribbon = Ribbon;
             if (ribbon == null || ribbon.MdiMergeStyle == RibbonMdiMergeStyle.Never) return;
             var childRibbon = child == null ? null : (child as RibbonForm)?.Ribbon ?? FindRibbon(child);
-            if (childRibbon == null || child.IsDisposed || child.Disposing) { ribbon.UnMergeRibbon(); return; }
-            child.FormClosed -= MergedChildClosed;
-            child.FormClosed += MergedChildClosed;
-            ribbon.MergeRibbon(childRibbon);
+            if (child == null || child.IsDisposed || child.Disposing) { ribbon.UnMergeRibbon(); return; }
+            child.FormClosed -= ActiveChildClosed; child.Disposed -= ActiveChildClosed;
+            child.FormClosed += ActiveChildClosed; child.Disposed += ActiveChildClosed;
+            if (childRibbon == null) ribbon.UnMergeRibbon(); else ribbon.MergeRibbon(childRibbon);
         }
 
-        private void MergedChildClosed(object sender, FormClosedEventArgs e)
+        private void ActiveChildClosed(object sender, EventArgs e)
         {
             var closed = (Form)sender;
-            closed.FormClosed -= MergedChildClosed;
+            closed.FormClosed -= ActiveChildClosed; closed.Disposed -= ActiveChildClosed;
             MergeActiveChild(Controls.OfType<MdiClient>().SelectMany(client => client.Controls.OfType<Form>())
                 .FirstOrDefault(form => form != closed && form.Visible && !form.IsDisposed));
         }
