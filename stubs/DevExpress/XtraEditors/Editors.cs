@@ -375,6 +375,8 @@ namespace DevExpress.XtraEditors
     {
         private object _editValue; private bool _setting;
         private readonly string _shownPattern;
+        private readonly bool _dateOnly;
+        private readonly MonthCalendar _calendar;
 
         /// <summary>
         /// The picker keeps a custom format, blank while empty, since Mono recreates its handle
@@ -385,11 +387,23 @@ namespace DevExpress.XtraEditors
             var patterns = CultureInfo.CurrentCulture.DateTimeFormat;
             _shownPattern = custom ?? (format == DateTimePickerFormat.Time ? patterns.LongTimePattern
                 : format == DateTimePickerFormat.Long ? patterns.LongDatePattern : patterns.ShortDatePattern);
+            _dateOnly = format != DateTimePickerFormat.Time;
             ShowNull();
             // Mono's picker raises no CloseUp, and no ValueChanged when the day already shown is
-            // picked; its calendar, kept in a private field, still raises DateSelected.
-            if (typeof(DateTimePicker).GetField("month_calendar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) is MonthCalendar calendar)
-                calendar.DateSelected += (s, e) => TakeValue();
+            // picked; its calendar, kept in a private field, still raises DateSelected. While that
+            // calendar is open the picker's Value follows the month browsed to, so a calendar
+            // closed without a pick shows the box's own value again.
+            _calendar = typeof(DateTimePicker).GetField("month_calendar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) as MonthCalendar;
+            if (_calendar == null) return;
+            _calendar.DateSelected += (s, e) => TakeValue(e.Start);
+            _calendar.VisibleChanged += (s, e) => { if (!_calendar.Visible) CalendarClosed(); };
+        }
+
+        /// <summary>The box shows its own value again, an empty one today's parts while focused.</summary>
+        private void CalendarClosed()
+        {
+            if (_editValue == null) { _setting = true; try { Value = DateTime.Today; } finally { _setting = false; } }
+            Show();
         }
 
         public IStyleController StyleController { get; set; }
@@ -464,19 +478,20 @@ namespace DevExpress.XtraEditors
         protected override void OnValueChanged(EventArgs e)
         {
             base.OnValueChanged(e);
-            if (_setting) return;
-            TakeValue();
+            if (_setting || _calendar?.Visible == true) return;
+            TakeValue(Value);
         }
 
         protected override void OnCloseUp(EventArgs e)
         {
             base.OnCloseUp(e);
-            if (_editValue == null) TakeValue();
+            if (_editValue == null) TakeValue(Value);
         }
 
-        private void TakeValue()
+        /// <summary>A DateEdit takes the date alone, a TimeEdit the time too.</summary>
+        private void TakeValue(DateTime v)
         {
-            var v = Value;
+            if (_dateOnly) v = v.Date;
             if (Equals(_editValue, v)) return;
             _editValue = v;
             Show();
