@@ -65,7 +65,7 @@ namespace CV.Services.Receta
 
         private static MedidasModel GetMedidas(Consulta consulta)
         {
-            var presionArterial = string.Format("{0} {1}", consulta.PresionSistolica, consulta.PresionDiastolica);
+            var presionArterial = string.Format("{0}/{1}", consulta.PresionSistolica, consulta.PresionDiastolica);
 
             return new MedidasModel
             {
