@@ -9,7 +9,7 @@ namespace DevExpress.XtraReports.ReportGallery
         public string SID { get; set; }
         public string DisplayName { get; set; }
         /// <summary>Whether the item is a folder of other items: its kind is a folder kind.</summary>
-        public bool IsContainer => System.Array.IndexOf(ReportGallery.ItemKind.Containers, ItemKind) >= 0;
+        public bool IsContainer => AnyKind(ReportGallery.ItemKind.Containers);
         /// <summary>What the item holds ("Report", "Control", "Style", "Component", or a "...Container" folder kind).</summary>
         public string ItemKind { get; set; }
         /// <summary>Whether the item is a top folder (one in no other folder).</summary>
