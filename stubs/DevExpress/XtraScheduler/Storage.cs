@@ -35,8 +35,10 @@ namespace DevExpress.XtraScheduler
 
     public class ResourceMappingInfo
     {
-        public string Id { get; set; }
-        public string Caption { get; set; }
+        private string _id, _caption;
+        internal Action Changed;
+        public string Id { get => _id; set { _id = value; Changed?.Invoke(); } }
+        public string Caption { get => _caption; set { _caption = value; Changed?.Invoke(); } }
     }
 
     public class AppointmentCustomFieldMapping
@@ -232,7 +234,7 @@ namespace DevExpress.XtraScheduler
 
         internal IList SourceList => _dataSource == null ? null : ListBindingHelper.GetList(_dataSource, _dataMember ?? string.Empty) as IList;
 
-        private void Rebind()
+        protected void Rebind()
         {
             if (_watched != null) _watched.ListChanged -= SourceListChanged;
             _watched = SourceList as IBindingList;
@@ -361,6 +363,8 @@ namespace DevExpress.XtraScheduler
 
     public class ResourceStorage : BoundStorageBase<Resource>
     {
+        public ResourceStorage() { Mappings.Changed = Rebind; }
+
         public ResourceMappingInfo Mappings { get; } = new ResourceMappingInfo();
 
         protected override Resource CreateFrom(object row) => new Resource
