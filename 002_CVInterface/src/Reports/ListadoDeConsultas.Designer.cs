@@ -92,7 +92,7 @@ namespace CV.Interface.Reports
             this.xrLabel_Dato1.LocationF = new System.Drawing.PointF(0F, 0F);
             this.xrLabel_Dato1.Name = "xrLabel_Dato1";
             this.xrLabel_Dato1.SizeF = new System.Drawing.SizeF(110F, 20F);
-            this.xrLabel_Dato1.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "RP_LISTADOCONSULTAS.FECHADECONSULTA", "{0:g}"));
+            this.xrLabel_Dato1.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "RP_LISTADOCONSULTAS.FECHADECONSULTA", "{0:d}"));
             // 
             // xrLabel_Columna2
             // 
