@@ -111,7 +111,7 @@ namespace CV.Interface.Controls.Consultas {
             var column5 = new DataColumn("SEVERIDAD", typeof(string));
             var column6 = new DataColumn("ACTIVA", typeof(bool));
             var column7 = new DataColumn("FECHADEDIAGNOSTICO", typeof(string));
-            var column8 = new DataColumn("FECHADECREACION", typeof(string));
+            var column8 = new DataColumn("FECHADECREACION", typeof(DateTime));
             var column9 = new DataColumn("ISDELETED", typeof(int));
 
             ds.Tables["TABLE"].Columns.Add(column);
@@ -134,7 +134,7 @@ namespace CV.Interface.Controls.Consultas {
                     row["SEVERIDAD"] = f.Severidad;
                     row["ACTIVA"] = f.Activa;
                     row["FECHADEDIAGNOSTICO"] = Convert.ToString(f.FechaDeDiagnostico).Equals(Data.Functions.DefaultDate, StringComparison.InvariantCultureIgnoreCase) ? string.Empty : f.FechaDeDiagnostico.ToShortDateString();
-                    row["FECHADECREACION"] = Convert.ToString(f.FechaDeCreacion) == Data.Functions.DefaultDate ? string.Empty : f.FechaDeCreacion.ToShortDateString();
+                    row["FECHADECREACION"] = Convert.ToString(f.FechaDeCreacion) == Data.Functions.DefaultDate ? (object)DBNull.Value : f.FechaDeCreacion;
                     row["ISDELETED"] = f.IsDeleted;
                     ds.Tables["TABLE"].Rows.Add(row);
                 }//if (f.IsDeleted != 1)
@@ -161,8 +161,10 @@ namespace CV.Interface.Controls.Consultas {
             try {
                 int enfermedadId = SelectEnfermedad();
                 if (enfermedadId > 0) {
-                    var frm = new FrmEnfermedades(this._consulta, enfermedadId);
-                    DialogResult result = frm.ShowDialog();
+                    DialogResult result;
+                    using (var frm = new FrmEnfermedades(this._consulta, enfermedadId)) {
+                        result = frm.ShowDialog();
+                    }
                     if (result == DialogResult.OK) {
                         ConsultaBasicaService service = new ConsultaBasicaService();
                         this._consulta.Enfermedades = service.GetEnfermedades(this._consulta.Id);
@@ -183,8 +185,10 @@ namespace CV.Interface.Controls.Consultas {
         /// </summary>
         private void BtnAgregarClick(object sender, EventArgs e) {
             try {
-                var frm = new FrmEnfermedades(this._consulta);
-                DialogResult result = frm.ShowDialog();
+                DialogResult result;
+                using (var frm = new FrmEnfermedades(this._consulta)) {
+                    result = frm.ShowDialog();
+                }
                 if (result == DialogResult.OK) {
                     ConsultaBasicaService service = new ConsultaBasicaService();
                     this._consulta.Enfermedades = service.GetEnfermedades(this._consulta.Id);
