@@ -132,7 +132,8 @@ namespace CV.Interface.Controls.Consultas
                 result = false;
             }
 
-            LoadGridParametros();
+            if (result)
+                LoadGridParametros();
 
             return result;
 
@@ -171,7 +172,7 @@ namespace CV.Interface.Controls.Consultas
                 lue_Parametro.Properties.BestFit();
                 lue_Parametro.Properties.PopupWidth = 180;
                 lue_Parametro.Properties.SearchMode = DevExpress.XtraEditors.Controls.SearchMode.AutoComplete;
-                lue_Parametro.Properties.AutoSearchColumnIndex = 1;
+                lue_Parametro.Properties.AutoSearchColumnIndex = 0;
             }
         }
 
@@ -256,9 +257,10 @@ namespace CV.Interface.Controls.Consultas
 
             if (idTemp > 0)
             {
+                var allowEdit = tabla.AllowEdit;
                 tabla.AllowEdit = true;
                 tabla[selectedRowIndex]["IsDeleted"] = 1;
-                tabla.AllowEdit = false;
+                tabla.AllowEdit = allowEdit;
             }
             else
             {
