@@ -143,6 +143,10 @@ namespace CV.Interface.Controls.Consultorio
             {
                 pictureEdit_Logo.Image = logo;
             }
+            else
+            {
+                pictureEdit_Logo.Image = null;
+            }
 
             link_Eliminar.Enabled = logo != null;
         }
@@ -172,8 +176,14 @@ namespace CV.Interface.Controls.Consultorio
                         return;
                     }
 
-                    FileStream fileStream = File.Open(fileName, FileMode.Open, FileAccess.Read);
-                    Image image = Image.FromStream(fileStream);
+                    Image image;
+                    using (FileStream fileStream = File.Open(fileName, FileMode.Open, FileAccess.Read))
+                    {
+                        var memoryStream = new MemoryStream();
+                        fileStream.CopyTo(memoryStream);
+                        memoryStream.Position = 0;
+                        image = Image.FromStream(memoryStream);
+                    }
 
                     link_Eliminar.Enabled = true;
                     link_Agregar.Enabled = false;
