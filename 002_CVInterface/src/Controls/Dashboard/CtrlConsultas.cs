@@ -237,7 +237,7 @@ namespace CV.Interface.Controls.Dashboard
 
         private void BackgroundWorkerAppointmentsRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            var appointmentsDataSet = (DataSet)e.Result;
+            var appointmentsDataSet = e.Error == null ? (DataSet)e.Result : null;
 
             BindAppointments(appointmentsDataSet);
 
