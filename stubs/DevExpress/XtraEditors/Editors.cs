@@ -644,7 +644,12 @@ namespace DevExpress.XtraEditors
 
         public virtual object EditValue
         {
-            get => _editValue;
+            get
+            {
+                // A typed text that the box has not taken yet counts, as the editor shows it.
+                if (UserEdit && !_setting) ValidateEditText();
+                return _editValue;
+            }
             set
             {
                 object v = null;
@@ -682,6 +687,26 @@ namespace DevExpress.XtraEditors
             _setting = true;
             try { Minimum = min; Maximum = max; } finally { _setting = false; }
             Show();
+        }
+
+        /// <summary>An emptied box takes null; a number typed in an empty box is taken even where it equals the value that box holds.</summary>
+        protected override void ValidateEditText()
+        {
+            if (UserEdit && !_setting)
+            {
+                if (string.IsNullOrWhiteSpace(base.Text)) { EditValue = null; UserEdit = false; return; }
+                if (_editValue == null && decimal.TryParse(base.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out var d))
+                    EditValue = Math.Min(Math.Max(d, Minimum), Maximum);
+            }
+            base.ValidateEditText();
+        }
+
+        /// <summary>A null value shows as an empty box, whatever writes the text again.</summary>
+        protected override void UpdateEditText()
+        {
+            if (_editValue != null) { base.UpdateEditText(); return; }
+            ChangingText = true;
+            base.Text = string.Empty;
         }
 
         protected override void OnValueChanged(EventArgs e)

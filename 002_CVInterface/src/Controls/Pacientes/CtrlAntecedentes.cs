@@ -323,7 +323,7 @@ namespace CV.Interface.Controls.Pacientes
 
         /// <summary>
         /// Writes the editors back into the same Perinatales object that LoadPerinatales read from.
-        /// Numeric editors map zero or negative values to null, so a blank field is stored as no
+        /// Most numeric editors map zero or negative values to null, so a blank field is stored as no
         /// value. For example, a gestation number of 2 is saved as 2, while 0 is saved as null.
         /// </summary>
         public void GetAntPerinatales()
@@ -341,13 +341,13 @@ namespace CV.Interface.Controls.Pacientes
             perinatales.PerimetroCefalico = spinEdit_PerimetroCefalico.Value > 0 ? Convert.ToDecimal(spinEdit_PerimetroCefalico.Value) : (decimal?)null;
             perinatales.PerimetroToracico = spinEdit_PerimetroToracico.Value > 0 ? Convert.ToDecimal(spinEdit_PerimetroToracico.Value) : (decimal?)null;
             perinatales.PerimetroAbdominal = spinEdit_PerimetroAbdominal.Value > 0 ? Convert.ToDecimal(spinEdit_PerimetroAbdominal.Value) : (decimal?)null;
-            // Because of the greater-than-zero rule, a Silverman or Capurro score of 0 is stored
-            // as null even though their Leave checks accept it. An Apgar of 0 is dropped the same
-            // way.
+            // Silverman, Ballard and Capurro are kept whenever their editor holds a value, so a
+            // score of 0 or a negative Ballard score is stored. An Apgar of 0 is still dropped by
+            // the greater-than-zero rule.
             perinatales.Apgar = spinEdit_Apgar.Value > 0 ? Convert.ToInt32(spinEdit_Apgar.Value) : (int?)null;
-            perinatales.SilvermanAnderson = spinEdit_Silverman.Value > 0 ? Convert.ToInt32(spinEdit_Silverman.Value) : (int?)null;
-            perinatales.Ballard = spinEdit_Ballard.Value > 0 ? Convert.ToInt32(spinEdit_Ballard.Value) : (int?)null;            
-            perinatales.Capurro = spinEdit_Capurro.Value > 0 ? Convert.ToInt32(spinEdit_Capurro.Value) : (int?)null;
+            perinatales.SilvermanAnderson = spinEdit_Silverman.EditValue != null ? Convert.ToInt32(spinEdit_Silverman.Value) : (int?)null;
+            perinatales.Ballard = spinEdit_Ballard.EditValue != null ? Convert.ToInt32(spinEdit_Ballard.Value) : (int?)null;
+            perinatales.Capurro = spinEdit_Capurro.EditValue != null ? Convert.ToInt32(spinEdit_Capurro.Value) : (int?)null;
             perinatales.Complicaciones = memoEdit_Complicaciones.Text;
             perinatales.Anestesia = Convert.ToBoolean(checkEdit_Anestesia.EditValue);
             perinatales.RazonAnestesia = textBox_RazonAnestesia.Text;
