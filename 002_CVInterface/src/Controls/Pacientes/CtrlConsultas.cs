@@ -247,7 +247,15 @@ namespace CV.Interface.Controls.Pacientes
         {
             int consultaId = GetSelectedConsulta();
             if (consultaId <= 0)
+            {
+                memoEdit_Motivo.Text       = string.Empty;
+                memoEdit_Sintomas.Text     = string.Empty;
+                memoEdit_Diagnostico.Text  = string.Empty;
+                memoEdit_Terapeutica.Text  = string.Empty;
+                memoEdit_Tratamiento.Text  = string.Empty;
+                memoEdit_SignosVitales.Text = string.Empty;
                 return;
+            }
 
             var service = new ConsultaBasicaService();
             var entity = service.Get(consultaId);
@@ -364,7 +372,7 @@ namespace CV.Interface.Controls.Pacientes
             }
             if (imc > 0)
             {
-                resumen.AppendLine(string.Format("I.M.C.:\t\t\t{0} %", imc));
+                resumen.AppendLine(string.Format("I.M.C.:\t\t\t{0} Kg/m²", imc));
             }
             if (!string.IsNullOrWhiteSpace(diagnosticoImc))
             {
