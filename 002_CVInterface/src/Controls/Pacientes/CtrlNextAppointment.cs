@@ -225,6 +225,14 @@ namespace CV.Interface.Controls.Pacientes
     {
       _bwAppointmentsCompleted = true;
 
+      if (e.Error != null)
+      {
+        btn_Refresh.Text = "Actualizar Agenda";
+        btn_Refresh.Enabled = true;
+        MessageBox.Show(String.Format("Un error se ha producido al cargar las citas.\n\n{0}", e.Error.Message), "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return;
+      }
+
       var dataSetAdapter = (DataSetAdapter)e.Result;
       _appointmentsDataSetAdapter = dataSetAdapter;
 
@@ -234,7 +242,7 @@ namespace CV.Interface.Controls.Pacientes
       btn_Refresh.Enabled = true;
 
       var allAppointments = ss_Agenda.GetAppointments(DateTime.Today, DateTime.Today.AddYears(1));
-      var appointments = allAppointments.FindAll(x => Convert.ToInt32(x.CustomFields["PACIENTEID"]) == _pacienteId);
+      var appointments = allAppointments.FindAll(x => !Convert.IsDBNull(x.CustomFields["PACIENTEID"]) && Convert.ToInt32(x.CustomFields["PACIENTEID"]) == _pacienteId);
       if (appointments != null && appointments.Count > 0)
       {
         var apt = appointments[0];
@@ -254,6 +262,12 @@ namespace CV.Interface.Controls.Pacientes
     private void BackgroundWorkerResourcesRunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
     {
       _bwResourcesCompleted = true;
+
+      if (e.Error != null)
+      {
+        MessageBox.Show(String.Format("Un error se ha producido al cargar los recursos.\n\n{0}", e.Error.Message), "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return;
+      }
 
       var dataSet = (DataSet)e.Result;
       BindResources(dataSet);
