@@ -275,9 +275,13 @@ namespace CV.Interface.Controls.Pacientes
 
             if (fullPathImage != string.Empty)
             {
-                var fs = File.Open(fullPathImage, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                var image = Image.FromStream(fs);
-                fs.Close();
+                var ms = new MemoryStream();
+                using (var fs = File.Open(fullPathImage, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    fs.CopyTo(ms);
+                }
+                ms.Position = 0;
+                var image = Image.FromStream(ms);
                 picEdit_Paciente.Image = image;
                 if (fullPathImage.IndexOf("Foto_NotFound") == -1)
                 {
@@ -717,10 +721,15 @@ namespace CV.Interface.Controls.Pacientes
 
             //devuelve la imagen, como respuesta
             var imageFoto = frmCamara.Picture;
-            if (imageFoto == null) return;
+            if (imageFoto == null)
+            {
+                frmCamara.Dispose();
+                return;
+            }
 
             //convertir la imagen normal a bitmap
             var newPicture = new Bitmap(imageFoto);
+            frmCamara.Dispose();
 
             //guardar la imagen en un temporal
             var securityService = new SecurityService();
@@ -740,6 +749,7 @@ namespace CV.Interface.Controls.Pacientes
                 //mesaje
                 XtraMessageBox.Show(string.Format("Un error se ha producido al guardar la fotografia.{0}{0}{1}", "\n\r", ex.Message), "Mesaje del Sistema");
             }
+            newPicture.Dispose();
 
             //eliminar la temporal
             if (File.Exists(workPath))
@@ -750,13 +760,13 @@ namespace CV.Interface.Controls.Pacientes
         private void lue_Vivienda_EditValueChanged(object sender, EventArgs e)
         {
             GlobalModifiedData = true;
-            OnViviendaChange(lue_Vivienda.EditValue.ToString());
+            OnViviendaChange(Convert.ToString(lue_Vivienda.EditValue));
         }
 
         private void lue_ViviendaTipo_EditValueChanged(object sender, EventArgs e)
         {
             GlobalModifiedData = true;
-            OnViviendaTipoChange(lue_ViviendaTipo.EditValue.ToString());
+            OnViviendaTipoChange(Convert.ToString(lue_ViviendaTipo.EditValue));
         }
 
         private void OnViviendaChange(string vivienda)
