@@ -386,6 +386,7 @@ namespace CV.Interface
             var open = OpenNewForm(this, "FrmMedicos", "Mi Perfil");
             if (!open) return;
 
+            ribbonControl_Main.Merge -= RibbonControlMedicoPerfilMerge;
             ribbonControl_Main.Merge += RibbonControlMedicoPerfilMerge;
 
             var medicoPerfilForm =
@@ -534,6 +535,7 @@ namespace CV.Interface
             if (pacienteForm.IsDisposed)
                 return;
 
+            ribbonControl_Main.Merge -= RibbonControlExpedienteMerge;
             ribbonControl_Main.Merge += RibbonControlExpedienteMerge;
 
             pacienteForm.MdiParent = this;
@@ -593,6 +595,7 @@ namespace CV.Interface
                 MdiParent = this
             };
 
+            ribbonControl_Main.Merge -= RibbonControlConsultorioMerge;
             ribbonControl_Main.Merge += RibbonControlConsultorioMerge;
 
             consultorioForm.Show();
@@ -645,6 +648,13 @@ namespace CV.Interface
                 {
                     var medicoService = new MedicoService();
                     var medico = medicoService.Get(medicoId);
+
+                    var accessControlService = new AccessControlService();
+                    if (!accessControlService.CheckAccessControl(AccessControlModule.AccessControlModulesEnum.Agenda, _usuario.Id, medicoId))
+                    {
+                        MessageBox.Show($"{medico.Nombre} {medico.Apellido} no le ha otorgado permiso para accesar al módulo 'Agenda'.", Interface.Properties.Resources.MensajeDelSistema);
+                        return;
+                    }
 
                     LoadAgenda(_usuario, medico.Id);
                 }
@@ -1176,7 +1186,7 @@ namespace CV.Interface
 
         private void bgwExpedienteReceiveNotification_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Result == null)
+            if (e.Error != null || e.Result == null)
                 return;
             List<ExpedienteSentNotification> notifications =
                 (List<ExpedienteSentNotification>)e.Result;
