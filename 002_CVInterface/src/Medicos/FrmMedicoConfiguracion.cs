@@ -623,6 +623,7 @@ namespace CV.Interface.Medicos
         var wasRecetaSaved = SaveReceta();
         if (!wasRecetaSaved)
         {
+          _globalModifiedData = true;
           return;
         }
 
@@ -669,7 +670,10 @@ namespace CV.Interface.Medicos
 
       /*If yes, save the data and close the form*/
       Save();
-      Close();
+      if (!_globalModifiedData)
+      {
+        Close();
+      }
     }
 
     private void BarButtonItemSaveItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -721,6 +725,10 @@ namespace CV.Interface.Medicos
     private bool SaveReceta()
     {
       var recetaType = lookUpEdit_RecetaType.EditValue.ToString().ToUpper();
+      if (string.IsNullOrEmpty(recetaType))
+      {
+        recetaType = RecetaTypeEnum.Basic.ToString().ToUpper();
+      }
       var recetaTypeUserConfig = _configurationUsuarioService.Get(_usuario.Id, ConfigUsuarioCategoria.RecetaType);
       recetaTypeUserConfig.Valor = recetaType;
 
@@ -985,10 +993,12 @@ namespace CV.Interface.Medicos
       var result = searchPacienteForm.ShowDialog();
       if (result != DialogResult.OK)
       {
+        searchPacienteForm.Dispose();
         return;
       }
 
       var pacienteId = searchPacienteForm.SelectedPacienteId;
+      searchPacienteForm.Dispose();
       if (pacienteId <= 0)
       {
         return;
