@@ -28,6 +28,7 @@ namespace CV.Interface.Medicos
             catch (Exception ex)
             {
                 XtraMessageBox.Show(string.Format("Un error se ha producido al cargar el módulo 'Asistentes'.\n\n{0}", ex.Message), Resources.MensajeDelSistema, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Load += (s, args) => Close();
             }
         }
 
@@ -133,8 +134,10 @@ namespace CV.Interface.Medicos
             }
             else
             {
-                var frmRecepcionistaEliminar = new FrmRecepcionistaEliminar(_recepcionista, ds);
-                frmRecepcionistaEliminar.ShowDialog();
+                using (var frmRecepcionistaEliminar = new FrmRecepcionistaEliminar(_recepcionista, ds))
+                {
+                    frmRecepcionistaEliminar.ShowDialog();
+                }
             }
 
         }
