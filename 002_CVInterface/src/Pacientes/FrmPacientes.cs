@@ -359,10 +359,12 @@ namespace CV.Interface.Pacientes
         /// </summary>
         public void DeletePaciente()
         {
-            var _form = new FrmDeletePaciente(_paciente, _usuario);
-            var dr = _form.ShowDialog();
-            if (dr == DialogResult.OK)
-                Close();
+            using (var _form = new FrmDeletePaciente(_paciente, _usuario))
+            {
+                var dr = _form.ShowDialog();
+                if (dr == DialogResult.OK)
+                    Close();
+            }
         }
 
         #endregion Internal
@@ -392,6 +394,13 @@ namespace CV.Interface.Pacientes
         /// </summary>
         private void BwPacienteRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                CloseWaitForm();
+                XtraMessageBox.Show("Un error se ha producido al cargar la información del paciente.\n\n" + e.Error.Message, "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Close();
+                return;
+            }
             _paciente = (Paciente)e.Result;
             // Enabled only now because its handler dereferences _paciente.
             ribbonControl_Expediente.Items["barButtonItem3"].Enabled = true;
@@ -447,28 +456,30 @@ namespace CV.Interface.Pacientes
         {
             // SelectedRecordId from the search dialog is the receiving user's id, used both for
             // the notification and for looking up the name shown afterwards.
-            var _form = new FrmBuscarUser(_usuario, _paciente);
-            var dr = _form.ShowDialog();
-            if (dr == DialogResult.OK)
+            using (var _form = new FrmBuscarUser(_usuario, _paciente))
             {
-                // Send Notification
-                var message = string.Format("{0} le ha enviado el expediente del paciente {1}.", _usuario.NombreDeUsuario, _paciente.NombreApellido);
-                var expedienteSentNotificationService = new ExpedienteSentNotificationService();
-                var notification = new ExpedienteSentNotification
+                var dr = _form.ShowDialog();
+                if (dr == DialogResult.OK)
                 {
-                    FromUserId = _usuario.Id,
-                    PacienteId = _paciente.Id,
-                    ToUserId = _form.SelectedRecordId,
-                    Message = message
-                };
-                // The notification is stored before the recipient is fetched, so a failure while
-                // fetching the name still leaves it saved.
-                expedienteSentNotificationService.Save(notification);
+                    // Send Notification
+                    var message = string.Format("{0} le ha enviado el expediente del paciente {1}.", _usuario.NombreDeUsuario, _paciente.NombreApellido);
+                    var expedienteSentNotificationService = new ExpedienteSentNotificationService();
+                    var notification = new ExpedienteSentNotification
+                    {
+                        FromUserId = _usuario.Id,
+                        PacienteId = _paciente.Id,
+                        ToUserId = _form.SelectedRecordId,
+                        Message = message
+                    };
+                    // The notification is stored before the recipient is fetched, so a failure while
+                    // fetching the name still leaves it saved.
+                    expedienteSentNotificationService.Save(notification);
 
-                var usuarioService = new UsuarioService();
-                var usuarioDestino = usuarioService.Get(_form.SelectedRecordId);
-                var usuarioDestinoNombre = usuarioDestino.NombreDeUsuario;
-                MessageBox.Show(string.Format("Una notificación ha sido enviada a {0}.", usuarioDestinoNombre));
+                    var usuarioService = new UsuarioService();
+                    var usuarioDestino = usuarioService.Get(_form.SelectedRecordId);
+                    var usuarioDestinoNombre = usuarioDestino.NombreDeUsuario;
+                    MessageBox.Show(string.Format("Una notificación ha sido enviada a {0}.", usuarioDestinoNombre));
+                }
             }
         }
         /// <summary>
