@@ -172,11 +172,15 @@ namespace CV.Interface.Pacientes
 
         private void LoadFoto2(string fullPath)
         {
-            var fileStream = File.Open(fullPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            var image = Image.FromStream(fileStream);
-            fileStream.Close();
-            fileStream.Dispose();
+            Image image;
+            using (var fileStream = File.Open(fullPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var loaded = Image.FromStream(fileStream))
+            {
+                image = new Bitmap(loaded);
+            }
+            var previous = picEdit_Paciente.Image;
             picEdit_Paciente.Image = image;
+            previous?.Dispose();
         }
 
         private void SetFilter()
@@ -283,6 +287,11 @@ namespace CV.Interface.Pacientes
 
         private void BackgroundWorkerSearchPacienteRunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show("Un error se ha producido al cargar los pacientes.\n\n" + e.Error.Message, "Mensaje del Sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             var dataset = (ds_paciente)e.Result;
             LoadPacientesAsyncCompleted(dataset);
         }
