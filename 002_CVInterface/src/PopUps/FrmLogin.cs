@@ -77,7 +77,7 @@ namespace CV.Interface.PopUps
             var medicoLoaded = LoadMedicoWizard();
             if (!medicoLoaded)
             {
-                Application.Exit();
+                Environment.Exit(0);
             }
 
             var updateService = new UpdateService();
