@@ -71,7 +71,10 @@ namespace CV.Interface.ReportDesigner
                 throw;
             }
 
-            reportDesignTool.ShowRibbonDesignerDialog();
+            using (reportDesignTool)
+            {
+                reportDesignTool.ShowRibbonDesignerDialog();
+            }
         }
 
         private void mdiController_DesignPanelLoaded(object sender, DesignerLoadedEventArgs e)
