@@ -49,7 +49,7 @@ namespace CV.Interface.Services.Dashboard
 
 
             seriesPago.LegendPointOptions.PointView = PointView.Values;
-            series.ArgumentScaleType = ScaleType.DateTime;
+            seriesPago.ArgumentScaleType = ScaleType.DateTime;
 
             seriesPago.PointOptions.ValueNumericOptions.Precision = 2;
             seriesPago.PointOptions.ValueNumericOptions.Format = NumericFormat.Currency;
