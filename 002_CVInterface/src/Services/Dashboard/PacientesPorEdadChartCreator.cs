@@ -27,7 +27,7 @@ namespace CV.Interface.Services.Dashboard
             var series = new Series(medico.NombreApellidos, ViewType.Doughnut);
               
                 series.LegendPointOptions.PointView = PointView.Values;
-                series.PointOptions.ArgumentNumericOptions.Precision = 2;
+                series.PointOptions.ValueNumericOptions.Precision = 2;
                 series.PointOptions.ValueNumericOptions.Format = NumericFormat.Percent;
                 
 
