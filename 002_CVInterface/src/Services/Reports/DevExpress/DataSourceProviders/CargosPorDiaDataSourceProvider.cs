@@ -22,7 +22,7 @@ namespace CV.Interface.Services.Reports.DevExpress.DataSourceProviders
                                     and (cast(l.FECHA as Date) BETWEEN @STARTDATE AND @ENDDATE)
                                     and p.MEDICOID = @medicoId
                                     and COALESCE(DEBITO,0) > 0
-                         GROUP BY   FECHA
+                         GROUP BY   cast(FECHA as Date)
                     )
                     select		FECHA as ""DAY""
                                 , Amount AS AMOUNT
