@@ -58,7 +58,7 @@ namespace CV.Interface.Services.Reports.DevExpress.DataSourceProviders
                                     and lm.ISDELETED = 0
                                     and c.ISDELETED = 0
                                     and c.medicoId = @MEDICOID
-                                    and c.fechadeconsulta >= @STARTDATE and c.fechadeconsulta <= @ENDDATE
+                                    and c.fechadeconsulta >= @STARTDATE and cast(c.fechadeconsulta as date) <= @ENDDATE
                         )
                         select	    {0} 
                                     medicamento as ""MEDICAMENTO""
