@@ -13,7 +13,7 @@ namespace CV.Interface.Services.Reports.DevExpress.DataSourceProviders
 			                    , 'M', 'MASCULINO'
                                 , 'F', 'FEMENINO'
                                 , 'DESCONOCIDO') as ""GENERO""
-			                    , COUNT(GENERO) as ""COUNT""		
+			                    , COUNT(*) as ""COUNT""		
                     FROM		TBL_PACIENTE
                     WHERE 		FECHADECREACION >= @STARTDATE AND FECHADECREACION <= @ENDDATE
 			                    AND MEDICOID = @MEDICOID      
