@@ -102,7 +102,7 @@ namespace CV.Interface.Services.Reports.DevExpress
 
             if(reportDataProvider == null)
             {
-                throw new ArgumentNullException("Report Provider not found.");
+                throw new ArgumentException("Report Provider not found.", "request");
             }
            
             return reportDataProvider.Create(request);
