@@ -95,7 +95,8 @@ namespace CV.Interface.Services.Reports.DevExpress.ReportProviders
             if (top.HasValue && topWithOthers.Any() && topWithOthers.Count() > 1)
             {
                 var others = topWithOthers.Where(x => !mainSource.Any(a => a.Enfermedad == x.Enfermedad)).ToList();
-                source.Add(new EnfermedadComun {Enfermedad = "Otros", Count = others.Sum(s => s.Count)});
+                if (others.Any())
+                    source.Add(new EnfermedadComun {Enfermedad = "Otros", Count = others.Sum(s => s.Count)});
             }
 
             var points = CollectionToSeriesPoint(source.OrderByDescending(x => x.Count)).ToArray();
