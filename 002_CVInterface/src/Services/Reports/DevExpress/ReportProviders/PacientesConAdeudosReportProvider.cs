@@ -88,7 +88,7 @@ namespace CV.Interface.Services.Reports.DevExpress.ReportProviders
                                 ct.DESCRIPCION	        
                     )
                     select		p.EXPEDIENTENO,
-                                REPLACE(p.NOMBRE || ' ' || p.Apellido || ' ' || p.SEGUNDOAPELLIDO, '  ','') AS PACIENTE,
+                                REPLACE(p.NOMBRE || ' ' || p.Apellido || ' ' || p.SEGUNDOAPELLIDO, '  ',' ') AS PACIENTE,
                                 TIPODECARGO,
                                 FECHA,
 			                    CREDITO - DEBITO AS ADEUDO
