@@ -237,7 +237,7 @@ namespace CV.Core.Entities
         /// <summary>
         /// A more descriptive full name (including second last name).
         /// </summary>
-        public string PacienteFullName { get { return string.Format("{0} {1} {2}", Nombre.Trim(), Apellido.Trim(), SegundoApellido.Trim()).Trim().Replace("  ", " "); } }
+        public string PacienteFullName { get { return string.Format("{0} {1} {2}", (Nombre ?? string.Empty).Trim(), (Apellido ?? string.Empty).Trim(), (SegundoApellido ?? string.Empty).Trim()).Trim().Replace("  ", " "); } }
         #endregion
 
         #region [ Fields gotten from Vet Module ]
