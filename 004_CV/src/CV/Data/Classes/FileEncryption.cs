@@ -67,22 +67,24 @@ namespace CV.Data.Classes
 
             var outputFile = Path.Combine(directoryName, string.Format("{0}.{1}", inputFileName, replaceExt));
 
-            var fsOut = new FileStream(outputFile, FileMode.Create);
-            var encryptor = new RijndaelManaged();
-            var encVector = Encoding.ASCII.GetBytes(_initVector);
-            var cryptoStream = new CryptoStream(fsOut, encryptor.CreateEncryptor(outputBytes, encVector), CryptoStreamMode.Write);
-
-            var fsIn = new FileStream(inputFile.FullName, FileMode.Open);
-
-            int data;
-            while ((data = fsIn.ReadByte()) != -1)
+            using (var fsOut = new FileStream(outputFile, FileMode.Create))
             {
-                cryptoStream.WriteByte((byte)data);
-            }
+                var encryptor = new RijndaelManaged();
+                var encVector = Encoding.ASCII.GetBytes(_initVector);
+                using (var cryptoStream = new CryptoStream(fsOut, encryptor.CreateEncryptor(outputBytes, encVector), CryptoStreamMode.Write))
+                using (var fsIn = new FileStream(inputFile.FullName, FileMode.Open))
+                {
+                    int data;
+                    while ((data = fsIn.ReadByte()) != -1)
+                    {
+                        cryptoStream.WriteByte((byte)data);
+                    }
 
-            fsIn.Close();
-            cryptoStream.Close();
-            fsOut.Close();
+                    fsIn.Close();
+                    cryptoStream.Close();
+                    fsOut.Close();
+                }
+            }
 
             var fileInfo = new FileInfo(outputFile);
             return fileInfo;
@@ -105,21 +107,32 @@ namespace CV.Data.Classes
             var replaceExt = _decryptedExtensions[originaExt];
             var outputFile = Path.Combine(directoryName, string.Format("{0}.{1}", inputFileName, replaceExt));
 
-            var fsIn = new FileStream(inputFile.FullName, FileMode.Open);
-            var encryptor = new RijndaelManaged();
-            var cryptoStream = new CryptoStream(fsIn, encryptor.CreateDecryptor(outputBytes, encVector), CryptoStreamMode.Read);
-
-            var fsOut = new FileStream(outputFile, FileMode.Create);
-
-            int data;
-            while ((data = cryptoStream.ReadByte()) != -1)
+            using (var fsIn = new FileStream(inputFile.FullName, FileMode.Open))
             {
-                fsOut.WriteByte((byte)data);
-            }
+                var encryptor = new RijndaelManaged();
+                using (var cryptoStream = new CryptoStream(fsIn, encryptor.CreateDecryptor(outputBytes, encVector), CryptoStreamMode.Read))
+                using (var fsOut = new FileStream(outputFile, FileMode.Create))
+                {
+                    try
+                    {
+                        int data;
+                        while ((data = cryptoStream.ReadByte()) != -1)
+                        {
+                            fsOut.WriteByte((byte)data);
+                        }
+                    }
+                    catch
+                    {
+                        fsOut.Close();
+                        File.Delete(outputFile);
+                        throw;
+                    }
 
-            fsOut.Close();
-            cryptoStream.Close();
-            fsIn.Close();
+                    fsOut.Close();
+                    cryptoStream.Close();
+                    fsIn.Close();
+                }
+            }
 
             
             var info = new FileInfo(outputFile);
