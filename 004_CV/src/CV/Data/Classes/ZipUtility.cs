@@ -32,11 +32,13 @@ namespace CV.Data.Classes
                 {
                     Directory.CreateDirectory(zipFileStoragePath);
                 }
-                var z = ZipFile.Create(zipFileStoragePath + zipFileName);
-                z.BeginUpdate();
-                GetFilesToZip(fileSystemInfosToZip, z, patternToIgnore);
-                z.CommitUpdate();
-                z.Close();
+                using (var z = ZipFile.Create(zipFileStoragePath + zipFileName))
+                {
+                    z.BeginUpdate();
+                    GetFilesToZip(fileSystemInfosToZip, z, patternToIgnore);
+                    z.CommitUpdate();
+                    z.Close();
+                }
                 r = true;
             }
             catch (Exception ex)
@@ -139,7 +141,10 @@ namespace CV.Data.Classes
 
         public bool IsValidArchive(string zipPathAndFile)
         {
-            return new ZipFile(zipPathAndFile).TestArchive(true);
+            using (var zf = new ZipFile(zipPathAndFile))
+            {
+                return zf.TestArchive(true);
+            }
         }
 
         private static void GetFilesToZip(FileSystemInfo[] fileSystemInfosToZip, ZipFile z, string patternToIgnore)
