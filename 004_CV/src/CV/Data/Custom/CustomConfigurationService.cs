@@ -17,7 +17,7 @@ namespace CV.Data.Custom
 
         public string Get(string key, string defaultValue)
         {
-            var value = _cvConfigurationManager.Get(UserCustomSectionName, key);
+            var value = _cvConfigurationManager.Get(UserCustomSectionName, key) ?? defaultValue;
 
             if (_dictionary.ContainsKey(key))
             {
