@@ -73,7 +73,8 @@ namespace CV.Data.DataProvider
             {
                 cs.Connect(CvSecurity.Database.MiConsultorio);
                 var cmType = sql.StartsWith("SP_") || sql.StartsWith("RP_") ? CommandType.StoredProcedure : CommandType.Text;
-                FbCommand cmd = new FbCommand(sql, cs.Connection);
+                using (FbCommand cmd = new FbCommand(sql, cs.Connection))
+                {
                 cmd.CommandType = cmType;
                 if(parameters.Count > 0){
                     foreach (var parameter in parameters)
@@ -81,8 +82,11 @@ namespace CV.Data.DataProvider
                         cmd.Parameters.Add(parameter);
                     }
                 }
-                FbDataAdapter sda = new FbDataAdapter(cmd);
+                using (FbDataAdapter sda = new FbDataAdapter(cmd))
+                {
                 sda.Fill(retorno);
+                }
+                }
             }
             finally
             {
@@ -160,7 +164,7 @@ namespace CV.Data.DataProvider
         protected string NullableDecimalToString(decimal? nullableDecimal)
         {
             if (nullableDecimal.HasValue)
-                return nullableDecimal.Value.ToString();
+                return nullableDecimal.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return NullStringValue;
         }
 
