@@ -160,6 +160,7 @@ namespace CV.Data.DataProvider
                 if (drId.Read())
                 {
                     int id = Convert.ToInt32(drId["ID"]);
+                    drId.Close();
                     string sql = string.Format(
                         "INSERT INTO TBL_CONFIG_USUARIO (PKID, USUARIOID, CATEGORIAID) VALUES ({0},{1},{2});",
                         id,
@@ -176,6 +177,8 @@ namespace CV.Data.DataProvider
                     // Coloca en el objeto el id generado.
                     configUsuario.Id = id;
                 }
+
+                drId.Close();
             }
             finally
             {
