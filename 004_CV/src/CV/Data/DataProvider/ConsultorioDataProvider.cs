@@ -168,6 +168,23 @@ namespace CV.Data.DataProvider
         {
             consultorio.IsDeleted = 1;
             Save(consultorio);
+
+            var security = new CvSecurity();
+            security.Connect(CvSecurity.Database.MiConsultorio);
+
+            try
+            {
+                var transaction = security.Connection.BeginTransaction();
+                var cmd = new FbCommand("UPDATE TBL_CONSULTORIO SET ISDELETED = 1 WHERE CONSULTORIOID = @CONSULTORIOID;", security.Connection, transaction) { CommandType = CommandType.Text };
+                cmd.Parameters.AddWithValue("@CONSULTORIOID", consultorio.Id);
+                cmd.ExecuteNonQuery();
+                transaction.Commit();
+                transaction.Dispose();
+            }
+            finally
+            {
+                security.Disconnect();
+            }
         }
 
         public override Consultorio Add(Consultorio consultorio)
@@ -178,10 +195,11 @@ namespace CV.Data.DataProvider
             var cmd = new FbCommand("SELECT GEN_ID(TBL_CONSULTORIO_ID_GEN,1) AS ID FROM rdb$database; ", security.Connection) { CommandType = CommandType.Text };
             try
             {
-                var reader = cmd.ExecuteReader();
+                using (var reader = cmd.ExecuteReader())
                 if (reader.Read())
                 {
                     var newId = Convert.ToInt32(reader["ID"]);
+                    reader.Close();
                     var sql = @"INSERT INTO TBL_CONSULTORIO (CONSULTORIOID, NOMBRE) 
                                         VALUES ({0}, @NOMBRE);";
 
