@@ -120,10 +120,11 @@ namespace CV.Data.DataProvider
 
             try
             {
-                FbDataReader reader = cmd1.ExecuteReader();
+                using (FbDataReader reader = cmd1.ExecuteReader())
                 if (reader.Read())
                 {
                     int id = Convert.ToInt32(reader["ID"]);
+                    reader.Close();
 
                     const string insertInto = @"INSERT INTO LK_FORMA_PAGO (FORMAPAGOID, DESCRIPCION) VALUES ({0},@DESCRIPCION);";
 
