@@ -179,6 +179,7 @@ namespace CV.Data.DataProvider
                 if (dr.Read())
                 {
                     int id = Convert.ToInt32(dr["ID"]);
+                    dr.Close();
 
                     string command = string.Format(@"INSERT INTO TBL_INCAPACIDAD (INCAPACIDADID, PACIENTEID) 
                                         VALUES ({0}, {1});", id, incapacidad.PacienteId);                    
