@@ -126,19 +126,19 @@ namespace CV.Data.DataProvider
             { ParameterName = "@CONCEPTOID", FbDbType = FbDbType.Integer, Value = ledger.ConceptoId, Direction = ParameterDirection.Input };
 
             var fecha = new FbParameter
-            { ParameterName = "@FECHA", FbDbType = FbDbType.Integer, Value = Functions.IsDefaultDate(ledger.Fecha) ? DBNull.Value : (object)ledger.Fecha, Direction = ParameterDirection.Input };
+            { ParameterName = "@FECHA", FbDbType = FbDbType.TimeStamp, Value = Functions.IsDefaultDate(ledger.Fecha) ? DBNull.Value : (object)ledger.Fecha, Direction = ParameterDirection.Input };
 
             var formaPagoId = new FbParameter
             { ParameterName = "@FORMAPAGOID", FbDbType = FbDbType.Integer, Value = ledger.FormaPagoId, Direction = ParameterDirection.Input };
 
             var credito = new FbParameter
-            { ParameterName = "@CREDITO", FbDbType = FbDbType.Integer, Value = ledger.Credito, Direction = ParameterDirection.Input };
+            { ParameterName = "@CREDITO", FbDbType = FbDbType.Decimal, Value = ledger.Credito, Direction = ParameterDirection.Input };
 
             var debito = new FbParameter
-            { ParameterName = "@DEBITO", FbDbType = FbDbType.Integer, Value = ledger.Debito, Direction = ParameterDirection.Input };
+            { ParameterName = "@DEBITO", FbDbType = FbDbType.Decimal, Value = ledger.Debito, Direction = ParameterDirection.Input };
 
             var observaciones = new FbParameter
-            { ParameterName = "@OBSERVACIONES", FbDbType = FbDbType.Integer, Value = ledger.Observaciones, Direction = ParameterDirection.Input };
+            { ParameterName = "@OBSERVACIONES", FbDbType = FbDbType.VarChar, Value = ledger.Observaciones, Direction = ParameterDirection.Input };
 
             var isDeleted = new FbParameter
             { ParameterName = "@ISDELETED", FbDbType = FbDbType.Integer, Value = ledger.IsDeleted, Direction = ParameterDirection.Input };
@@ -215,6 +215,7 @@ namespace CV.Data.DataProvider
                 if (dataReader.Read())
                 {
                     var id = Convert.ToInt32(dataReader["ID"]);
+                    dataReader.Close();
                     var sqlString = $"INSERT INTO TBL_LEDGER (LEDGERID, PACIENTEID) VALUES ({id},{ledger.PacienteId});";
                     var fbTransaction = cvSecurity.Connection.BeginTransaction();
                     cmd = new FbCommand(sqlString, cvSecurity.Connection, fbTransaction) { CommandType = CommandType.Text };
