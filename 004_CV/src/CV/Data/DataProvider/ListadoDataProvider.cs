@@ -118,7 +118,14 @@ namespace CV.Data.DataProvider
             // changed it.
             cmd.Parameters.AddWithValue("@value", value);
 
-            cmd.ExecuteNonQuery();
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                cvSecurity.Disconnect();
+            }
 
             return true;
         }
@@ -176,7 +183,14 @@ namespace CV.Data.DataProvider
             var cmd = new FbCommand(sql, cvSecurity.Connection) {CommandType = CommandType.Text};
             cmd.Parameters.AddWithValue("@value", value);
 
-            cmd.ExecuteNonQuery();
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                cvSecurity.Disconnect();
+            }
 
             return true;
         }
@@ -221,7 +235,14 @@ namespace CV.Data.DataProvider
 
             var cmd = new FbCommand(sql, cvSecurity.Connection) { CommandType = CommandType.Text };
 
-            cmd.ExecuteNonQuery();
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                cvSecurity.Disconnect();
+            }
 
             return true;
         }
