@@ -112,10 +112,16 @@ namespace CV.Data.DataProvider
                 fbCommand.ExecuteNonQuery();
 
                 transaction.Commit();
-                transaction.Dispose();
+            }
+            catch
+            {
+                transaction.Rollback();
+                throw;
             }
             finally
             {
+                fbCommand.Dispose();
+                transaction.Dispose();
                 connection.Disconnect();
             }
 
