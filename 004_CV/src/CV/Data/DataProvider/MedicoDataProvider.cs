@@ -223,8 +223,15 @@ namespace CV.Data.DataProvider
                 fbTransaction.Commit();
                 fbTransaction.Dispose();
             }
+            catch
+            {
+                fbTransaction.Rollback();
+                throw;
+            }
             finally
             {
+                fbTransaction.Dispose();
+                command.Dispose();
                 cvSecurity.Disconnect();
             }
 
@@ -247,12 +254,14 @@ namespace CV.Data.DataProvider
                 CommandType = CommandType.Text
             };
 
+            FbDataReader reader = null;
             try
             {
-                var reader = command.ExecuteReader();
+                reader = command.ExecuteReader();
                 if (reader.Read())
                 {
                     var id = Convert.ToInt32(reader["ID"]);
+                    reader.Close();
                     const string Tmpl = @"INSERT INTO TBL_MEDICO (MEDICOID, USUARIOID, NOMBRE, APELLIDO) 
                                         VALUES ({0}, {1}, @NOMBRE, @APELLIDO);";
                     var nombre = Functions.RemoveSpecialCharacters(medico.Nombre);
@@ -277,6 +286,7 @@ namespace CV.Data.DataProvider
             }
             finally
             {
+                reader?.Dispose();
                 cvSecurity.Disconnect();
             }
 
