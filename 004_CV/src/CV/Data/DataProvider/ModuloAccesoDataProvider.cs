@@ -105,6 +105,8 @@ namespace CV.Data.DataProvider
             }
             finally
             {
+                command.Dispose();
+                fbTransaction.Dispose();
                 cvSecurity.Disconnect();
             }
 
@@ -123,17 +125,21 @@ namespace CV.Data.DataProvider
             cvSecurity.Connect(CvSecurity.Database.MiConsultorio);
 
             var command = new FbCommand("SELECT GEN_ID(TBL_MODULO_ACCESO_ACCESOID_GEN,1) AS ID FROM rdb$database; ", cvSecurity.Connection) { CommandType = CommandType.Text };
+            FbDataReader reader = null;
+            FbTransaction fbTransaction = null;
 
             try
             {
-                var reader = command.ExecuteReader();
+                reader = command.ExecuteReader();
                 if (reader.Read())
                 {
                     var id = Convert.ToInt32(reader["ID"]);
+                    reader.Dispose();
+                    command.Dispose();
                     const string Tmpl = @"INSERT INTO TBL_MODULO_ACCESO (ACCESOID, USUARIOID, MODULOID, MEDICOID) VALUES ({0},{1},{2},{3});";
                     var query = string.Format(Tmpl, id, moduloAcceso.Usuario.Id, moduloAcceso.Modulo.Id, moduloAcceso.Medico.MedicoId);
 
-                    var fbTransaction = cvSecurity.Connection.BeginTransaction();
+                    fbTransaction = cvSecurity.Connection.BeginTransaction();
                     command = new FbCommand(query, cvSecurity.Connection, fbTransaction) { CommandType = CommandType.Text };
 
                     command.ExecuteNonQuery();
@@ -145,6 +151,9 @@ namespace CV.Data.DataProvider
             }
             finally
             {
+                reader?.Dispose();
+                command.Dispose();
+                fbTransaction?.Dispose();
                 cvSecurity.Disconnect();
             }
 
@@ -174,6 +183,8 @@ namespace CV.Data.DataProvider
             }
             finally
             {
+                command.Dispose();
+                fbTransaction.Dispose();
                 cvSecurity.Disconnect();
             }
         }
