@@ -108,10 +108,11 @@ namespace CV.Data.DataProvider.Notifications
 
             try
             {
-                var dr = cmd.ExecuteReader();
+                using (var dr = cmd.ExecuteReader())
                 if (dr.Read())
                 {
                     var id = Convert.ToInt32(dr["ID"]);
+                    dr.Close();
                     var sql = @"INSERT INTO TBL_NOTIFICATION (ID, FROMUSERID, TOUSERID, PACIENTEID, Type, MESSAGE) 
                                         VALUES ({0},{1},{2},{3},{4},@MESSAGE);";
                     var message = Functions.RemoveSpecialCharacters(notification.Message);
