@@ -282,10 +282,11 @@ namespace CV.Data.DataProvider
 
             try
             {
-                var reader = idCommand.ExecuteReader();
+                using (var reader = idCommand.ExecuteReader())
                 if (reader.Read())
                 {
                     var id = Convert.ToInt32(reader["ID"]);
+                    reader.Close();
 
                     const string insertStatement = "INSERT INTO TBL_PACIENTE (PACIENTEID, MEDICOID, NOMBRE, APELLIDO, FECHADENACIMIENTO) \r\n                                        VALUES ({0}, {1}, '{2}', '{3}', '{4}');";
 
@@ -331,18 +332,18 @@ namespace CV.Data.DataProvider
 
             var security = new CvSecurity();
             security.Connect(CvSecurity.Database.MiConsultorio);
-            var expCommand = new FbCommand(sql, security.Connection)
+            try
             {
-                CommandType = CommandType.Text
-            };
+                var expCommand = new FbCommand(sql, security.Connection)
+                {
+                    CommandType = CommandType.Text
+                };
 
-            var ds = new DataSet();
-            var adapter = new FbDataAdapter(expCommand);
-            adapter.Fill(ds);
+                var ds = new DataSet();
+                var adapter = new FbDataAdapter(expCommand);
+                adapter.Fill(ds);
 
-            if (ds.Tables["Table"].Rows.Count > 0)
-            {
-                try
+                if (ds.Tables["Table"].Rows.Count > 0)
                 {
                     long result;
                     var maxExp = (ds.Tables["Table"].Rows[0]["EXP"] != null) && (long.TryParse(ds.Tables["Table"].Rows[0]["EXP"].ToString(), out result))
@@ -350,15 +351,14 @@ namespace CV.Data.DataProvider
                                             : 0;
                     ret = maxExp + 1;
                 }
-                finally
+                else
                 {
-                    
-                    security.Disconnect();
+                    ret = 1;
                 }
             }
-            else
+            finally
             {
-                ret = 1;
+                security.Disconnect();
             }
 
 
