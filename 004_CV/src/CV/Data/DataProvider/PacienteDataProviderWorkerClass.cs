@@ -16,16 +16,16 @@ namespace CV.Data.DataProvider
         public void Delete(int id)
         {
             Thread.Sleep(500);
-            _bgWorker.ReportProgress(50);
+            _bgWorker.ReportProgress(25);
 
             Thread.Sleep(500);
             _bgWorker.ReportProgress(50);
 
             Thread.Sleep(500);
-            _bgWorker.ReportProgress(50);
+            _bgWorker.ReportProgress(75);
 
             Thread.Sleep(500);
-            _bgWorker.ReportProgress(50);
+            _bgWorker.ReportProgress(100);
 
             // Do Remove action
             var dp = new PacienteDataProvider();            
