@@ -100,6 +100,7 @@ namespace CV.Data.DataProvider
             }
             finally
             {
+                fbTransaction.Dispose();
                 cvSecurity.Disconnect();
             }
 
@@ -129,6 +130,7 @@ namespace CV.Data.DataProvider
                 if (dataReader.Read())
                 {
                     var id = Convert.ToInt16(dataReader["ID"]);
+                    dataReader.Close();
                     var sqlString = @"INSERT INTO LK_PARAMETRO (PARAMETROID, PARAMETRO) VALUES (@PARAMETROID, @PARAMETRO);";
                     var sanitarizedParametro = Functions.RemoveSpecialCharacters(parametro.Nombre);
                     var fbTransaction = cvSecurity.Connection.BeginTransaction();
