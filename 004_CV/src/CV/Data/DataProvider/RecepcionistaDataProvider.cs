@@ -207,10 +207,16 @@ namespace CV.Data.DataProvider
                 _Command.ExecuteNonQuery();
 
                 trans.Commit();
-                trans.Dispose();
+            }
+            catch
+            {
+                trans.Rollback();
+                throw;
             }
             finally 
             {
+                trans.Dispose();
+                _Command.Dispose();
                 _Sec.Disconnect();
             }
 
@@ -236,10 +242,12 @@ namespace CV.Data.DataProvider
 
             try
             {
-                FbDataReader _DR = _Command.ExecuteReader();
+                using (FbDataReader _DR = _Command.ExecuteReader())
+                {
                 if (_DR.Read())
                 {
                     int _RecepcionistaID = Convert.ToInt32(_DR["ID"]);
+                    _DR.Close();
 
                     string query = @"INSERT INTO TBL_RECEPCIONISTA (RECEPCIONISTAID, USUARIOID, NOMBRE, APELLIDO, CONSULTORIOID) 
                                         VALUES (@RECEPCIONISTAID, @USUARIOID, @NOMBRE, @APELLIDO, @CONSULTORIOID);";
@@ -263,6 +271,7 @@ namespace CV.Data.DataProvider
                     trans.Dispose();
 
                     recepcionista.RecepcionistaId = _RecepcionistaID;
+                }
                 }
             }
             finally 
