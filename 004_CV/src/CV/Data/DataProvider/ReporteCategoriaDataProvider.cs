@@ -125,6 +125,7 @@ namespace CV.Data.DataProvider
                 if (reader.Read())
                 {
                     int id = Convert.ToInt32(reader["ID"]);
+                    reader.Close();
 
                     const string insertInto = @"INSERT INTO LK_REPORTE_CAT (REPORTECATID, CATEGORIA) 
                                         VALUES ({0}, @CATEGORIA);";
