@@ -54,6 +54,17 @@ namespace CV.Tests.Data
         }
 
         /// <summary>
+        /// A report shipped as a system report reads back as one, and not as deleted.
+        /// </summary>
+        [Fact]
+        public void ASystemReportReadsAsSystemReport()
+        {
+            var reporte = new ReporteDataProvider().Get(1);
+
+            Assert.Equal((true, 0), (reporte.ReporteDeSistema, reporte.IsDeleted));
+        }
+
+        /// <summary>
         /// The Gestión Diaria report writes a CSV file with the day's consulta and its charge.
         /// </summary>
         [Fact]

@@ -27,7 +27,7 @@ namespace CV.Data.DataProvider
 
             if (!Convert.IsDBNull(row["REPORTEDESISTEMA"]))
             {
-                entity.IsDeleted = (short) row["REPORTEDESISTEMA"];
+                entity.ReporteDeSistema = (short) row["REPORTEDESISTEMA"] != 0;
             }
 
             try
@@ -155,6 +155,7 @@ namespace CV.Data.DataProvider
                 if (rd.Read())
                 {
                     var id = Convert.ToInt32(rd["ID"]);
+                    rd.Close();
                     const string strSQL = @"INSERT INTO LK_REPORTE (REPORTEID, REPORTECATID, REPORTE) 
                                         VALUES ({0}, {1}, @REPORTE);";
 
@@ -352,7 +353,7 @@ namespace CV.Data.DataProvider
             cmdString2 += ";";
 
 
-            var cmdString = "SELECT NOMBRE || ' ' || SEGUNDONOMBRE || ' ' || SEGUNDOAPELLIDO AS NOMBREAPELLIDOS , TBL_PACIENTE.* FROM TBL_PACIENTE WHERE PACIENTEID IN (SELECT PACIENTEID FROM TBL_INCAPACIDAD WHERE ISDELETED = 0) AND ISDELETED = 0 ";
+            var cmdString = "SELECT NOMBRE || ' ' || SEGUNDONOMBRE || ' ' || APELLIDO || ' ' || SEGUNDOAPELLIDO AS NOMBREAPELLIDOS , TBL_PACIENTE.* FROM TBL_PACIENTE WHERE PACIENTEID IN (SELECT PACIENTEID FROM TBL_INCAPACIDAD WHERE ISDELETED = 0) AND ISDELETED = 0 ";
             if (pacienteId > 0)
             {
                 cmdString += " AND PACIENTEID = " + pacienteId;
@@ -409,7 +410,7 @@ namespace CV.Data.DataProvider
                 var paramStartDate = new FbParameter
                 {
                     ParameterName = "STARTDATE",
-                    FbDbType = FbDbType.Integer,
+                    FbDbType = FbDbType.Date,
                     Direction = ParameterDirection.Input,
                     Value = startDate
                 };
@@ -417,7 +418,7 @@ namespace CV.Data.DataProvider
                 var paramEndDate = new FbParameter
                 {
                     ParameterName = "ENDDATE",
-                    FbDbType = FbDbType.Integer,
+                    FbDbType = FbDbType.Date,
                     Direction = ParameterDirection.Input,
                     Value = endDate
                 };
