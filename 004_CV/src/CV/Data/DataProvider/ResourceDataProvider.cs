@@ -130,6 +130,7 @@ namespace CV.Data.DataProvider
                 if (reader.Read())
                 {
                     var id = Convert.ToInt32(reader["ID"]);
+                    reader.Close();
 
                     var sql = String.Format(@"INSERT INTO TBL_RESOURCE (UNIQUEID, USUARIOID) 
                                         VALUES ({0}, {1});", id, resource.UsuarioId);
@@ -166,7 +167,8 @@ namespace CV.Data.DataProvider
             var all = Get();
             if (all.Count > 0)
             {
-                var lastDate = all[all.Count - 1];
+                var lastDate = all[0];
+                foreach (var r in all) if (r.Id > lastDate.Id) lastDate = r;
                 if (lastDate != null)
                 {
 
