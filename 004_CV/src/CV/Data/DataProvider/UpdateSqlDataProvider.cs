@@ -138,6 +138,7 @@ namespace CV.Data.DataProvider
             }
             catch (Exception ex)
             {
+                _cvSecurity.Disconnect();
                 if (ex.Message.IndexOf("already exists") <= 0 || ex.Message.IndexOf("ya existe") <= 0)
                 {
                     result = false;
@@ -554,15 +555,17 @@ namespace CV.Data.DataProvider
 
                     updateData.ProcedureCreateRequirements((int)tmpVersion);
 
-                    updateData.PerformUpdate(file);
+                    if (!updateData.PerformUpdate(file))
+                    {
+                        throw new Exception("No se pudo completar la actualizacion " + tmpVersion + ".");
+                    }
                     updateData.ProcedureCreatePostRequirements((int)tmpVersion);
-
+                    updateData.SetDatabaseVersion(Convert.ToString(tmpVersion));
                 }
                 else
                 {
                     updateData.MoveProcessedFile(file);
                 }
-                updateData.SetDatabaseVersion(Convert.ToString(tmpVersion));
             }
         }
 
@@ -631,12 +634,13 @@ namespace CV.Data.DataProvider
                         {
                             var enfermedadCie10DataProvider = new CieDataProvider();
                             Cie cieCategoria = enfermedadCie10DataProvider.Get(enfermedadId);//Solo para traer el id.
+                            bool esNueva = string.IsNullOrEmpty(cieCategoria.Descripcion);
                             cieCategoria.Descripcion = enfermedad;
                             cieCategoria.Codigo = codigo;
                             cieCategoria.CategoriaId = categoriaId;
                             cieCategoria.IsDeleted = 0;
                             cieCategoria.FechaDeCreacion = DateTime.Today;
-                            if (string.IsNullOrEmpty(cieCategoria.Descripcion))
+                            if (esNueva)
                             {
                                 cieCategoria.CieId = enfermedadId;
                                 enfermedadCie10DataProvider.Add(cieCategoria);
@@ -718,8 +722,9 @@ namespace CV.Data.DataProvider
 
                     cargo_data_provider.Instance.Save_Cargo(cargo);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    throw new Exception("No se pudo migrar el cargo " + cargo.Id + ".", ex);
                 }
             }
         }
@@ -803,7 +808,7 @@ namespace CV.Data.DataProvider
                     }
 
                     var ledgerCobro = ledgerDataProvider.Get(cargo.ConsultaId,
-                        total, cargo.FechaDeCargo, cargo.IsDeleted, cargo.Observaciones, cargo.PacienteId, cargo.FormaPagoId);
+                        total, cargo.FechaDeCobro, cargo.IsDeleted, cargo.Observaciones, cargo.PacienteId, cargo.FormaPagoId);
                     if (ledgerCobro.Id > 0)
                     {
                         ledgerCobro.OldCargoId = cargo.Id;
