@@ -111,10 +111,11 @@ namespace CV.Data.DataProvider
 
             try
             {
-                FbDataReader reader = command.ExecuteReader();
+                using (FbDataReader reader = command.ExecuteReader())
                 if (reader.Read())
                 {
                     short id = Convert.ToInt16(reader["ID"]);
+                    reader.Close();
                     sql = @"INSERT INTO LK_VACUNA_CAT (VACUNACATID, CATEGORIA) VALUES ({0},@CATEGORIA);";
                     string categoria = Functions.RemoveSpecialCharacters(vacunaCategoria.Categoria);
 
