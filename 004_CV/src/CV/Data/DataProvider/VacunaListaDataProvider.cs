@@ -108,7 +108,7 @@ namespace CV.Data.DataProvider
 
             try
             {
-                var dr = cmd.ExecuteReader();
+                using (var dr = cmd.ExecuteReader())
                 if (dr.Read())
                 {
                     var id = Convert.ToInt16(dr["ID"]);
