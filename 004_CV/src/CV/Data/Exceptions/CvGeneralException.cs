@@ -5,8 +5,8 @@ namespace CV.Data.Exceptions
     class CvGeneralException : Exception
     {
         public CvGeneralException(string message)
+            : base(message)
         {
-            throw new ApplicationException(message);
         }
     } 
 }
