@@ -37,7 +37,7 @@ namespace CV.Data.Extensions
             
             var culture = new CultureInfo(configManager.Get(CvConfigurationKey.CULTURE), false);
 
-            return dt.ToString(culture.DateTimeFormat.ShortDatePattern);
+            return dt.ToString(culture.DateTimeFormat.ShortDatePattern, culture);
         }
 
         /// <summary>
