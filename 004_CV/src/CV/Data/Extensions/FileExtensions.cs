@@ -17,9 +17,10 @@ namespace CV.Data.Extensions
             {
                 foreach (string ext in extensions)
                 {
-                    if (file.Extension.Replace(".", "") == ext)
+                    if (string.Equals(file.Extension.Replace(".", ""), ext, StringComparison.OrdinalIgnoreCase))
                     {
                         files1.Add(file);
+                        break;
                     }
                 }
             }
