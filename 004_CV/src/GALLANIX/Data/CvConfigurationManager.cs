@@ -135,6 +135,9 @@ namespace CV.Data
                         case CvConfigurationKey.CULTURE:
                             result = "es-MX";
                             break;
+                        case CvConfigurationKey.AGENDACALENDARMODE:
+                            result = "False";
+                            break;
                             case CvConfigurationKey.ALLOWSHOWOTHERUSERSAGENDA:
                             result = "True";
                             break;
@@ -193,7 +196,8 @@ namespace CV.Data
             }
             catch (NullReferenceException)
             {
-                AddKey(key, value);
+                if (!AddKey(key, value))
+                    throw new CvGeneralException($"Error al guardar la clave \"{key}\" en el archivo \"{_exeConfigFilename}\".");
                 return;
             }
 
