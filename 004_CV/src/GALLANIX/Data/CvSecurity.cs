@@ -171,7 +171,7 @@ namespace CV.Data
         /// </summary>
         public void Disconnect()
         {
-            if (Connection.State == ConnectionState.Closed)
+            if (Connection == null || Connection.State == ConnectionState.Closed)
             {
                 return;
             }
@@ -444,9 +444,9 @@ namespace CV.Data
         }
 
         /// <summary>
-        /// Every path through this method returns the DirectoryInfo for startPath itself. A direct
-        /// child whose name matches directorytoSearch, ignoring case under the current culture,
-        /// only ends the loop early.
+        /// Returns the first folder below startPath, searched depth first, whose name matches
+        /// directorytoSearch, ignoring case under the current culture. When none matches it returns
+        /// the DirectoryInfo for startPath itself.
         /// </summary>
         public DirectoryInfo GetDirectoryPath(string startPath, string directorytoSearch)
         {
@@ -459,10 +459,14 @@ namespace CV.Data
                 {
                     if (foundDir.Name.Equals(directorytoSearch, StringComparison.CurrentCultureIgnoreCase))
                     {
-                        return dir;
+                        return foundDir;
                     }
 
-                    GetDirectoryPath(foundDir.FullName, directorytoSearch);
+                    var subResult = GetDirectoryPath(foundDir.FullName, directorytoSearch);
+                    if (!subResult.FullName.Equals(foundDir.FullName, StringComparison.OrdinalIgnoreCase))
+                    {
+                        return subResult;
+                    }
                 }
             }
 
@@ -533,6 +537,7 @@ namespace CV.Data
             }
             finally
             {
+                comando.Dispose();
                 Disconnect();
             }
         }
