@@ -276,9 +276,10 @@ namespace CV.Data.DataProvider {
             var genCmd = new FbCommand("SELECT GEN_ID(TBL_ENFERMEDAD_ID_GEN,1) AS ID FROM rdb$database; ",
                 sec.Connection) { CommandType = CommandType.Text };
             try {
-                var dr = genCmd.ExecuteReader();
+                using (var dr = genCmd.ExecuteReader())
                 if (dr.Read()) {
                     var id = Convert.ToInt32(dr["ID"]);
+                    dr.Close();
 
                     var query = "INSERT INTO TBL_ENFERMEDAD (ENFERMEDADID,CONSULTAID,PACIENTEID,CIEID,FECHADEDIAGNOSTICO,CURADA,INICIOTRATAMIENTO,FINALTRATAMIENTO) " +
                                 " VALUES (" + id + ", " + enfermedad.ConsultaId + ", " + enfermedad.PacienteId + ", @CIEID " +
@@ -294,6 +295,7 @@ namespace CV.Data.DataProvider {
                 }
             }
             finally {
+                genCmd.Dispose();
                 sec.Disconnect();
             }
             return enfermedad;
