@@ -82,7 +82,7 @@ namespace CV.Data.DataProvider {
                 var notas = Functions.RemoveSpecialCharacters(fotografia.Notas);
 
             var sql = string.Format(query, new object[] {
-                fotografia.PacienteId, fotografia.ConsultaId, fotografia.IsDeleted, fotografia.Id
+                fotografia.PacienteId, fotografia.ConsultaId == 0 ? (object)"NULL" : fotografia.ConsultaId, fotografia.IsDeleted, fotografia.Id
             });
 
             var sec = new CvSecurity();
@@ -108,8 +108,8 @@ namespace CV.Data.DataProvider {
 
         public override void Remove(Fotografia fotografia) {
             fotografia.IsDeleted = 1;
-            RemoveFotografiaFile(fotografia);
             Save(fotografia);
+            RemoveFotografiaFile(fotografia);
         }
 
         public override Fotografia Add(Fotografia fotografia) {
