@@ -133,6 +133,7 @@ namespace CV.Data.DataProvider
                 if (reader.Read())
                 {
                     var id = Convert.ToInt32(reader["ID"]);
+                    reader.Close();
 
                     string commandText = "INSERT INTO LK_MODULO (MODULOID, MODULO) VALUES ({0},'{1}');";
 
