@@ -80,12 +80,12 @@ namespace CV.Data
         }
 
         /// <summary>
-        /// Uses a new Random on each call, seeded from the clock. Random.Next excludes maxValue, so
+        /// Uses the shared Random from RandomGen. Random.Next excludes maxValue, so
         /// (10000, 99999) returns 10000 to 99998.
         /// </summary>
         public static int RandomNumber(int minValue, int maxValue)
         {
-            return new Random(RandomNumberGenerateSeed()).Next(minValue, maxValue);
+            return RandomGen.Next(minValue, maxValue);
         }
 
         /// <summary>
@@ -209,6 +209,7 @@ namespace CV.Data
             {
                 var newFile = File.Open(path, FileMode.CreateNew, FileAccess.ReadWrite, FileShare.ReadWrite);
                 newFile.Write(blob, 0, blob.Length);
+                newFile.Position = 0;
                 newImage = System.Drawing.Image.FromStream(newFile);
             }
             catch
