@@ -121,8 +121,8 @@ namespace CV.Services.Reports
 
             reportCriteriaModel.PatientsFilterVisible = report.Options.PatientsFilterVisible;
             reportCriteriaModel.OtherFiltersVisible = report.Options.OtherFiltersVisible;
-            reportCriteriaModel.PatientsFilterVisible = report.Options.PatientsFilterEnabled;
-            reportCriteriaModel.OtherFiltersVisible = report.Options.OtherFiltersVisible;
+            reportCriteriaModel.PatientsFilterEnabled = report.Options.PatientsFilterEnabled;
+            reportCriteriaModel.OtherFiltersEnabled = report.Options.OtherFiltersEnabled;
             reportCriteriaModel.AllPatientsEnabled = report.Options.AllPatientsEnabled;
             reportCriteriaModel.AllPatientsVisible = report.Options.AllPatientsVisible;
             reportCriteriaModel.AllPatientsChecked = report.Options.AllPatientsChecked;
