@@ -27,14 +27,14 @@ namespace CV.Services.Validation.Providers
             {
                 new PresionArterial
                     {
-                        Sistolica = 90,
-                        Diastolica = 120,
+                        Sistolica = 120,
+                        Diastolica = 80,
                         Tipo = "alto"
                     },
                 new PresionArterial
                     {
-                        Sistolica = 60,
-                        Diastolica = 80,
+                        Sistolica = 90,
+                        Diastolica = 60,
                         Tipo = "bajo"
                     }
             };
