@@ -75,11 +75,14 @@ namespace CV.Services
             var f = GetPictureFullPath(pacienteId);
             if (string.IsNullOrEmpty(f)) return null;
             if (!File.Exists(f)) return null;
-            var fs = File.Open(f, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            var images = new Bitmap(original: Image.FromStream(stream: fs), newSize: new Size(100, 100));
-            fs.Close();
-            fs.Dispose();
-            return images;
+            using (var fs = File.Open(f, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var source = Image.FromStream(stream: fs))
+            {
+                var images = new Bitmap(original: source, newSize: new Size(100, 100));
+                fs.Close();
+                fs.Dispose();
+                return images;
+            }
         }
 
         public override string GetPictureFullPath(string pacienteFotoPath)
