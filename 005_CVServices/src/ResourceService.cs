@@ -52,7 +52,7 @@ namespace CV.Services
 
         public override Color ConvertIntToColor(int colorId)
         {
-            return Color.FromArgb(colorId);
+            return ColorTranslator.FromOle(colorId);
         }
     }
 }
