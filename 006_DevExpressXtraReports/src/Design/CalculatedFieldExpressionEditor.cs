@@ -19,7 +19,7 @@ namespace DevExpress.XtraReports.Design {
 		}
 		static IDisposable CreateCalculatedFieldFilter(CalculatedField calculatedField, IServiceProvider provider) {
 			if( XRDesignMdiControllerDesignSettings.GetUseLegacyExpressionEditorActual(provider) )
-				ExpressionEditorContextFactoryCore.CalculatedFieldFilter.Create(calculatedField, provider.GetService<IDataContextService>());
+				return ExpressionEditorContextFactoryCore.CalculatedFieldFilter.Create(calculatedField, provider.GetService<IDataContextService>());
 			return null;
 		}
 		protected override ExpressionEditorForm CreateForm(object instance, System.ComponentModel.Design.IDesignerHost designerHost, object value) {
