@@ -42,6 +42,7 @@ namespace DevExpress.XtraReports.Design.CodeCompletion {
 				throw new InvalidOperationException();
 			if (getCompletionsTokenSource != null) {
 				getCompletionsTokenSource.Cancel();
+				getCompletionsTokenSource.Dispose();
 			}
 			getCompletionsTokenSource = System.Threading.CancellationTokenSource.CreateLinkedTokenSource(tokenSource.Token); 
 			var token = getCompletionsTokenSource.Token;
