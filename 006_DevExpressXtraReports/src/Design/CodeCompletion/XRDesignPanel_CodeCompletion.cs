@@ -283,7 +283,7 @@ namespace DevExpress.XtraReports.Design.CodeCompletion {
 
         int FindPlaceHolderEnd(int searchFrom) {
             int atEnd = searchFrom;
-            while (atEnd < 500) {
+            while (atEnd < searchFrom + 500) {
                 string ch = editor.GetSymbolAtPosition(atEnd);
                 if (!w.IsMatch(ch))
                     break;
