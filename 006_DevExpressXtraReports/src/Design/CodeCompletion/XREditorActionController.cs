@@ -47,7 +47,7 @@ namespace DevExpress.XtraReports.Design.CodeCompletion {
 			RaiseHideAction(e);
 		}
 		DevExpress.XtraRichEdit.API.Native.DocumentPosition Max(DevExpress.XtraRichEdit.API.Native.DocumentPosition a, DevExpress.XtraRichEdit.API.Native.DocumentPosition b) {
-			return a > b ? b : a;
+			return a > b ? a : b;
 		}
 		protected override Rectangle ScreenBounds {
 			get {
