@@ -147,7 +147,7 @@ namespace DevExpress.XtraReports.Design.Commands {
 		protected override void ModifyControl(XRControl xrControl) {
 			int xrc = selComponents.IndexOf(xrControl);
 			int pc = selComponents.IndexOf(PrimaryControl);
-			float stepLeft = Math.Abs(xrc - pc) * GridSize.Height;
+			float stepLeft = Math.Abs(xrc - pc) * GridSize.Width;
 			if (cmdID == StandardCommands.HorizSpaceConcatenate && xrc > 0) {
 				xrControl.LeftF = SelComponent(xrc - 1).RightF;
 			} else if (cmdID == StandardCommands.HorizSpaceDecrease) {
