@@ -109,8 +109,10 @@ namespace DevExpress.XtraReports.Design.Commands {
                 action(arg[0]);
             } catch {
                 t.Cancel();
+                throw;
             } finally {
-                t.Commit();
+                if(!t.Canceled)
+                    t.Commit();
             }
         }
     }
