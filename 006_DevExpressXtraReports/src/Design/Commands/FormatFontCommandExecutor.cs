@@ -27,6 +27,7 @@ namespace DevExpress.XtraReports.Design.Commands {
 			if(PrimaryControl != null) {
 				Font primaryFont = PrimaryControl.GetEffectiveFont().Clone() as Font;
 				primaryStyle = primaryFont.Style;
+				primaryFont.Dispose();
 				if(object.Equals(cmdID, FormattingCommands.ForeColor)) {
 					foreColor = GetParameter(Color.Empty);
 					if(foreColor == Color.Empty) {
