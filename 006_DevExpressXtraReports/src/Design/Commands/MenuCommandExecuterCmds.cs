@@ -52,6 +52,7 @@ namespace DevExpress.XtraReports.Design.Commands {
 				} catch {
 					if(tran != null)
 						tran.Cancel();
+					throw;
 				} finally {
 					try {
 						if(tran != null)
