@@ -39,8 +39,8 @@ namespace DevExpress.XtraReports.Design.Commands {
 					if(psEditor.PaperSize.Kind != RootReport.PaperKind)
 						commandService.GlobalInvoke(PageCommands.PaperKind, new object[] { psEditor.PaperSize.Kind });
 					if(RootReport.PaperKind == PaperKind.Custom) {
-						if(psEditor.PaperSize.Height != RootReport.PageHeight ||
-							psEditor.PaperSize.Width != RootReport.PageWidth) {
+						if((psEditor.Landscape ? psEditor.PaperSize.Width : psEditor.PaperSize.Height) != RootReport.PageHeight ||
+							(psEditor.Landscape ? psEditor.PaperSize.Height : psEditor.PaperSize.Width) != RootReport.PageWidth) {
 							PropertyDescriptor prop = XRAccessor.GetPropertyDescriptor(RootReport, "PageSize");
 							// The changing/changed pair around the direct assignment lets the
 							// designer record the PageSize change inside the open transaction.
@@ -74,7 +74,7 @@ namespace DevExpress.XtraReports.Design.Commands {
 		bool AnyChanged(PageSetupEditorForm psEditor) {
 			return psEditor.PaperSize.Kind != RootReport.PaperKind ||
 				psEditor.PaperSize.Height != RootReport.PageHeight ||
-				psEditor.PaperSize.Width != RootReport.Width ||
+				psEditor.PaperSize.Width != RootReport.PageWidth ||
 				psEditor.MarginsF.Margins != RootReport.Margins ||
 				psEditor.Landscape != RootReport.Landscape;
 		}
