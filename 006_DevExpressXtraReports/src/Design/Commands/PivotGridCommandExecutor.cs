@@ -118,7 +118,7 @@ namespace DevExpress.XtraReports.Design.Commands
 
 		DefaultBoolean GetInvertValue(DefaultBoolean value, bool defaultValue)
 		{
-			return (value != DefaultBoolean.False && !(value == DefaultBoolean.Default && defaultValue)) ? DefaultBoolean.False : DefaultBoolean.True;
+			return (value != DefaultBoolean.False && !(value == DefaultBoolean.Default && !defaultValue)) ? DefaultBoolean.False : DefaultBoolean.True;
 		}
 		public override bool OnUpdateCommandCheck(IComponent component, CommandID cmdID)
 		{
