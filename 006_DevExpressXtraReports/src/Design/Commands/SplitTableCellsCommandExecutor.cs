@@ -35,6 +35,7 @@ namespace DevExpress.XtraReports.Design.Commands {
                 }
                 catch {
                     transaction.Cancel();
+                    throw;
                 }
                 finally {
                     transaction.Commit();
@@ -48,12 +49,17 @@ namespace DevExpress.XtraReports.Design.Commands {
         XRTableCell[] SplitCells(IEnumerable<XRTableCell> cells, int columnCount, int rowCount, bool mergeBeforeSplit) {
             XRTable table = cells.First().Table;
             table.BeginInit();
-            IEnumerable<XRTableCell> mergedCells = cells;
-            foreach(XRTableCell cell in cells)
-                if(cell.RowSpan > 1)
-                    mergedCells = mergedCells.Union(RowSpanHelper.GetMergedCells(cell));
-            XRTableCell[] committedCells = mergeBeforeSplit ? MergeAndSplit(mergedCells, columnCount, rowCount) : SplitCells(mergedCells, columnCount, rowCount);
-            table.EndInit();
+            XRTableCell[] committedCells;
+            try {
+                IEnumerable<XRTableCell> mergedCells = cells;
+                foreach(XRTableCell cell in cells)
+                    if(cell.RowSpan > 1)
+                        mergedCells = mergedCells.Union(RowSpanHelper.GetMergedCells(cell));
+                committedCells = mergeBeforeSplit ? MergeAndSplit(mergedCells, columnCount, rowCount) : SplitCells(mergedCells, columnCount, rowCount);
+            }
+            finally {
+                table.EndInit();
+            }
             return committedCells;
         }
         /// <summary>
