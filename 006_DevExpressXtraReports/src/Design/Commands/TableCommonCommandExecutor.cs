@@ -52,7 +52,7 @@ namespace DevExpress.XtraReports.Design.Commands {
                     tables.Add(table);
                 }
             }
-            tables.Distinct();
+            tables = tables.Distinct().ToList();
             // Nothing is deleted unless the lock service allows deleting the whole list of tables.
             if (LockService.GetInstance(designerHost).CanDeleteComponents(tables)) {
                 IMenuCommandServiceEx commandService = designerHost.GetService<IMenuCommandService, IMenuCommandServiceEx>();
