@@ -14,6 +14,7 @@ namespace DevExpress.XtraReports.Design
         #region Overrides
         protected override XRControl GetRootControl(XRControl control)
         {
+            if (control == null || control.Report == null) return null;
             return control.Report.Bands[BandKind.Detail];
         }
         #endregion
