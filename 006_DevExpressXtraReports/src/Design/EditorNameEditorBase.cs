@@ -55,6 +55,7 @@ namespace DevExpress.XtraReports.Design
                     editServ.DropDownControl(editor);
                     value = editor.EditValue;
                     editor.End();
+                    editor.Dispose();
                 }
             }
             return value;
