@@ -170,7 +170,7 @@ namespace DevExpress.XtraReports.Design.Expressions {
 				case DataBindingMode.ExpressionsAdvanced:
 					return new ExpressionPropertyProviderAdvanced();
 				default:
-					throw new ArgumentOutOfRangeException(string.Format("Mode '{0}' is not supported", mode), "mode");
+					throw new ArgumentOutOfRangeException("mode", string.Format("Mode '{0}' is not supported", mode));
 			}
 		}
 		protected string[] GetSortedNames(IEnumerable<ReflectExpressionPropertyDescriptor> props) {
