@@ -88,6 +88,7 @@ namespace DevExpress.XtraReports.Design.Expressions {
                 transaction.Commit();
             } catch {
                 transaction.Cancel();
+                throw;
             }
         }
     }
