@@ -30,6 +30,8 @@ namespace DevExpress.XtraReports.Design
             base.HandleDragOver(sender, e);
             if(string.IsNullOrEmpty(path))
                 return;
+            if(!CanChangeControl((XRControl)host.RootComponent))
+                return;
             e.Effect = DragDropEffects.Copy;
             SelectComponent(host, host.RootComponent);
         }
