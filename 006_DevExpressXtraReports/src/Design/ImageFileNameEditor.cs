@@ -69,7 +69,7 @@ namespace DevExpress.XtraReports.Design {
 				string s = (string)base.EditValue(context, provider, string.Empty);
 				return string.IsNullOrEmpty(s) ? value : System.Drawing.Image.FromFile(s);
 			} catch {
-				return null;
+				return value;
 			}			
 		}
 	}
