@@ -36,7 +36,8 @@ namespace DevExpress.XtraReports.Design.ReportGallery {
                 try {
                     UAlgoHelper.SendInteractionWithGalleryData("LoadGallery", string.Empty);
                     LoadGallery();
-                } catch(Exception) {
+                } catch(Exception ex) {
+                    ShowError(ex);
                 }
                 return;
             }
@@ -44,7 +45,8 @@ namespace DevExpress.XtraReports.Design.ReportGallery {
                 try {
                     UAlgoHelper.SendInteractionWithGalleryData("SaveGallery", string.Empty);
                     SaveGalleryAs();
-                } catch(Exception) {
+                } catch(Exception ex) {
+                    ShowError(ex);
                 }
                 return;
             }
@@ -106,6 +108,12 @@ namespace DevExpress.XtraReports.Design.ReportGallery {
         T GetParameter<T>(int index) {
             if(this.parameters.Length <= index) return default(T);
             return (T)parameters[index];
+        }
+        void ShowError(Exception ex) {
+            IUIService ui = designerHost.GetService<IUIService>();
+            IWin32Window owner = ui != null ? ui.GetDialogOwnerWindow() : null;
+            XtraMessageBox.Show(designerHost.GetLookAndFeel(), owner, ex.Message,
+                ReportStringId.MSG_VSR_Warning.GetString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         void SaveGalleryAs() {
             using(ISaveFileDialog dialog = DialogCreator.CreateSaveFileDialog()) {
