@@ -51,8 +51,10 @@ namespace DevExpress.XtraReports.Design.ReportGallery {
             if(item == null)
                 return;
             var destinationControl = GetDestinationControl(e.GetMousePosition());
-            if(!CanChangeControl(destinationControl))
+            if(!CanChangeControl(destinationControl)) {
+                item = null;
                 return;
+            }
             try {
                 menuCommandService.GlobalInvoke(GalleryCommands.AddToReportComponents, item, destinationControl);
             } finally {
