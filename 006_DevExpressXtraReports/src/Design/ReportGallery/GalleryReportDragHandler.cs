@@ -27,7 +27,7 @@ namespace DevExpress.XtraReports.Design.ReportGallery {
             base.HandleDragOver(sender, e);
             if(item == null)
                 return;
-            e.Effect = DragDropEffects.Copy;
+            e.Effect = CanChangeControl((XRControl)host.RootComponent) ? DragDropEffects.Copy : DragDropEffects.None;
             SelectComponent(host, host.RootComponent);
         }
         public override void HandleDragDrop(object sender, DragEventArgs e) {
