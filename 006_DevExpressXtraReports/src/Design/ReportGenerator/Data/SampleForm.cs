@@ -15,6 +15,7 @@ namespace DevExpress.XtraReports.Design.ReportGenerator.Data {
 	public partial class SampleForm : XtraForm {
 		GridView gridView;
 		BandedGridView bandedView;
+		AdvBandedGridView advBandedView;
 		/// <summary>
 		/// The banded view passes this cast too, since BandedGridView derives from GridView.
 		/// </summary>
@@ -76,7 +77,19 @@ namespace DevExpress.XtraReports.Design.ReportGenerator.Data {
 			col4.OwnerBand = band2;
 		}
 		void CreateAdvBandedView() {
-			CreateBandedView();
+			advBandedView = new AdvBandedGridView();
+			GridBand band1 = new GridBand() { Caption = "Model", Name = "Model" };
+			GridBand band2 = new GridBand() { Caption = "MPG", Name = "MPG" };
+			advBandedView.Bands.AddRange(new GridBand[] { band1, band2 });
+			BandedGridColumn col1 = new BandedGridColumn() { FieldName = "Trademark", Name = "Trademark", Visible = true };
+			BandedGridColumn col2 = new BandedGridColumn() { FieldName = "Name", Name = "Name", Visible = true };
+			BandedGridColumn col3 = new BandedGridColumn() { FieldName = "MPG City", Name = "City", Visible = true };
+			BandedGridColumn col4 = new BandedGridColumn() { FieldName = "MPG Highway", Name = "Highway", Visible = true };
+			advBandedView.Columns.AddRange(new BandedGridColumn[] { col1, col2, col3, col4 });
+			col1.OwnerBand = band1;
+			col2.OwnerBand = band1;
+			col3.OwnerBand = band2;
+			col4.OwnerBand = band2;
 		}
 		/// <summary>
 		/// The advanced banded type is checked first; any other type, including null, falls back to
@@ -100,7 +113,7 @@ namespace DevExpress.XtraReports.Design.ReportGenerator.Data {
 			gridControl1.MainView = bandedView;
 		}
 		void SetupAdvBandedView() {
-			gridControl1.MainView = bandedView;
+			gridControl1.MainView = advBandedView;
 		}
 	}
 }
