@@ -31,7 +31,7 @@ namespace DevExpress.XtraReports.Design {
 							reportTabControl.SelectScript(context, context.PropertyDescriptor.DisplayName, picker.ItemName == DesignSR.DataGridNewString) : picker.ItemName;
 					}
 					catch {
-						value = null;
+						return value;
 					}
 				}
 			}
