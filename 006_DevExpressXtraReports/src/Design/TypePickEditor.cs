@@ -54,9 +54,9 @@ namespace DevExpress.XtraReports.Design {
 			Type type = host.GetType(typeName);
 			if(type == null)
 				return null;
-			// The type is resolved through the host and built with its parameterless constructor;
-			// a type that is not an IComponent yields null through the as cast.
-			return Activator.CreateInstance(type) as IComponent;
+			// The type is resolved through the host and the component is created by the host so it is sited;
+			// a type that is not an IComponent yields null.
+			return typeof(IComponent).IsAssignableFrom(type) ? host.CreateComponent(type) : null;
 		}
 		public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context) {
 			if(context != null && context.Instance != null)
