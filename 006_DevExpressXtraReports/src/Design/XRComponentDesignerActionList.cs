@@ -95,6 +95,7 @@ namespace DevExpress.XtraReports.Design {
 					action.Invoke();
 				} catch {
 					dt.Cancel();
+					throw;
 				} finally {
 					dt.Commit();
 				}
@@ -112,6 +113,7 @@ namespace DevExpress.XtraReports.Design {
 					action.Invoke(ccs);
 				} catch {
 					dt.Cancel();
+					throw;
 				} finally {
 					dt.Commit();
 				}
