@@ -18,10 +18,10 @@ namespace DevExpress.XtraReports.UserDesigner {
 	[ToolboxItem(false)]
 	public class BarDockPanelsListItem : XRBarToolbarsListItem {
 		/// <summary>
-		/// Image source for indexed panel icons: the bar manager's dock manager when it has one,
-		/// otherwise the assigned DockManager.
+		/// Image source for indexed panel icons: the assigned DockManager when there is one,
+		/// otherwise the bar manager's dock manager.
 		/// </summary>
-		XRDesignDockManager XRDesignDockManager { get { return Manager.DockManager != null ? Manager.DockManager as XRDesignDockManager : DockManager; } }
+		XRDesignDockManager XRDesignDockManager { get { return DockManager != null ? DockManager : Manager.DockManager as XRDesignDockManager; } }
 		public XRDesignDockManager DockManager { get; set; }
 		public BarDockPanelsListItem() {
 			ShowDockPanels = true;
