@@ -66,8 +66,8 @@ namespace DevExpress.XtraReports.UserDesigner.Native {
                     using(Graphics graphics = Graphics.FromImage(bitmap)) {
                         Size packageSize = Size.Ceiling(barCodeData.Padding.Deflate(new SizeF(actualSize.Width * intelligentMailPackageMinDocHeight / actualSize.Height,
                             intelligentMailPackageMinDocHeight), 300));
-                        Image packageImage = DrawBarCode(packageSize, generator, barCodeData);
-                        graphics.DrawImage(packageImage, new Rectangle(Point.Empty, actualSize));
+                        using(Image packageImage = DrawBarCode(packageSize, generator, barCodeData))
+                            graphics.DrawImage(packageImage, new Rectangle(Point.Empty, actualSize));
                     }
                     images[i] = bitmap;
                 }
