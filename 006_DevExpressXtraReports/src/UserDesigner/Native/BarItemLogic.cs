@@ -91,6 +91,7 @@ namespace DevExpress.XtraReports.UserDesigner.Native {
 		private void UnsubscriveDesignPanelEvents() {
 			if(DesignPanel != null) {
 				DesignPanel.Activated -= OnDesignPanelActivated;
+				DesignPanel.Deactivated -= OnDesignPanelDeactivated;
 			}
 		}
 		private void SubscribeDesignPanelEvents() {
