@@ -84,6 +84,7 @@ namespace DevExpress.XtraReports.UserDesigner.Native {
                         };
                         Image image = AppearanceImageHelper.CreateImage(ViewType.Bar, appearanceRepository[appearance.Name], currentPalette, i);
                         item.ImageOptions.Image = GetFinalImage(image);
+                        image.Dispose();
                         gallery.Groups[0].Items.Add(item);
                     }
                 }
