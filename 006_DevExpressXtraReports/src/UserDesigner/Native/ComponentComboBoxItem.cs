@@ -32,7 +32,7 @@ namespace DevExpress.XtraReports.UserDesigner.Native {
 		int IComparable.CompareTo(object obj) {
 			var item = obj as ComponentComboBoxItem;
 			if(item == null)
-				return Comparer.Default.Compare(this, obj);
+				return obj == null ? 1 : Comparer.Default.Compare(Name, obj.ToString());
 			return Comparer.Default.Compare(Name, item.Name);
 		}
 	}
