@@ -81,6 +81,7 @@ namespace DevExpress.XtraReports.UserDesigner.Native {
 				gr.DrawLine(pen, RectHelper.TopRight(rectangle), RectHelper.TopLeft(rectangle));
 			if((int)(sides & BorderSide.Bottom) > 0)
 				gr.DrawLine(pen, RectHelper.BottomLeft(rectangle), RectHelper.BottomRight(rectangle));
+			pen.Dispose();
 		}
 		static void DrawSolidBorder(Graphics gr, RectangleF rect, Color color, BorderSide sides, float borderWidth) {
 			System.Drawing.Brush brush = new SolidBrush(color);
@@ -98,6 +99,7 @@ namespace DevExpress.XtraReports.UserDesigner.Native {
 				rc.Offset(0, rect.Height - borderWidth);
 				gr.FillRectangle(brush, rc);
 			}
+			brush.Dispose();
 		}
 		static void DrawDoubleBorder(Graphics graphics, RectangleF rect, Color color, BorderSide sides, float borderWidth) {
 			float lineWidth = borderWidth / 3;
@@ -113,7 +115,7 @@ namespace DevExpress.XtraReports.UserDesigner.Native {
 				format.Alignment = GraphicsConvertHelper.ToHorzStringAlignment(ta);
 				format.LineAlignment = GraphicsConvertHelper.ToVertStringAlignment(ta);
 				Color backColor = style.IsSetBackColor && !DXColor.IsTransparentOrEmpty(style.BackColor) ? style.BackColor : Color.White;
-				g.FillRectangle(new SolidBrush(backColor), new RectangleF(Point.Empty, size));
+				using(SolidBrush backBrush = new SolidBrush(backColor)) g.FillRectangle(backBrush, new RectangleF(Point.Empty, size));
 				float borderWidth = Math.Min(style.BorderWidth, maxBorderWidth);
 				if(size.Width - borderWidth <= 0 || size.Height - borderWidth <= 0)
 					return result;
@@ -122,7 +124,7 @@ namespace DevExpress.XtraReports.UserDesigner.Native {
 				r1 = BrickStyle.DeflateBorderWidth(r1, style.Borders, borderWidth);
 				if(r1.Width <= 0 || r1.Height <= 0)
 					return result;
-				g.DrawString(text, style.Font, new SolidBrush(style.ForeColor), r1, format);
+				using(SolidBrush foreBrush = new SolidBrush(style.ForeColor)) g.DrawString(text, style.Font, foreBrush, r1, format);
 			}
 			return result;
 		}
@@ -198,6 +200,9 @@ namespace DevExpress.XtraReports.UserDesigner.Native {
 		}
 		void ClearItems() {
 			foreach(GalleryItemGroup group in Gallery.Groups) {
+				foreach(GalleryItem item in group.Items)
+					if(item.ImageOptions.Image != null)
+						item.ImageOptions.Image.Dispose();
 				group.Items.Clear();
 			}
 			Gallery.Groups.Clear();
