@@ -47,13 +47,20 @@ namespace DevExpress.XtraReports.UserDesigner.Native {
 			// The lock applies only here, so ComponentChanging and the other events still fire
 			// while changed events are muted.
 			if (ComponentChanged != null && lockCount == 0) {
-				// Any exception from a handler is caught and dropped, so the caller never sees it;
-				// handlers later in the invocation list than the one that threw do not run for
-				// that change.
-				try {
-					ComponentChanged(this, new ComponentChangedEventArgs(component, member, oldValue, newValue));
-				} catch(Exception) {
+				// Every handler runs for the change even if an earlier one throws; the first
+				// exception is then passed on to the caller.
+				ComponentChangedEventArgs args = new ComponentChangedEventArgs(component, member, oldValue, newValue);
+				Exception error = null;
+				foreach(ComponentChangedEventHandler handler in ComponentChanged.GetInvocationList()) {
+					try {
+						handler(this, args);
+					} catch(Exception e) {
+						if(error == null)
+							error = e;
+					}
 				}
+				if(error != null)
+					throw error;
 			}
 		}
 
