@@ -37,7 +37,10 @@ namespace DevExpress.XtraReports.UserDesigner.Native {
 		public override DesignerVerbCollection Verbs {
 			get {
 				DesignerVerbCollection list = CreateDesignerVerbCollection();
-				list.AddRange((DesignerVerb[])verbs.ToArray(typeof(DesignerVerb)));
+				foreach(DesignerVerb verb in verbs) {
+					if(!list.Contains(verb))
+						list.Add(verb);
+				}
 				return list;
 			}
 		}
