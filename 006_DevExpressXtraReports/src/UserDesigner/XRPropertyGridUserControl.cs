@@ -451,7 +451,8 @@ namespace DevExpress.XtraReports.UserDesigner {
                 return;
             PGridContainerEditorRowViewInfo viewInfo = PropertyGridControl.ViewInfo[e.Row] as PGridContainerEditorRowViewInfo;
             Rectangle r = Rectangle.Inflate(viewInfo.GetContentRectangle(false), 0, 1);
-            e.Cache.DrawRectangle(new Pen(ExpressionHelper.GetExpressionColor(LookAndFeel.ActiveLookAndFeel)), r);
+            using(Pen pen = new Pen(ExpressionHelper.GetExpressionColor(LookAndFeel.ActiveLookAndFeel)))
+                e.Cache.DrawRectangle(pen, r);
         }
 
         void SetItemBorderExpressionSelector(CustomDrawRowValueCellEventArgs e, object[] components, string fieldName) {
