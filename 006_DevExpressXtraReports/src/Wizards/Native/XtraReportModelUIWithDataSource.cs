@@ -34,7 +34,7 @@ namespace DevExpress.XtraReports.Wizards.Native {
 			if (ReportWizardSettings.UseMasterDetailReportWizard) {
 				if (dataSource is SqlDataSource) {
 					model.DataSchema = ((SqlDataSource)dataSource).ResultSet;
-					model.DataSourceType = DataSourceType.Xpo;
+					model.DataSourceType = DataSourceType.Sql;
 				} else {
 					model.RealDataSource = dataSource;
 				}

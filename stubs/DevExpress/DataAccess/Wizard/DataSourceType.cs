@@ -7,7 +7,9 @@ namespace DevExpress.DataAccess.Wizard.Model
     {
         /// <summary>No data source (a report without data).</summary>
         NoData,
-        /// <summary>A data source of the XPO library (the wizard also uses it for a SQL data source's result schema).</summary>
-        Xpo
+        /// <summary>A data source of the XPO library.</summary>
+        Xpo,
+        /// <summary>A SQL data source.</summary>
+        Sql
     }
 }
