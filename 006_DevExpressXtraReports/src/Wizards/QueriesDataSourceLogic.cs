@@ -68,9 +68,11 @@ namespace DevExpress.XtraReports.Wizards {
         /// </summary>
         void OnAfterCheckNode(object sender, NodeEventArgs e) {
             var query = (MasterDetailQueryModel)treeList.GetDataRecordByNode(e.Node);
-            e.Node.CheckState = CheckStateConverter.FromNullableBool(query.CheckState);
             if (queryCheckedChanged != null) {
                 queryCheckedChanged(new FieldEventArgs(query));
+            }
+            e.Node.CheckState = CheckStateConverter.FromNullableBool(query.CheckState);
+            if (queryCheckedChanged != null) {
                 if (singleDataMemberOnly) {
                     UncheckNodes(e.Node);
                 }
