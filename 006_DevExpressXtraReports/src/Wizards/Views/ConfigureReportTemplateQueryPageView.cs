@@ -285,9 +285,9 @@ namespace DevExpress.XtraReports.Wizards.Views {
             hasUncheckedNodes = true;
             hasCheckedNodes = false;
             foreach(TreeListNode childNode in node.Nodes) {
-                if(childNode.CheckState == CheckState.Unchecked)
+                if(childNode.CheckState != CheckState.Checked)
                     hasUncheckedNodes = false;
-                else
+                if(childNode.CheckState != CheckState.Unchecked)
                     hasCheckedNodes = true;
             }
 
