@@ -76,7 +76,7 @@ namespace DevExpress.XtraReports.Wizards.Views {
                 templateFields = value ?? new List<TemplateField>();
                 repositoryItemImageComboBox1.Items.Clear();
                 repositoryItemImageComboBox1.Items.AddRange(templateFields.Select(x =>
-                    new ImageComboBoxItem(x.Kind.GetDisplayTypeName(), GetImageIndex(x))).ToArray());
+                    new ImageComboBoxItem(x.DisplayName, GetImageIndex(x))).ToArray());
                 gridControl1.DataSource = templateFields;
                 ExpandGridViewGroups();
             }
