@@ -29,7 +29,7 @@ namespace DevExpress.XtraScheduler.Drawing.Internal {
 				HeaderAppearanceUltraFlatHelper.CreateHeaderCaptionAppearance(HorzAlignment.Near),
 				HeaderAppearanceUltraFlatHelper.CreateAdditionalHeaderCaptionAppearance(HorzAlignment.Far),
 				HeaderAppearanceUltraFlatHelper.CreateHeaderCaptionLineAppearance(),
-				HeaderAppearanceUltraFlatHelper.CreateAlternateHeaderCaptionAppearance(HorzAlignment.Center),
+				HeaderAppearanceUltraFlatHelper.CreateAlternateHeaderCaptionAppearance(HorzAlignment.Near),
 				HeaderAppearanceUltraFlatHelper.CreateAlternateAdditionalHeaderCaptionAppearance(HorzAlignment.Far),
 				HeaderAppearanceUltraFlatHelper.CreateAlternateHeaderCaptionLineAppearance(),
 				HeaderAppearanceUltraFlatHelper.CreateResourceHeaderCaptionAppearance(HorzAlignment.Center),
