@@ -18,6 +18,7 @@ namespace DevExpress.XtraScheduler.Internal {
         readonly AppointmentContentLayoutCalculator contentCalculator;
         internal int calculatedViewInfosCount;
         int intermediateViewInfosToCalculateCount;
+        int finalLayoutCalculated;
         readonly int appointmentViewInfoHeight;
         #endregion
         public AppointmentFinalLayoutCalculator(SchedulerViewInfoBase viewInfo, GraphicsCache cache) {
@@ -44,6 +45,7 @@ namespace DevExpress.XtraScheduler.Internal {
                 ShiftBounds(cellContainers);
                 intermediateViewInfosToCalculateCount = ViewInfo.PreliminaryLayoutResult.AppointmentDescriptors.Count;
                 calculatedViewInfosCount = 0;
+                finalLayoutCalculated = 0;
                 if (ViewInfo.UseAsyncMode != SchedulerAsyncMode.SingleThread) {
                     RunParallelCalculations(ViewInfo, cellContainers);
                     if (ViewInfo.UseAsyncMode == SchedulerAsyncMode.Synchronous)
@@ -80,7 +82,7 @@ namespace DevExpress.XtraScheduler.Internal {
                     try {
                         SchedulerViewCellContainer cellContainer = containers.FirstOrDefault(ci => ci.Resource == intermediateViewInfos.Resource && ci.Interval.Equals(intermediateViewInfos.Interval));
                         CalculateLayoutCore(intermediateViewInfos, cellContainer);
-                        if (calculatedViewInfosCount == intermediateViewInfosToCalculateCount && !ViewInfo.CancellationToken.IsCancellationRequested)
+                        if (calculatedViewInfosCount == intermediateViewInfosToCalculateCount && !ViewInfo.CancellationToken.IsCancellationRequested && Interlocked.Exchange(ref finalLayoutCalculated, 1) == 0)
                             AfterFinalLayoutCalculation();
                     } catch (Exception err) {
                         if (viewInfoBase.CancellationToken.IsCancellationRequested)
