@@ -122,6 +122,7 @@ namespace CV.Data.DataProvider
                 if (dr.Read())
                 {
                     int id = Convert.ToInt32(dr["ID"]);
+                    dr.Close();
                     const string sqlInsert = "INSERT INTO LK_CARGO_CONCEPTO (CONCEPTOID, DESCRIPCION) VALUES (@CONCEPTOID, @DESCRIPCION);";
                     string cleanedDescription = Functions.RemoveSpecialCharacters(cargoConcepto.Descripcion);
 

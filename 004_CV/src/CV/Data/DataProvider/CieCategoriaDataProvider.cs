@@ -111,6 +111,7 @@ namespace CV.Data.DataProvider
                 if (reader.Read())
                 {
                     var newId = reader["ID"].ToString();
+                    reader.Close();
                     var sql = @"INSERT INTO LK_CIE_CAT (CATEGORIAID, CATEGORIA) VALUES (@CATEGORIAID, @CATEGORIA);";
 
                     var categoriaId = Functions.RemoveSpecialCharacters(newId);

@@ -101,6 +101,7 @@ namespace CV.Data.DataProvider
                 if (reader.Read())
                 {
                     var siguiente = Convert.ToInt32(reader["ID"]);
+                    reader.Close();
                     const string sqlInsert = "INSERT INTO LK_LOG_CAT (LOGCATID, CATEGORIA) VALUES ({0},@CATEGORIA);";
 
                     var categoria = Functions.RemoveSpecialCharacters(logCategoria.Categoria);

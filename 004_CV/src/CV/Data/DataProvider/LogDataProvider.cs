@@ -107,6 +107,7 @@ namespace CV.Data.DataProvider
                 if (reader.Read())
                 {
                     var siguiente = Convert.ToInt32(reader["ID"]);
+                    reader.Close();
                     
                     var sqlInsert = $"INSERT INTO TBL_LOG (LOGID, LOGCATID, USUARIOID) VALUES ({siguiente},{log.LogCatId},{log.UsuarioId});";
 

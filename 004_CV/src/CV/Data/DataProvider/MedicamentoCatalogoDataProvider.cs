@@ -152,6 +152,7 @@ namespace CV.Data.DataProvider
                 if (dr.Read())
                 {
                     int id = Convert.ToInt32(dr["ID"]);
+                    dr.Close();
 
                     string query = "INSERT INTO LK_MEDICAMENTO_CATALOGO (CATALOGOID, CATALOGO) VALUES ({0},@CATALOGO);";
                     var catalogo = Functions.RemoveSpecialCharacters(medicamentoCatalogo.Catalogo);

@@ -147,6 +147,7 @@ namespace CV.Data.DataProvider
                 if (reader.Read())
                 {
                     var id = Convert.ToInt32(reader["ID"]);
+                    reader.Close();
 
                     var sql = String.Format(@"INSERT INTO TBL_RESPALDO (PKID) VALUES ({0});", id);
 

@@ -147,6 +147,7 @@ namespace CV.Data.DataProvider
                 if (reader.Read())
                 {
                     int id = Convert.ToInt32(reader["ID"]);
+                    reader.Close();
                     sql = @"INSERT INTO TBL_USUARIO (USUARIOID, NOMBREDEUSUARIO, PASSWORDHASH, USUARIOTIPOID) 
                                         VALUES ({0}, @NOMBREDEUSUARIO, @PASSWORDHASH, {1});";
                     string nombre = Functions.RemoveSpecialCharacters(usuario.NombreDeUsuario);

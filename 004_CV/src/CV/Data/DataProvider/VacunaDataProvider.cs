@@ -119,6 +119,7 @@ namespace CV.Data.DataProvider
                 if (reader.Read())
                 {
                     short id = Convert.ToInt16(reader["ID"]);
+                    reader.Close();
                     sql = @"INSERT INTO LK_VACUNA (VACUNAID, DESCRIPCION) VALUES ({0},@DESCRIPCION);";
                     string descripcion = Functions.RemoveSpecialCharacters(vacuna.Descripcion);
 
