@@ -17,7 +17,7 @@ using Xunit;
 namespace CV.Tests.Interface
 {
     /// <summary>
-    /// Issue 9: Activar (Wizards.FrmActivacion as MainForm opens it) and Administrar Listados
+    /// Activar (Wizards.FrmActivacion as MainForm opens it) and Administrar Listados
     /// (FrmEditarListado).
     /// </summary>
     [Collection("Database")]
@@ -82,7 +82,7 @@ namespace CV.Tests.Interface
 
                     Find<TextEdit>(frm, "txt_Descripcion").Text = ciudad;
                     Find<SimpleButton>(frm, "btn_Agregar").PerformClick();
-                    // Issue 17: the box starts empty for the next entry.
+                    // The box starts empty for the next entry.
                     Assert.Equal(string.Empty, Find<TextEdit>(frm, "txt_Descripcion").Text);
                     var elementos = Find<ListBoxControl>(frm, "lst_Elementos");
                     var i = Enumerable.Range(0, elementos.Items.Count).Single(n => elementos.GetItemText(n) == ciudad);

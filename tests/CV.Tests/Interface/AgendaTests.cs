@@ -17,7 +17,7 @@ using Xunit;
 namespace CV.Tests.Interface
 {
     /// <summary>
-    /// Issue 6: the agenda as MainForm opens it (FrmScheduler(usuario, usuarioId, 0)); appointments are
+    /// The agenda as MainForm opens it (FrmScheduler(usuario, usuarioId, 0)); appointments are
     /// edited in OutlookAppointmentForm and saved through AgendaService's adapter. Modal windows are
     /// answered by a timer: message boxes with Yes (or OK), the appointment editor by the test's handler.
     /// </summary>

@@ -24,10 +24,10 @@ using Xunit;
 namespace CV.Tests.Interface
 {
     /// <summary>
-    /// Issue 10: the configuration tool (Configuracion.exe) - its login lets only the administrator
+    /// The configuration tool (Configuracion.exe) - its login lets only the administrator
     /// in to FrmConfiguracion, and FrmConfiguracion's CtrlImportPacientes adds the patients of a CSV
     /// file. Modal windows are answered by a timer. The fixture gives it a new, empty database.
-    /// Issue 17: its country and its recovery from an unreachable server.
+    /// Its country and its recovery from an unreachable server.
     /// </summary>
     public class ConfiguracionToolTests : IClassFixture<DatabaseFixture>
     {
@@ -119,7 +119,7 @@ namespace CV.Tests.Interface
         }
 
         /// <summary>
-        /// Issue 17: with no country saved the programs run in es-MX, so dates are day-first; the
+        /// With no country saved the programs run in es-MX, so dates are day-first; the
         /// country chosen in FrmConfiguracion is saved where both programs and DateHelper read it.
         /// </summary>
         [Fact]
@@ -152,7 +152,7 @@ namespace CV.Tests.Interface
         }
 
         /// <summary>
-        /// Issue 17: when the server of network mode cannot be reached, Configuracion.exe's start
+        /// When the server of network mode cannot be reached, Configuracion.exe's start
         /// offers the local database (answered Yes here) and reaches the login instead of failing in
         /// the licence check, which reads the database.
         /// </summary>

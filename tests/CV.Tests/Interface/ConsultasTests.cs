@@ -24,12 +24,12 @@ using Xunit;
 namespace CV.Tests.Interface
 {
     /// <summary>
-    /// Issue 5, consultas half: a new consulta is filled in FrmConsultaBasica (opened from the
+    /// A new consulta is filled in FrmConsultaBasica (opened from the
     /// patient's chart inside MainForm), saved and read back; its summary and receta previews show
     /// its data; a receta layout saved from the receta designer is the one the receta then uses.
-    /// Issue 16: the consulta's enfermedades, medicamentos, estudios and vacunas come from the
+    /// The consulta's enfermedades, medicamentos, estudios and vacunas come from the
     /// catalogues the database ships with; the Html receta chosen in Configuración Personal opens.
-    /// Issue 21: a closed consulta takes its ribbon out of MainForm's.
+    /// A closed consulta takes its ribbon out of MainForm's.
     /// Modal windows are answered by a timer: message boxes with OK, the others by the test's handler.
     /// </summary>
     [Collection("Database")]
@@ -99,7 +99,7 @@ namespace CV.Tests.Interface
                     form.Close();
                     Pump(100);
                     Assert.DoesNotContain(form, main.MdiChildren);
-                    // Issue 21: its ribbon pages, and their Guardar, left MainForm's ribbon with it.
+                    // Its ribbon pages, and their Guardar, left MainForm's ribbon with it.
                     Assert.Empty(paginasDeLaConsulta.Intersect(main.Ribbon.MergedPages));
                     // The chart's list of consultas was read again and shows the saved one.
                     Assert.Equal("Dolor de garganta", Find<Control>(chart, "memoEdit_Motivo").Text);

@@ -26,7 +26,7 @@ using Xunit;
 namespace CV.Tests.Interface
 {
     /// <summary>
-    /// Issue 8: the médico's profile and consultorio, his assistants and the modules he grants them,
+    /// The médico's profile and consultorio, his assistants and the modules he grants them,
     /// and sharing a chart, as MainForm opens the forms. Message boxes are answered as a user would.
     /// </summary>
     [Collection("Database")]

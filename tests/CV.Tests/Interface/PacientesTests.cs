@@ -17,7 +17,7 @@ using Xunit;
 namespace CV.Tests.Interface
 {
     /// <summary>
-    /// Issue 5, patients half: create a patient from MainForm (FrmInsertPaciente), find it with
+    /// Create a patient from MainForm (FrmInsertPaciente), find it with
     /// Buscar (FrmSearch), save chart tabs and see them again, delete it (FrmDeletePaciente).
     /// Modal windows are answered by a timer: message boxes with OK (or No), the program's own
     /// dialogs by the handler each test gives.

@@ -24,13 +24,13 @@ using Xunit;
 namespace CV.Tests.Interface
 {
     /// <summary>
-    /// Issue 7: the reports center (FrmReportes) runs reports over data the test made, the daily
+    /// The reports center (FrmReportes) runs reports over data the test made, the daily
     /// sheet opens from MainForm's ribbon, and the dashboard shows the médico's counts and today's
     /// appointments. A report's preview shows, besides its pages, the rows it is bound to and the
     /// points of its charts; the test reads them there and closes it. The office's médico is the
     /// same in every test, so the counts of today's consultas are read before and after; the class
     /// has a database of its own, where only the dashboard test gives patients a sex and citas.
-    /// Issue 16: charges keep their type for the reports; the Gestión Diaria writes its CSV file.
+    /// Charges keep their type for the reports; the Gestión Diaria writes its CSV file.
     /// </summary>
     public class ReportesTests : IClassFixture<DatabaseFixture>
     {

@@ -23,10 +23,10 @@ using Xunit;
 namespace CV.Tests.Interface
 {
     /// <summary>
-    /// Issues 4 and 15: the start of the main program as Program joins it - FrmLogin, with
+    /// The start of the main program as Program joins it - FrmLogin, with
     /// FrmUsuarioNew creating the office's médico (the administrator) on the empty database the
-    /// fixture gives, then MainForm for that médico, who creates a patient; and issue 17: the
-    /// upgrade wizard before the login, and issue 21: the settings the upgrade carries over.
+    /// fixture gives, then MainForm for that médico, who creates a patient; and the
+    /// upgrade wizard before the login, and the settings the upgrade carries over.
     /// </summary>
     public class ShellTests : IClassFixture<DatabaseFixture>
     {
@@ -147,7 +147,7 @@ namespace CV.Tests.Interface
         }
 
         /// <summary>
-        /// Issue 17: the start shows the upgrade wizard before the login while a previous version's
+        /// The start shows the upgrade wizard before the login while a previous version's
         /// folder stands beside the program's and the settings do not say UpgradedSuccessfully (the
         /// wizard saves it when it ends). The program runs from a copy of this folder named as an
         /// installation, in an AppDomain of its own.
@@ -166,7 +166,7 @@ namespace CV.Tests.Interface
         }
 
         /// <summary>
-        /// Issue 21: the upgrade, as the wizard runs it, writes the four settings it reads from the
+        /// The upgrade, as the wizard runs it, writes the four settings it reads from the
         /// previous version's file into the new version's.
         /// </summary>
         [Fact]
