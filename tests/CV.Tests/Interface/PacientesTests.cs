@@ -108,6 +108,7 @@ namespace CV.Tests.Interface
                     SetText(heredo, "comboBoxEdit_Enfermedad", "Diabetes");
                     SetText(heredo, "comboBoxEdit_Familiar", "Padre");
                     Find<Button>(heredo, "btn_Agregar").PerformClick();
+                    Find<SpinEdit>(chart, "spinEdit_Silverman").EditValue = 0m;
 
                     Mostrar(chart, "xtraTabPage_EstadoDeCuenta");
                     Find<LookUpEdit>(chart, "lue_CargoTipo").ItemIndex = 0;
@@ -127,6 +128,7 @@ namespace CV.Tests.Interface
                     var fila = ((System.Data.DataTable)enfermedades.DataSource).Rows.Cast<System.Data.DataRow>().Single();
                     Assert.Equal("Diabetes", fila["ENFERMEDAD"]);
                     Assert.Equal("Padre", fila["FAMILIAR"]);
+                    Assert.Equal(0m, Find<SpinEdit>(chart, "spinEdit_Silverman").EditValue);
                     Assert.Equal(string.Format("Saldo: {0:c}", -300m), Find<Control>(chart, "label_Saldo").Text);
                     chart.Close();
                 }
