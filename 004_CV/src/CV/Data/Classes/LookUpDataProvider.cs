@@ -30,19 +30,19 @@ namespace CV.Data.Classes
 
             var tmpDs = new DataSet();
             var tmpAdapter = new FbDataAdapter(cmd);
-            tmpAdapter.Fill(tmpDs);
-
-
-            if (tmpDs.Tables["Table"].Rows.Count > 0)
+            try
             {
-                try
+                tmpAdapter.Fill(tmpDs);
+
+
+                if (tmpDs.Tables["Table"].Rows.Count > 0)
                 {
                     tipoDeSangreId = System.Convert.ToInt32(tmpDs.Tables["Table"].Rows[0]["TIPODESANGREID"]);
                 }
-                finally
-                {
-                    security.Disconnect();
-                }
+            }
+            finally
+            {
+                security.Disconnect();
             }
 
             return tipoDeSangreId;
@@ -72,12 +72,12 @@ namespace CV.Data.Classes
 
             var tmpDs = new DataSet();
             var tmpAdapter = new FbDataAdapter(cmd);
-            tmpAdapter.Fill(tmpDs);
-
-
-            if (tmpDs.Tables["Table"].Rows.Count > 0)
+            try
             {
-                try
+                tmpAdapter.Fill(tmpDs);
+
+
+                if (tmpDs.Tables["Table"].Rows.Count > 0)
                 {
                     alcoholismoId = System.Convert.ToInt32(tmpDs.Tables["Table"].Rows[0]["ALCOHOLISMOID"]);
                     if (alcoholismoId == 0)
@@ -85,10 +85,10 @@ namespace CV.Data.Classes
                         alcoholismoId = 6;
                     }
                 }
-                finally
-                {
-                    security.Disconnect();
-                }
+            }
+            finally
+            {
+                security.Disconnect();
             }
 
             return alcoholismoId;
@@ -118,12 +118,12 @@ namespace CV.Data.Classes
 
             var tmpDs = new DataSet();
             var tmpAdapter = new FbDataAdapter(cmd);
-            tmpAdapter.Fill(tmpDs);
-
-
-            if (tmpDs.Tables["Table"].Rows.Count > 0)
+            try
             {
-                try
+                tmpAdapter.Fill(tmpDs);
+
+
+                if (tmpDs.Tables["Table"].Rows.Count > 0)
                 {
                     tabaquismoId = System.Convert.ToInt32(tmpDs.Tables["Table"].Rows[0]["TABAQUISMOID"]);
                     if (tabaquismoId == 0)
@@ -131,10 +131,10 @@ namespace CV.Data.Classes
                         tabaquismoId = 5;
                     }
                 }
-                finally
-                {
-                    security.Disconnect();
-                }
+            }
+            finally
+            {
+                security.Disconnect();
             }
 
             return tabaquismoId;
