@@ -81,11 +81,11 @@ namespace CV.Data.DataProvider
             FbDataAdapter _oDataAdapter = new FbDataAdapter(_oCommand);
             // Fill with no table name puts the first result set in a table called "Table", which
             // is the name looked up below.
-            _oDataAdapter.Fill(_dsCargo);
-
-            if (_dsCargo.Tables["Table"].Rows.Count > 0)
+            try
             {
-                try
+                _oDataAdapter.Fill(_dsCargo);
+
+                if (_dsCargo.Tables["Table"].Rows.Count > 0)
                 {
                     // The id is copied from the argument rather than the row, so once a row exists
                     // the returned Cargo always carries the requested id.
@@ -174,14 +174,14 @@ namespace CV.Data.DataProvider
                         _oCargo.IsDeleted = (int)_dsCargo.Tables["Table"].Rows[0]["ISDELETED"];
                     }
                 }
-                catch (Exception ex)
-                {
-                    throw ex;
-                }
-                finally
-                {
-                    _CvSecurity.Disconnect();
-                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                _CvSecurity.Disconnect();
             }
 
             return _oCargo;
@@ -1063,11 +1063,11 @@ namespace CV.Data.DataProvider
             DataSet _dsCargo = new DataSet();
 
             FbDataAdapter _oDataAdapter = new FbDataAdapter(_oCommand);
-            _oDataAdapter.Fill(_dsCargo);
-
-            if (_dsCargo.Tables["Table"].Rows.Count > 0)
+            try
             {
-                try
+                _oDataAdapter.Fill(_dsCargo);
+
+                if (_dsCargo.Tables["Table"].Rows.Count > 0)
                 {
                     foreach (DataRow dr in _dsCargo.Tables["Table"].Rows)
                     {
@@ -1138,10 +1138,10 @@ namespace CV.Data.DataProvider
                         list.Add(_oCargo);
                     }
                 }
-                finally
-                {
-                    _CvSecurity.Disconnect();
-                }
+            }
+            finally
+            {
+                _CvSecurity.Disconnect();
             }
 
             return list;
@@ -1173,11 +1173,11 @@ namespace CV.Data.DataProvider
             DataSet _dsCargo = new DataSet();
 
             FbDataAdapter _oDataAdapter = new FbDataAdapter(_oCommand);
-            _oDataAdapter.Fill(_dsCargo);
-
-            if (_dsCargo.Tables["Table"].Rows.Count > 0)
+            try
             {
-                try
+                _oDataAdapter.Fill(_dsCargo);
+
+                if (_dsCargo.Tables["Table"].Rows.Count > 0)
                 {
                     foreach (DataRow dr in _dsCargo.Tables["Table"].Rows)
                     {
@@ -1254,10 +1254,10 @@ namespace CV.Data.DataProvider
                         result.Add(_oCargo);
                     }
                 }
-                finally
-                {
-                    _CvSecurity.Disconnect();
-                }
+            }
+            finally
+            {
+                _CvSecurity.Disconnect();
             }
 
             return result;
