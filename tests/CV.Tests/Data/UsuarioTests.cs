@@ -30,7 +30,8 @@ namespace CV.Tests.Data
         /// <summary>
         /// A médico gives an assistant access to his expedientes and to the agenda module: the
         /// assistant then finds the médico in its list, his patients in its search list, and the
-        /// module check lets the agenda through and nothing else.
+        /// module check lets the agenda through and nothing else. The agenda module keeps its sort
+        /// order when it is saved.
         /// </summary>
         [Fact]
         public void AReceptionistWithAccessSeesTheMedicosPatients()
@@ -46,6 +47,8 @@ namespace CV.Tests.Data
             var agenda = new ModuloService().GetModuloAccesoNegado(recepcionista.Id, medico.MedicoId)
                 .Single(m => m.Id == (int)AccessControlModule.AccessControlModulesEnum.Agenda);
             new ModuloAccesoService().Save(new ModuloAcceso { Usuario = recepcionista, Modulo = agenda, Medico = medico });
+            new ModuloService().Save(agenda);
+            Assert.Equal(1, new ModuloService().Get(agenda.Id).OrdernarPor);
 
             Assert.Equal(recepcionista.Id, usuarioService.Get(recepcionista.NombreDeUsuario, "clave").Id);
             Assert.True(usuarioService.UsuarioHasAccessToMedicosExpedientes(recepcionista.Id, medico.MedicoId));

@@ -34,6 +34,11 @@ namespace CV.Data.DataProvider
                 modulo.IsDeleted = (short)row["ISDELETED"];
             }
 
+            if (!Convert.IsDBNull(row["ORDENARPOR"]))
+            {
+                modulo.OrdernarPor = Convert.ToInt32(row["ORDENARPOR"]);
+            }
+
             return modulo;
         }
 
