@@ -39,7 +39,8 @@ namespace CV.Tests.Data
 
         /// <summary>
         /// An appointment saved in the médico's agenda comes back in his agenda, in the summary
-        /// with the patient's name, and the médico is a resource of the scheduler.
+        /// with the patient's name, and alone in the patient's own list beside another patient's;
+        /// the médico is a resource of the scheduler.
         /// </summary>
         [Fact]
         public void AnAppointmentIsSavedAndListed()
@@ -50,6 +51,7 @@ namespace CV.Tests.Data
             var service = new AgendaService();
 
             Citas(medico, paciente, inicio, 1);
+            Citas(medico, Alta.Paciente(medico), inicio.AddHours(2), 1);
 
             var cita = Alta.Fila(service.LoadAppointmentsDataSet(medico, null, medico.Id).Tables["dt_tbl_appointment"], "PACIENTEID", paciente.Id);
             Assert.NotNull(cita);
@@ -58,6 +60,8 @@ namespace CV.Tests.Data
             Assert.Equal("Consulta", cita["SUBJECT"]);
             var resumen = service.LoadAppointmentsSummary(medico, DateTime.Today, DateTime.Today.AddDays(7)).Tables["dt_tbl_appointment"];
             Assert.Contains(resumen.Rows.Cast<DataRow>(), r => r["PACIENTE"].ToString().Trim() == paciente.Nombre + " Prueba");
+            var delPaciente = new AgendaDataProvider().LoadAppointmentsForPaciente(medico, null, medico.Id, paciente.Id, 30).Tables["dt_tbl_appointment"];
+            Assert.Equal(paciente.Id, Convert.ToInt32(delPaciente.Rows.Cast<DataRow>().Single()["PACIENTEID"]));
             Assert.NotNull(Alta.Fila(service.LoadResources(null, medico.Id).Tables["dt_tbl_resource"], "USUARIOID", medico.Id));
         }
 

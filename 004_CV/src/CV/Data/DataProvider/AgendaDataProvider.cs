@@ -106,12 +106,14 @@ namespace CV.Data.DataProvider
         public DataSet LoadAppointmentsForPaciente(Medico medico, Recepcionista recepcionista, int resourceId, int pacienteId, int cutOffInDays)
         {            
             string sql = GetAppointmentsSql (medico, recepcionista, resourceId, cutOffInDays);
+            sql += "AND TBL_APPOINTMENT.PACIENTEID = @PACIENTEID ";
             DataSet appointmentsDataSet = new DataSet();
             CvSecurity cvSecurity = new CvSecurity();
             try
             {
                 cvSecurity.Connect(CvSecurity.Database.MiConsultorio);
                 FbDataAdapter adapter = new FbDataAdapter(sql, cvSecurity.Connection);
+                adapter.SelectCommand.Parameters.AddWithValue("@PACIENTEID", pacienteId);
                 adapter.Fill(appointmentsDataSet, "dt_tbl_appointment");
             }
             finally
