@@ -138,13 +138,16 @@ namespace CV.Manager.Controls
         }
 
         /// <summary>
-        /// Starts the import on the worker thread. The marquee stays visible until
+        /// Starts the import on the worker thread, unless one is still running. The marquee stays visible until
         /// RunWorkerCompleted hides it.
         /// </summary>
         private void BtnImportClick(object sender, EventArgs e)
         {
-            marqueeProgressBarControl1.Visible = true;
-            bgwProcessImport.RunWorkerAsync();
+            if (!bgwProcessImport.IsBusy)
+            {
+                marqueeProgressBarControl1.Visible = true;
+                bgwProcessImport.RunWorkerAsync();
+            }
         }
 
         /// <summary>
@@ -365,12 +368,17 @@ namespace CV.Manager.Controls
         }
 
         /// <summary>
-        /// Runs after DoWork returns, whether the import finished every row or stopped early, and
-        /// hides the marquee shown when the import started.
+        /// Runs after DoWork returns, whether the import finished every row or stopped on an error,
+        /// hides the marquee shown when the import started and reports the error, if any.
         /// </summary>
         private void BgwProcessImportRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             marqueeProgressBarControl1.Visible = false;
+            if (e.Error != null)
+            {
+                MessageBox.Show(string.Format("Un error se ha producido al importar los pacientes.\n\n{0}", e.Error.Message));
+                return;
+            }
             MessageBox.Show(@"Process Complete");
         }
 
