@@ -11,7 +11,7 @@ namespace DevExpress.XtraPrinting.Localization
     public enum PreviewStringId
     {
         PageMargins_Normal, PageMargins_Narrow, PageMargins_Moderate, PageMargins_Wide,
-        PageOrientation_Landscape, PageOrientation_Portrait, PageSize_Format, ExportOptions_ExportMode_All
+        PageOrientation_Landscape, PageOrientation_Portrait, PageSize_Format
     }
 
     /// <summary>The preview's strings; the stand-in carries no translations, so a string is its identifier's name.</summary>

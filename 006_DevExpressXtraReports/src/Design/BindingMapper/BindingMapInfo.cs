@@ -77,7 +77,7 @@ namespace DevExpress.XtraReports.Design.BindingMapper {
 
         protected string ToDisplayName(DesignBinding designBinding) {
             var displayName = designBinding != null ? designBinding.GetDisplayName(ServiceProvider) : string.Empty;
-            return string.IsNullOrEmpty(displayName) ? PreviewStringId.ExportOptions_ExportMode_All.GetString() : displayName;
+            return string.IsNullOrEmpty(displayName) ? "(none)" : displayName;
         }
     }
 
