@@ -7,6 +7,7 @@
  * between calls.
  */
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
@@ -266,8 +267,9 @@ namespace DevExpress.XtraReports.UserDesigner.Native {
 		}
 		void BarItem_CheckedChanged(object sender, ItemClickEventArgs e) {
 			var checkItem = e.Item as BarCheckItem;
-			// Any item that becomes unchecked is set back to checked at once.
-			if(checkItem != null && !checkItem.Checked)
+			// An item that becomes unchecked is set back to checked while no other item of its group
+			// is checked, so the selected item stays checked and the items its group unchecks stay so.
+			if(checkItem != null && !checkItem.Checked && !Ribbon.Items.OfType<BarCheckItem>().Any(item => item.GroupIndex == checkItem.GroupIndex && item.Checked))
 				checkItem.Checked = true;
 
 		}
