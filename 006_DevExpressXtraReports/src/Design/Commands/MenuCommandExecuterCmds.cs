@@ -65,7 +65,7 @@ namespace DevExpress.XtraReports.Design.Commands {
 		}
 		/// <summary>
 		/// Returns true as soon as one component is allowed. ExecuteCore still gets the whole list,
-		/// so ModifyComponent can receive components that AllowModifyComponent rejected.
+		/// and skips the components that AllowModifyComponent rejects.
 		/// </summary>
 		private bool AllowModifyComponents() {
 			foreach(System.ComponentModel.IComponent component in selComponents)
@@ -77,7 +77,9 @@ namespace DevExpress.XtraReports.Design.Commands {
 			// When ShouldCreateTransaction is false, components are modified without change
 			// notifications, matching the missing transaction.
 			foreach(System.ComponentModel.IComponent controlToAlign in selComponents)
-				if(ShouldCreateTransaction) {
+				if(!AllowModifyComponent(controlToAlign))
+					continue;
+				else if(ShouldCreateTransaction) {
 					foreach (string propName in ActualModifiedPropertyNames)
 					{
 						try
