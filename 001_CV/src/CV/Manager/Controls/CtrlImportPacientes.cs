@@ -138,8 +138,8 @@ namespace CV.Manager.Controls
         }
 
         /// <summary>
-        /// Starts the import on the worker thread, unless one is still running. The marquee stays visible until
-        /// RunWorkerCompleted hides it.
+        /// Starts the import on the worker thread, unless one is still running. The marquee stays
+        /// visible until RunWorkerCompleted hides it.
         /// </summary>
         private void BtnImportClick(object sender, EventArgs e)
         {
